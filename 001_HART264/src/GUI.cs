@@ -1,0 +1,9 @@
+namespace HART264
+{
+    public enum GUI
+    {
+        Simulaiton,
+        Calibration,
+        None
+    }
+}

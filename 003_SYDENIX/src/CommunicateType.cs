@@ -1,0 +1,7 @@
+namespace SYDENIX
+{
+    public enum CommunicateType
+    {
+        HART, PROFIBUS,FieldBus
+    }
+}

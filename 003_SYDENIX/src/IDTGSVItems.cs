@@ -1,0 +1,8 @@
+namespace SYDENIX
+{
+    public interface IDTGSVItems
+    {
+        void Register();
+        void UnRegister();
+    }
+}

@@ -1,0 +1,12 @@
+namespace DrabeZa
+{
+    internal class resFinder
+    {
+        #region Constructors
+        public resFinder()
+        {
+        }
+        #endregion
+    }
+
+}

@@ -1,0 +1,7 @@
+using System.Resources;
+internal class resBitMap
+{
+    public resBitMap()
+    {
+    }
+}

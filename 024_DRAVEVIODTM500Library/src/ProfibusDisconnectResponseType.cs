@@ -1,0 +1,8 @@
+namespace DRAVEVIO.DTM500.Library
+{
+    internal class ProfibusDisconnectResponseType :ResponseData
+    {
+        public ProfibusDisconnectResponseType()
+        { }
+    }
+}
