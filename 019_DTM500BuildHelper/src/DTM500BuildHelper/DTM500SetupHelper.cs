@@ -299,7 +299,7 @@ namespace DTM500BuildHelper
 
                    // remove all '/, if none is founded removing '/' did not have any effect
                     iSlashIndex = strRetVal.IndexOf('/');
-                    while (iSlashIndex > 0)
+                    while (iSlashIndex >= 0)
                     {
                         strRetVal = strRetVal.Remove(iSlashIndex, 1);
                         iSlashIndex = strRetVal.IndexOf('/');  // search other "/" present in list

@@ -344,13 +344,13 @@ namespace DTM500BuildHelper
         }
 
         /// <summary>
-        /// Runs the form built by the parameterless constructor, which lays out only the fixed
-        /// controls and no rows.
+        /// Shows the page for the package INI named first on the command line, through ShowGUI,
+        /// with an optional system INI and country code; the page's outcome is the exit code.
         /// </summary>
         [STAThreadAttribute()]
-        static void Main()
+        static void Main(string[] args)
         {
-            Application.Run(new DTMLists());
+            Environment.ExitCode = new DTM500SetupHelper().ShowGUI(args[0], args.Length > 1 ? args[1] : null, args.Length > 2 ? Convert.ToInt32(args[2]) : 1033);
         }
 
         /// <summary>
@@ -461,18 +461,17 @@ namespace DTM500BuildHelper
                     string _DisplayVerInSuystem = _VerInSuystem;
                     strTempDTMDirectory = CDIniFile.Sections[i].Name;
                     // When key 6 is 0, versions other than "-" are cut to their first 8 characters
-                    // for display; a shorter version throws and ends loading through the catch
-                    // below.
+                    // for display.
                     int bvRegFlag = Convert.ToInt32(CDIniFile.Sections[i].Keys[6].Value);
                     if (bvRegFlag == 0)
                     {
                         if (_VerInPackage != "-")
                         {
-                            _DisplayVerInPackage = _VerInPackage.Substring(0, 8);
+                            _DisplayVerInPackage = _VerInPackage.Substring(0, Math.Min(8, _VerInPackage.Length));
                         }
                         if (_VerInSuystem != "-")
                         {
-                            _DisplayVerInSuystem = _VerInSuystem.Substring(0, 8);
+                            _DisplayVerInSuystem = _VerInSuystem.Substring(0, Math.Min(8, _VerInSuystem.Length));
                         }
                     }
                     // A "#" hides the package version in the grid and is stripped from the stored
