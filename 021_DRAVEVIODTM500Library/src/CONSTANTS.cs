@@ -5,7 +5,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// All constant values occuring in the program are defined here
     /// </summary>
-    static class CONSTANTS
+    static partial class CONSTANTS
     {
         #region "Constants for Toolbar Images"
 

@@ -10,7 +10,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <typeparam name="T">the type of the list</typeparam>
         /// <param name="inputList">the list to change</param>
         /// <returns>List X separate by Enter</returns>
-        public static string ListToString<T>(BindingList<T> inputList)
+        public static string ListToString<T>(this BindingList<T> inputList)
         {
             string result = string.Empty;
             foreach (T item in inputList)
@@ -29,7 +29,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <param name="index">the index to start the removal if fromTop=False</param>
         /// <param name="noOfEntries">no of entries to remove</param>
         /// <param name="fromTop">whether it is removing from top or from a certain index </param>
-        public static void RemoveRange<T>(BindingList<T> inputList, int index, int noOfEntries, bool fromTop)
+        public static void RemoveRange<T>(this BindingList<T> inputList, int index, int noOfEntries, bool fromTop)
         {
             if (fromTop)
             {

@@ -12,7 +12,7 @@ namespace DRAVEVIO.DTM500.Library
     /// Static and internal, so the class is visible only inside this assembly and cannot be
     /// instantiated.
     /// </summary>
-    internal static class CONSTANTS
+    internal static partial class CONSTANTS
     {
         // node type installer
 

@@ -70,11 +70,9 @@ namespace DRAVEVIO.DTM500.Library
                 switch (sEntryType)
                 {
                     // Keys in objDictHandleNameColl are the type prefix, an underscore and the
-                    // exact name. MENU and MENUITEM both build a "MENUITEM_" key, so the two type
-                    // strings resolve the same entries; for example "Main" becomes "MENUITEM_Main"
-                    // in either case.
+                    // exact name; for example menu "Main" is "MENU_Main".
                     case "MENU":
-                        if (this.objDictHandleNameColl.TryGetValue(("MENUITEM_" + sName), out iHandle))
+                        if (this.objDictHandleNameColl.TryGetValue(("MENU_" + sName), out iHandle))
                         {
                             dResult = GeneralCodes.OK;
                             break;

@@ -507,7 +507,7 @@ namespace DRAVEVIO.DTM500.Library
             objEnumRefNode.strIdentifer = "&&private&&Void";
 
             objEnumerationData.Add(objEnumRefNode);
-            objDictHandleNameColl.Add("ENUMERATION" + "_" + objEnumRefNode.strIdentifer, objEnumerationData.Count - 1 + 3000);
+            objDictHandleNameColl["ENUMERATION" + "_" + objEnumRefNode.strIdentifer] = objEnumerationData.Count - 1 + 3000;
             try
             {
                 ObjectNode objObjectNode;
@@ -535,12 +535,12 @@ namespace DRAVEVIO.DTM500.Library
                             {
                                 objObjectNode.intLimitIncrement = 1;
                             }
-                            // Keys run from intMinLimit in steps of the increment, iDiff /
-                            // increment of them in total. Example: min 0, max 10, increment 2
-                            // gives 5 keys: 0, 2, 4, 6, 8.
+                            // Keys run from intMinLimit in steps of the increment up to and
+                            // including intMaxLimit. Example: min 0, max 10, increment 2 gives
+                            // 6 keys: 0, 2, 4, 6, 8, 10.
                             Int32 iDiff = objObjectNode.intMaxLimit - objObjectNode.intMinLimit;
                             Int32 iNumVals = iDiff / objObjectNode.intLimitIncrement;
-                            for (Int32 j = 0; j < iNumVals; j++)
+                            for (Int32 j = 0; j <= iNumVals; j++)
                             {
                                 // Each allowed key first gets an empty name. The original list is
                                 // then found by its handle, minus 3000 to get its list index, and
@@ -635,7 +635,7 @@ namespace DRAVEVIO.DTM500.Library
                         // name, so later lookups by format data reach the narrowed list.
                         objEnumerationData.Add(objEnumRefNode);
 
-                        objDictHandleNameColl.Add("ENUMERATION" + "_" + objEnumRefNode.strIdentifer, objEnumerationData.Count - 1 + 3000);
+                        objDictHandleNameColl["ENUMERATION" + "_" + objEnumRefNode.strIdentifer] = objEnumerationData.Count - 1 + 3000;
                         objObjectNode.strFormatData = objEnumRefNode.strIdentifer;
                         // Storing the node back at index i keeps the list entry in step with the
                         // changes made to the local node, including the increment and the format
@@ -644,8 +644,7 @@ namespace DRAVEVIO.DTM500.Library
                     }
                 }
 
-                // The Void helper is a false Boolean with no flags. Unlike the other helpers, its
-                // handle adds 20000 to the list index, not 10000.
+                // The Void helper is a false Boolean with no flags.
                 objObjectNode = new ObjectNode();
                 objObjectNode.strIdentifier = "&&private&&Void";
                 objObjectNode.enmDataTypeId = DataTypeId.Boolean;
@@ -653,7 +652,7 @@ namespace DRAVEVIO.DTM500.Library
                 objObjectNode.enmFormatId = FormatId.String;
                 objObjectNode.enmFlags = Flags.Clear;
                 objSVDObjectsData.Add(objObjectNode);
-                objDictHandleNameColl.Add("OBJECT" + "_" + objObjectNode.strIdentifier, objSVDObjectsData.Count - 1 + 10000 + 10000);
+                objDictHandleNameColl["OBJECT" + "_" + objObjectNode.strIdentifier] = objSVDObjectsData.Count - 1 + 10000;
 
                 objObjectNode = new ObjectNode();
                 // The file name helper is a read-only string with an empty default and a data
@@ -665,7 +664,7 @@ namespace DRAVEVIO.DTM500.Library
                 objObjectNode.enmFormatId = FormatId.String;
                 objObjectNode.enmFlags = Flags.ReadOnly;
                 objSVDObjectsData.Add(objObjectNode);
-                objDictHandleNameColl.Add("OBJECT" + "_" + objObjectNode.strIdentifier, objSVDObjectsData.Count - 1 + 10000);
+                objDictHandleNameColl["OBJECT" + "_" + objObjectNode.strIdentifier] = objSVDObjectsData.Count - 1 + 10000;
 
                 // Appends one read-only, persistent UInt helper per main menu entry, named after
                 // the menu identifier, with data length 4 and binary format. objMainMenuData must
@@ -681,7 +680,7 @@ namespace DRAVEVIO.DTM500.Library
                     objObjectNode.enmFormatId = FormatId.Binary;
                     objObjectNode.enmFlags = Flags.ReadOnly | Flags.Persistent;
                     objSVDObjectsData.Add(objObjectNode);
-                    objDictHandleNameColl.Add("OBJECT" + "_" + objObjectNode.strIdentifier, objSVDObjectsData.Count - 1 + 10000);
+                    objDictHandleNameColl["OBJECT" + "_" + objObjectNode.strIdentifier] = objSVDObjectsData.Count - 1 + 10000;
                 }
                 // Both counts are taken before the loop, so the ObjectLimit helpers appended
                 // inside it are not themselves visited. Every Enum-formatted variable gets one,
@@ -722,7 +721,7 @@ namespace DRAVEVIO.DTM500.Library
                             objObjectNode.enmFlags |= Flags.Conditional;
                         }
                         objSVDObjectsData.Add(objObjectNode);
-                        objDictHandleNameColl.Add("OBJECT" + "_" + objObjectNode.strIdentifier, objSVDObjectsData.Count - 1 + 10000);
+                        objDictHandleNameColl["OBJECT" + "_" + objObjectNode.strIdentifier] = objSVDObjectsData.Count - 1 + 10000;
                     }
                 }
 
@@ -769,7 +768,7 @@ namespace DRAVEVIO.DTM500.Library
                             objObjectNode.enmFlags |= Flags.Conditional;
                         }
                         objSVDObjectsData.Add(objObjectNode);
-                        objDictHandleNameColl.Add("OBJECT" + "_" + objObjectNode.strIdentifier, objSVDObjectsData.Count - 1 + 10000);
+                        objDictHandleNameColl["OBJECT" + "_" + objObjectNode.strIdentifier] = objSVDObjectsData.Count - 1 + 10000;
                     }
                 }
 
@@ -814,7 +813,7 @@ namespace DRAVEVIO.DTM500.Library
                             objObjectNode.enmFlags |= Flags.Conditional;
                         }
                         objSVDObjectsData.Add(objObjectNode);
-                        objDictHandleNameColl.Add("OBJECT" + "_" + objObjectNode.strIdentifier, objSVDObjectsData.Count - 1 + 10000);
+                        objDictHandleNameColl["OBJECT" + "_" + objObjectNode.strIdentifier] = objSVDObjectsData.Count - 1 + 10000;
                     }
                 }
 
@@ -827,7 +826,7 @@ namespace DRAVEVIO.DTM500.Library
                 objObjectNode.enmFormatId = FormatId.String;
                 objObjectNode.enmFlags = Flags.ReadOnly;
                 objSVDObjectsData.Add(objObjectNode);
-                objDictHandleNameColl.Add("OBJECT" + "_" + objObjectNode.strIdentifier, objSVDObjectsData.Count - 1 + 10000);
+                objDictHandleNameColl["OBJECT" + "_" + objObjectNode.strIdentifier] = objSVDObjectsData.Count - 1 + 10000;
             }
             catch (NullReferenceException objNullRef)
             {

@@ -55,8 +55,10 @@ namespace DRAVEVIO.DTM500.Library
 
                 for (intNumPrivateObj = 0; intNumPrivateObj < intCount; intNumPrivateObj++)
                 {
-                    objEnumRefNode = HandleEnumReferencesforUint(objEnumRefNode, intNumPrivateObj);
-                    objEnumRefNode = HandleEnumReferences(objEnumRefNode, intNumPrivateObj);
+                    if (objSVDObjectsData[intNumPrivateObj].enmDataTypeId == DataTypeId.UInt)
+                        objEnumRefNode = HandleEnumReferencesforUint(objEnumRefNode, intNumPrivateObj);
+                    else
+                        objEnumRefNode = HandleEnumReferences(objEnumRefNode, intNumPrivateObj);
 
                 }
 

@@ -36,13 +36,13 @@ namespace DRAVEVIO.DTM500.Library
                             objTempObjectNode.uintLimitIncrement = 1;
                         }
                         uint uintNumerofEnumerations = ((objTempObjectNode.uintMaxLimit - objTempObjectNode.uintMinLimit) / objTempObjectNode.uintLimitIncrement);
-                        for (int intLoop = 0; intLoop < uintNumerofEnumerations; intLoop++)
+                        for (int intLoop = 0; intLoop <= uintNumerofEnumerations; intLoop++)
                         {
                             objEnumRefNode.objDictEnumeration.Add((int)(objTempObjectNode.uintMinLimit + intLoop * objTempObjectNode.uintLimitIncrement), string.Empty);
                             int intIndexEnum;
                             GetEntryHandleByName("ENUMERATION", objTempObjectNode.strFormatData, out intIndexEnum,true);
                             intIndexEnum -= 3000;
-                            foreach (DictionaryEntry objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
+                            foreach (KeyValuePair<int, string> objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
                             {
                                 if ((objTempObjectNode.uintMinLimit + intLoop * objTempObjectNode.uintLimitIncrement) == (int)objDicEntry.Key)
                                 {
@@ -69,7 +69,7 @@ namespace DRAVEVIO.DTM500.Library
                                 int intIndexEnum;
                                 GetEntryHandleByName("ENUMERATION", objTempObjectNode.strFormatData, out intIndexEnum,true);
                                 intIndexEnum -= 3000;
-                                foreach (DictionaryEntry objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
+                                foreach (KeyValuePair<int, string> objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
                                 {
                                     if (objTempObjectNode.uintArrLimitSet[intLoop] == (int)objDicEntry.Key)
                                     {
@@ -100,7 +100,7 @@ namespace DRAVEVIO.DTM500.Library
                                 int intIndexEnum;
                                 GetEntryHandleByName("ENUMERATION", objTempObjectNode.strFormatData, out intIndexEnum,true);
                                 intIndexEnum -= 3000;
-                                foreach (DictionaryEntry objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
+                                foreach (KeyValuePair<int, string> objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
                                 {
                                     if (objTempObjectNode.intArrOrderSet[intLoop2] == (int)objDicEntry.Key)
                                     {
@@ -146,13 +146,13 @@ namespace DRAVEVIO.DTM500.Library
                               objTempObjectNode.intLimitIncrement = 1;
                           }
                           int intNumberofEnumerations = ((objTempObjectNode.intMaxLimit - objTempObjectNode.intMinLimit) / objTempObjectNode.intLimitIncrement);
-                          for (int intLoop = 0; intLoop < intNumberofEnumerations; intLoop++)
+                          for (int intLoop = 0; intLoop <= intNumberofEnumerations; intLoop++)
                           {
                               objEnumRefNode.objDictEnumeration.Add(objTempObjectNode.intMinLimit + intLoop * objTempObjectNode.intLimitIncrement, string.Empty);
                               int intIndexEnum;
                               GetEntryHandleByName("ENUMERATION", objTempObjectNode.strFormatData, out intIndexEnum,true);
                               intIndexEnum -= 3000;
-                              foreach (DictionaryEntry objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
+                              foreach (KeyValuePair<int, string> objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
                               {
                                   if ((int)objDicEntry.Key == (objTempObjectNode.intMinLimit + intLoop * objTempObjectNode.intLimitIncrement))
                                   {
@@ -179,7 +179,7 @@ namespace DRAVEVIO.DTM500.Library
                                   int intIndexEnum;
                                   GetEntryHandleByName("ENUMERATION", objTempObjectNode.strFormatData, out intIndexEnum,true);
                                   intIndexEnum -= 3000;
-                                  foreach (DictionaryEntry objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
+                                  foreach (KeyValuePair<int, string> objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
                                   {
                                       if (objTempObjectNode.intArrLimitSet[intLoop] == (int)objDicEntry.Key)
                                       {
@@ -211,7 +211,7 @@ namespace DRAVEVIO.DTM500.Library
                                   int intIndexEnum;
                                   GetEntryHandleByName("ENUMERATION", objTempObjectNode.strFormatData, out intIndexEnum,true);
                                   intIndexEnum -= 3000;
-                                  foreach (DictionaryEntry objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
+                                  foreach (KeyValuePair<int, string> objDicEntry in this.objEnumerationData[intIndexEnum].objDictEnumeration)
                                   {
                                       if (objTempObjectNode.intArrOrderSet[intLoop2] == (int)objDicEntry.Key)
                                       {
@@ -696,12 +696,11 @@ namespace DRAVEVIO.DTM500.Library
                         else if (objMenuChildNode.Name.Equals("MENU"))
                         {
                             MainMenus objTempMainMenu = new MainMenus();
+                            List<MainMenuItemField> tempMainMenuItemFieldList = new List<MainMenuItemField>();
 
                             foreach (XmlNode objSubMenu in objMenuChildNode.ChildNodes)
                             {
                                 objTempMainMenu.strIdentifer = objMenuChildNode.Attributes["Identifier"].InnerText;
-
-                                List<MainMenuItemField> tempMainMenuItemFieldList = new List<MainMenuItemField>();
 
                                 if (objSubMenu.NodeType == XmlNodeType.Element)
                                 {

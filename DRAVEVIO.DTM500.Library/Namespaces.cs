@@ -1,0 +1,12 @@
+/*
+ * Namespaces the first commit's files name in using directives. They were separate assemblies of
+ * the framework; their types now live in DRAVEVIO.DTM500.Library, so the namespaces stay empty.
+ */
+namespace DTGInterfaces { }
+namespace DTGDebugger { }
+namespace DTGHelper { }
+namespace DRAVEVIO.DTM500.Common { }
+namespace DTG.General { }
+namespace DTG.general.Constants { }
+namespace DTGDlg.Library.Interface { }
+namespace DRAVEVIO.DTM500.Library.Interfaces { }

@@ -1,0 +1,240 @@
+/*
+ * The framework's shared enumerations. The first commit spells many members differently from file
+ * to file; every spelling stands here as an alias of equal value, so that results of one family
+ * compare right with another (success is 0 everywhere, ViewResult casts from GeneralCodes).
+ */
+using System;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>HRESULT-like return codes of the framework.</summary>
+    public enum GeneralCodes
+    {
+        OK = 0, S_OK = OK, E_NOERROR = OK, cypSuccess = OK, DD_S_SUCCESS = OK, fncOK = OK, dgcSUCCESS = OK, eOK = OK,
+        GENERAL_CODE_SUCCESS = OK, DTM_OK = OK, DR_SUCCESS = OK, MCG_OK = OK, Success = OK, GENERAL_OK = OK, GEN_OK = OK,
+        GC_OK = OK, NoErr = OK, svrcPass = OK, DgSuccess = OK,
+        S_FALSE = 1,
+        E_FAIL = unchecked((int)0x80004005), Fail = E_FAIL, NOT_OK = E_FAIL,
+        E_INVALIDARG = unchecked((int)0x80070057), InvalidParameters = E_INVALIDARG,
+        // CSV codes of the communication servers (QServerProfibus also returns some as numbers)
+        CSV_E_NOT_AVAILABLE = unchecked((int)0x80470001),
+        CSV_E_NO_INIT = unchecked((int)0x80470002),
+        CSV_E_CANCELLED = unchecked((int)0x80470003),
+        CSV_E_MISSING_PARAMETER = unchecked((int)0x80470004),
+        CSV_E_RECORD_LOCKED = unchecked((int)0x80470005),
+        CSV_E_INVALID_PARAMETER = unchecked((int)0x8047000A),
+        CSV_W_APPLICATION_SPECIFIC = unchecked((int)0x00470000),
+        // device description (SVD parser) codes
+        E_GENERAL_ERROR = unchecked((int)0x80480001),
+        E_NOT_INITIALIZED = unchecked((int)0x80480002), ErrorSVDFileNotOk = E_NOT_INITIALIZED, NotInitialised = E_NOT_INITIALIZED,
+        E_INVALID_HANDLE = unchecked((int)0x80480003), HandleRangeError = E_INVALID_HANDLE,
+        E_COMBINATION_NOT_ALLOWED = unchecked((int)0x80480004),
+        E_OBJECT_NOT_SUPPORTED = unchecked((int)0x80480005),
+        ErrorNoEntries = unchecked((int)0x80480006),
+        ErrorTypeHandling = unchecked((int)0x80480007),
+        InputError = unchecked((int)0x80480008),
+        eNotFound = unchecked((int)0x80480009),
+        // applet codes
+        FatalError = unchecked((int)0x80490001),
+        E_NODATA = unchecked((int)0x80490002),
+        E_SEQUENCENOTFOUND = unchecked((int)0x80490003),
+        E_SEQUENCERUNNING = unchecked((int)0x80490004),
+        APPL_E_ADD_FAILED = unchecked((int)0x80490005),
+        DLLLoadFailed = unchecked((int)0x80490006),
+    }
+
+    /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
+    public enum ViewResult
+    {
+        OK = 0, Ok = OK, ViewResultOK = OK, vrNO_ERROR = OK, Success = OK, RESULT_OK = OK,
+        ViewResultError = GeneralCodes.E_FAIL, RESULT_ERROR = ViewResultError,
+        DLLLoadFailed = GeneralCodes.DLLLoadFailed,
+        APPLET_ITEM_REMOVED = 1,
+    }
+
+    /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
+    public enum Severity
+    {
+        Critical = 1, FATAL = Critical,
+        Error = 2, error = Error, ERROR = Error, Err = Error, Run_Error = Error, SEVERITY_ERROR = Error, Fault = Error,
+        Coding_Error = Error, SEV_ERROR = Error, High = Error, Error_Level = Error,
+        Warning = 3, SEV_WARNING = Warning, Medium = Warning,
+        Information = 4, informational = Information, SEV_INFO = Information, InformationalTrace = Information,
+        DTG_INFO = Information, INFO = Information, BasicTrace = Information, Low = Information, low = Information,
+        Debug = 5, debug = Debug, DT_DEBUG = Debug, SEV_DEBUG = Debug, DetailedTrace = Debug,
+        Deep = 6, SEV_VERBOSE = Deep,
+    }
+
+    /// <summary>Levels of Dlg.DTGErrorMsg, ordered and compared with the configured thresholds.</summary>
+    public enum SeverityLevel
+    {
+        Critical = 1, Error = 2, Warning = 3, Notice = 4, Informational = 5, Debug = 6, Main = 7,
+    }
+
+    /// <summary>Data type of a device description object.</summary>
+    public enum DataTypeId
+    {
+        UNDEFINED = 0, DDS_UNKNOWN = UNDEFINED,
+        Int = 1, DDS_INTEGER = Int, INT = Int, DTG_INT = Int,
+        UInt = 2, DDS_UNSIGNED = UInt, UNSIGNED = UInt, UNSIGNEDINTTYPE = UInt, DTG_UINT = UInt,
+        Float = 3, DDS_FLOAT = Float, SINGLEFLOAT = Float, FLOATTYPE = Float, DTG_FLOAT = Float,
+        Double = 4, DDS_DOUBLE = Double, DOUBLEFLOAT = Double, DOUBLETYPE = Double, DTG_DOUBLE = Double,
+        Boolean = 5, DDS_BOOLEAN = Boolean, BOOLEAN = Boolean, BOOLEANTYPE = Boolean, DTG_BOOL = Boolean,
+        String = 6, DDS_STRING = String, VISIBLESTRINGTYPE = String, DTG_STR = String,
+        Octets = 7, DDS_OPAQUE = Octets, OCTET = Octets, BITTYPE = Octets, DTG_OCTSTR = Octets,
+        HartDate = 8, DDS_HART_DATE = HartDate, HART_OCTET = HartDate, DTG_HTGDATE = HartDate,
+        PCA = 9, DTG_PCA = PCA,
+        BCD = 10, DTG_BCD = BCD,
+        DDS_BIT_ENUM = 11, BIT = 12, BITENUM32 = 13,
+        DDS_ASCII = 14, ASCII = DDS_ASCII,
+        SIINT = 15, SIGNED8 = SIINT,
+        DATE = 16,
+        ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
+    }
+
+    /// <summary>Display format of a device description object.</summary>
+    public enum FormatId
+    {
+        DDS_NOFORMAT = 0,
+        Dec = 1, READONLYEDIT = Dec,
+        Hex = 2, HEXADECIMAL = Hex,
+        Binary = 3, ENUMRADIOBUTTONS = Binary,
+        Enum = 4, ENUM = Enum, StringEnum = Enum,
+        String = 5, VISIBLESTRINGD = String,
+        BOOLEAND = 6,
+    }
+
+    /// <summary>Object flags (letters RWSPDLMOBTEZ of the device description, plus private-item flags).</summary>
+    [System.Flags]
+    public enum Flags
+    {
+        NONE = 0, Clear = NONE,
+        ReadOnly = 0x1, READONLY = ReadOnly,
+        WriteOnly = 0x2,
+        Saveable = 0x4, Persistent = Saveable,
+        Processable = 0x8,
+        Dynamic = 0x10,
+        Localized = 0x20,
+        ShouldBeMinField = 0x40,
+        ShouldBeOptField = 0x80,
+        CharsetBit8 = 0x100,
+        CharSetBit7 = 0x200,
+        CharSetBit16 = 0x400,
+        DoNotUse = 0x800,
+        KEEPMODIFY = 0x1000,
+        SERVICE = 0x2000,
+        ADD_CONSTRUCTOR = 0x4000, Conditional = ADD_CONSTRUCTOR,
+    }
+
+    /// <summary>Kind of limit of an object.</summary>
+    public enum Limit
+    {
+        NoLimit = 0, NoLimits = NoLimit,
+        RangedValue = 1, MinMax = RangedValue, Limit = RangedValue, MinMaxLimit = RangedValue, INTLIMITS = RangedValue,
+        Set = 2, SetValues = Set, LimitSet = Set, SetLimit = Set,
+        ENUMERATIONDEPENDENT = 3,
+    }
+
+    /// <summary>Kind of a record.</summary>
+    public enum RecordTypeId
+    {
+        NormalRecord = 0, STATIC = NormalRecord, RECORD_STATIC = NormalRecord,
+        Read = 1, Write = 2,
+        RECORD_REQUEST = 3, RECORD_RESPONSE = 4, RECORD_NO_RESPONSE = 5,
+    }
+
+    /// <summary>What ReadSVDFile parses.</summary>
+    public enum ParseMethod
+    {
+        PARSE_ALL = 0, SvdFile = PARSE_ALL,
+        READ_ONLY_FOR_DEVICE_OBJECT = 1,
+    }
+
+    /// <summary>Direction of a sequence.</summary>
+    public enum DirectionTypeId
+    {
+        DIRECTION_UNKNOWN = 0, UNDEFINED = DIRECTION_UNKNOWN,
+        Upload = 523, Download = 524, Browse = 525,
+    }
+
+    /// <summary>Level of a menu.</summary>
+    public enum MenuLevel
+    {
+        None = 0, Root = 1, Sub = 2,
+    }
+
+    /// <summary>Byte order of a record field; values above 0 mean low-high.</summary>
+    public enum Endian
+    {
+        ERROR = -1, HighLow = 0, LowHigh = 1,
+    }
+
+    /// <summary>
+    /// State of a record (&amp;&amp;Record_State&amp;&amp; items, bits combined with |) and of the
+    /// communication server connection. A view asks for a read or write by putting 1 or 2.
+    /// </summary>
+    [System.Flags]
+    public enum RecordState
+    {
+        IDLE = 0, record_ready = IDLE, VALIDE = IDLE,
+        READ_REQUESTED = 1, record_wait_on_read = READ_REQUESTED,
+        WRITE_REQUESTED = 2, record_wait_on_write = WRITE_REQUESTED,
+        record_has_data = 0x4,
+        record_write_ready = 0x8,
+        record_cancel = 0x10,
+        READ_REQUEST_SENT = 0x20,
+        WRITE_REQUEST_SENT = 0x40,
+        FATAL_ERROR = 0x80, COMM_ERROR = FATAL_ERROR,
+        WRITE_ERROR = 0x100,
+        RESPONSE_ERROR = 0x200,
+        RUNNING = 0x400,
+        CONNECTING = 0x800,
+        DISCONNECTING = 0x1000,
+    }
+
+    /// <summary>Values of &amp;&amp;private&amp;&amp;Connect.</summary>
+    public enum ConnectStates
+    {
+        DISCONNECT = 0, OFFLINE = 1, Offline = OFFLINE, ONLINE = 2, Online = ONLINE, SCANNING = 3,
+    }
+
+    /// <summary>Values of &amp;&amp;OEMServiceState&amp;&amp;.</summary>
+    public enum OEMService
+    {
+        CUSTOMERSERVICE = 0, FACTORYSERVICELOCK = 1, FACTORYSERVICEUNLOCK = 2, ENCRYPTIONKEYSWITCHSERVICE = 3,
+    }
+
+    /// <summary>Values of &amp;&amp;private&amp;&amp;OperationState.</summary>
+    public enum OperationState
+    {
+        DEVICE = 0, NODE = 1, APP1 = 2, APP2 = 3,
+    }
+
+    /// <summary>Requests whose upload/download handling a driver can take over.</summary>
+    public enum OnlineParameterizeRequest
+    {
+        ReadData, WriteData,
+    }
+
+    /// <summary>Who handles an upload/download request.</summary>
+    public enum ResponsibleForUploadDownload
+    {
+        LIBRARY_MODULE, DRIVER_DTM,
+    }
+
+    /// <summary>Return codes cast to GeneralCodes by the applet.</summary>
+    public enum intReturnCodes
+    {
+        E_FAIL = GeneralCodes.E_FAIL,
+    }
+}
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>Values of the &amp;&amp;Sequence_State&amp;&amp; items as the views read them.</summary>
+    public enum Sequence
+    {
+        NOSEQUENCE = 0, SEQUENCE_STATE_READY = NOSEQUENCE,
+        SEQ_CANCELED = 8,
+    }
+}
