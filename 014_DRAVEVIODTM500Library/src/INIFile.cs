@@ -301,7 +301,7 @@ namespace DRAVEVIO.DTM500.Library
 
             if ((objSection != null))
             {
-                objSection.Add(objKeyValue);
+                objSection.Keys.Add(objKeyValue);
             }
         }
 
