@@ -10,3 +10,5 @@ namespace DTG.General { }
 namespace DTG.general.Constants { }
 namespace DTGDlg.Library.Interface { }
 namespace DRAVEVIO.DTM500.Library.Interfaces { }
+namespace DTGUserActionMonitorLog { }
+namespace DRAVEVIO.DTM500.Interfaces { }

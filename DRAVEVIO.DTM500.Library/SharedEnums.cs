@@ -227,6 +227,15 @@ namespace DRAVEVIO.DTM500.Library
     {
         E_FAIL = GeneralCodes.E_FAIL,
     }
+
+    /// <summary>The applet's own return codes, cast to GeneralCodes.</summary>
+    public static class DTGCommonEnums
+    {
+        public enum ReturnCodes
+        {
+            APPLET_ERR_NO_DBINSTANCE_AVAILABLE = AppletHelper.APP_E_NO_DB_INSTANCE_AVAILABLE,
+        }
+    }
 }
 
 namespace DRAVEVIO.DTM500.Library

@@ -40,7 +40,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (objAppletInstance == null)
                 {
-                    objAppletInstance = new Applet(null);
+                    objAppletInstance = this;
                 }
 
                 return objAppletInstance;
@@ -321,6 +321,10 @@ namespace DRAVEVIO.DTM500.Library
                 if (fncRetVal == GeneralCodes.OK)
                 {
                     fncRetVal = objSeqManager.SecondInit();
+                }
+                if (fncRetVal != GeneralCodes.OK)
+                {
+                    return fncRetVal;
                 }
 
                 //Provide the Pars-File-Name to the Device to store it

@@ -55,6 +55,9 @@ namespace DRAVEVIO.DTM500.Library
         internal const string SEQ_DOWNLOAD = "download";
         internal const string STARTALWAVSVIEW = "StartAlwaysView";
         internal const int UL_IDX_MASK = 0x00ffffff;
+        internal const int UL_INDEX = UL_IDX_MASK;
+        internal const int UL_RECORD_TYPE = unchecked((int)0xff000000);
+        internal const int SEQUENCE_STATE_READY = 0;
         internal const int UL_SQM_SEQUENCE_CONTROL = 0x01000000;
         internal const int UL_SQM_RECORD_STATE = 0x02000000;
         internal const int UL_SQM_SELFNOTIFY = 0x03000000;

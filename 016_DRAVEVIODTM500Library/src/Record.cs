@@ -431,7 +431,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             bool bExisting = false;
             GeneralCodes enmResult = GeneralCodes.OK;
-            if ((intBitMask & CONST_BIT_IS_APPLET_Item) > 0)
+            if (lstFields.Count > 0)
             {
                 foreach (Fields objItems in lstFields)
                 {
@@ -514,6 +514,7 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             ViewEntryData obViewEntryData = lstViewsToNotify[i];
                             obViewEntryData.iUpdateInterval = obViewEntryData.iUpdateInterval & 0x7FFF;
+                            lstViewsToNotify[i] = obViewEntryData;
                             //find out if this item requests a cyclic notification
                             if (lstViewsToNotify[i].iUpdateInterval > 0)
                             {
@@ -890,7 +891,7 @@ namespace DRAVEVIO.DTM500.Library
                                     {
                                         if (intTemp == (intTemp & lstFields[intIndex].iBitMask))
                                         {
-                                            enmCurrentRecordState = (RecordState)objAppletItemManager.SetItemStateIntern(lstFields[intIndex].iApItmOrConst, 0x02, 0, 0, false);
+                                            enmResult = objAppletItemManager.SetItemStateIntern(lstFields[intIndex].iApItmOrConst, 0x02, 0, 0, false);
                                         }
                                         AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.SEV_INFO, "Queue State Notify " + enmCurrentRecordState.ToString());
                                     }
@@ -929,7 +930,7 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             if (intTemp == (intTemp & lstFields[intIndex].iBitMask))
                             {
-                                enmCurrentRecordState = (RecordState)objAppletItemManager.SetItemStateIntern(lstFields[intIndex].iApItmOrConst, 0x02, 0, 0, false);
+                                enmResult = objAppletItemManager.SetItemStateIntern(lstFields[intIndex].iApItmOrConst, 0x02, 0, 0, false);
                             }
                             AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.SEV_INFO, "Queue State Notify " + enmCurrentRecordState.ToString());
                         }

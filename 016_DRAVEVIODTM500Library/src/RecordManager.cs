@@ -537,11 +537,6 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.E_FAIL;
             }
 
-            if (gcRetCode == GeneralCodes.S_OK)
-            {
-                gcRetCode = this.SecondInit();
-            }
-
             if (gcRetCode != GeneralCodes.S_OK)
             {
                 return GeneralCodes.E_FAIL;

@@ -103,9 +103,8 @@ namespace DRAVEVIO.DTM500.Library
         #region Overridden Class Methods
 
         /// <summary>
-        /// Looks the name up after upper-casing it. A miss still returns E_NOERROR with iIndex set
-        /// to -1, so callers must test the index rather than the code. For example, "seq1" finds
-        /// the entry stored as "SEQ1", while an unknown name yields -1.
+        /// Looks the name up after upper-casing it. A miss returns E_SEQUENCENOTFOUND with iIndex set
+        /// to -1. For example, "seq1" finds the entry stored as "SEQ1".
         /// </summary>
         internal override GeneralCodes FindItem(string sItemName, out int iIndex)
         {
@@ -116,6 +115,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (!(this.objDictHandleNameCol.TryGetValue(sItemName.ToUpper(new CultureInfo(this.intCountryCode)), out iIndex)))
                 {
                     iIndex = -1;
+                    return GeneralCodes.E_SEQUENCENOTFOUND;
                 }
 
                 return GeneralCodes.E_NOERROR;

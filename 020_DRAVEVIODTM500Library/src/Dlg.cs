@@ -344,7 +344,7 @@ namespace DRAVEVIO.DTM500.Library
                                         }
                                     }
                                     if (dres == NoUserResponse)
-                                        dres = GetDefaultButton(buttons);
+                                        dres = GetDefaultButton(buttons, defButton);
                                 }
                                 else
                                     Publics.TraceMessage(TraceLvl.Error, "Not able to send UserMessage '" + prompt + "'");
@@ -587,7 +587,7 @@ namespace DRAVEVIO.DTM500.Library
                                         }
                                     }
                                     if (dres == NoUserResponse)
-                                        dres = GetDefaultButton(buttons);
+                                        dres = GetDefaultButton(buttons, defButton);
                                 }
                                 else
                                     Publics.TraceMessage(TraceLvl.Error, "Not able to send UserMessage '" + prompt + "'");

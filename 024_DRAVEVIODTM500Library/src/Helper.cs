@@ -8,13 +8,8 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Class with helper functions for internal use of methods used in this QServer or the remaining QServers.
     /// </summary>
-    internal class Helper
+    internal partial class Helper
     {
-        /// <summary>
-        /// Private constructor, the class only offers static members.
-        /// </summary>
-        private Helper()
-        { }
 
         /// <summary>
         /// Boolean flag if XML information like requests and responses should be logged.

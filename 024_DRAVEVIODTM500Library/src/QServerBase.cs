@@ -172,7 +172,7 @@ namespace DRAVEVIO.DTM500.Library
         /// Reader over the SVD file, created in fncInit. Derived classes reach it through
         /// DataReaderInstance.
         /// </summary>
-        private DataReader objDataReader;
+        private XmlDataReader objDataReader;
         /// <summary>
         /// Host callback interface set by AddClient. EmptyQueue and DisConnectIndication call it
         /// without a null check, so AddClient must run before anything can fail or disconnect.
@@ -302,7 +302,7 @@ namespace DRAVEVIO.DTM500.Library
             get { return objICServerResponse; }
         }
 
-        protected DataReader DataReaderInstance
+        protected XmlDataReader DataReaderInstance
         {
             get { return objDataReader; }
         }
@@ -693,7 +693,7 @@ namespace DRAVEVIO.DTM500.Library
             strFDTSystemTag = sParameterFileName;
             this.enmFDTVersionofFrame = sInitString;
             // The three settings read below all come from this reader.
-            objDataReader = new DataReader(strSvdFileName);
+            objDataReader = new XmlDataReader(strSvdFileName);
 
             // Poll_Interval is parsed with invariant culture. A failed TryParse leaves the out
             // value at 0, so it is reset to 5000 ms.
@@ -1143,6 +1143,11 @@ namespace DRAVEVIO.DTM500.Library
             //Lock the next section of code in order to synchronize
             lock (LockObj)
             {
+                // Requests queued in a row each start a dispatcher; only the first sends the head entry.
+                if (blnRequestIsInProgress && !blnAbortRequested)
+                {
+                    return;
+                }
                 try
                 {
                     objDebugger.DTGTraceMessage(strComponenetName, Severity.informational, "Queue State:StartProcessingRequestQueue - 1");
@@ -1179,6 +1184,7 @@ namespace DRAVEVIO.DTM500.Library
                                 return;
                             }
                             StartQueue();
+                            return;
                         }
                         else
                         {
@@ -1229,7 +1235,7 @@ namespace DRAVEVIO.DTM500.Library
                             blnSyncRequestResponse = true;
                             // DisConnectReq gives the request a new invoke id and sends it to the
                             // frame.
-                            DisConnectReq(ref objCurrentRequest);
+                            objCurrentRequest.ReqId = DisConnectReq(ref objCurrentRequest);
                             if (objCurrentRequest.ReqId == (int)CommunicationCodes.CSV_SEND_COMMUNICATION_SERVICE)
                             {
                                 DisConnectIndication(true);
@@ -1471,8 +1477,8 @@ namespace DRAVEVIO.DTM500.Library
             }
 
 
-            // Takes the most recently added response.
-            ResponseData objResponseData = objResponseQueue.setvalue[objResponseQueue.Count - 1];
+            // Takes the oldest response; each handled response is removed from the queue.
+            ResponseData objResponseData = objResponseQueue.setvalue[0];
 
 
             switch (objResponseData.enmTransactionResponse)
@@ -1515,6 +1521,7 @@ namespace DRAVEVIO.DTM500.Library
                 case TransactionResponse.Disconnect_Neg:
                     // A negative disconnect sends an abort-session indication, which also fails
                     // and empties all pending requests.
+                    objResponseQueue.RemoveAt(0);
                     DisConnectIndication();
                     break;
                 case TransactionResponse.Read_Pos:
@@ -1529,6 +1536,7 @@ namespace DRAVEVIO.DTM500.Library
                 case TransactionResponse.Write_Neg:
                     //write transactions from the low level Transaction response to IO Response
                     TransactionResponseData(objResponseData);
+                    objResponseQueue.RemoveAt(0);
                     break;
                 default:
                     break;
@@ -1640,8 +1648,8 @@ namespace DRAVEVIO.DTM500.Library
                         }
                         objDebugger.DTGTraceMessage(ComponenetName, Severity.informational, "SendRequestTimeout - 1");
                         objDebugger.DTGTraceMessage(ComponenetName, Severity.error, "3628 :" + "SendRequestTimeout  req ID is " + objCurrentRequest.ReqId.ToString());
-                        // The current request was accepted by the frame, so the session is kept.
-                        // The timer keeps running and checks again after the next interval.
+                        // ReqId S_DONE marks a request that awaits no reply, so the session is kept;
+                        // a sent request (ReqId 1) that got no reply ends the session below.
                         if (objCurrentRequest.ReqId == (int)CommunicationCodes.S_DONE)
                         {
                             objDebugger.DTGTraceMessage(ComponenetName, Severity.informational, "SendRequestTimeout - 1 - 1");

@@ -24,6 +24,8 @@ namespace DRAVEVIO.DTM500.Library
         private string strPollAddr;
         HARTHardwareIdent DeviceInfoHardware = new HARTHardwareIdent();
         private CSV_DeviceInfoType devInfo;
+        private HartFrameRequest objConnectFrame;
+        private byte[] bytConnectData;
         #endregion
 
         #region Constructors
@@ -54,7 +56,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             else
             {
-                iIntDeviceInfo[0] = Int16.Parse(DeviceInfo[0], CultureInfo.InvariantCulture);
+                Int16.TryParse(DeviceInfo[0], NumberStyles.Integer, CultureInfo.InvariantCulture, out iIntDeviceInfo[0]);
             }
 
             if (DeviceInfo[1].Contains("0x") || DeviceInfo[1].Contains("0X"))
@@ -64,7 +66,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             else
             {
-                iIntDeviceInfo[1] = Int16.Parse(DeviceInfo[1], CultureInfo.InvariantCulture);
+                Int16.TryParse(DeviceInfo[1], NumberStyles.Integer, CultureInfo.InvariantCulture, out iIntDeviceInfo[1]);
             }
             devInfo.VendorID = iIntDeviceInfo[0];
             devInfo.DeviceID = iIntDeviceInfo[1];
@@ -550,7 +552,7 @@ namespace DRAVEVIO.DTM500.Library
                 byte iTestAdd = 0;
                 if ((byte.TryParse(Address, out iTestAdd) == true) && (iTestAdd >= 16))
                 {
-                    return 0; // Dont connect
+                    return (int)CommunicationCodes.CSV_SEND_COMMUNICATION_SERVICE; // Dont connect
                 }
                 reqData.cmd = 0;
                 reqData.DataLen = 0;
@@ -567,6 +569,8 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 ReqData = DTGHelper.ConvertStringToPCA(sPCAAdress);
             }
+            objConnectFrame = reqData;
+            bytConnectData = ReqData;
             HART_SENDREQUEST(reqData, ReqData, ref ReqID, objData.enmTransactionType, ref sInvkId);
             objData.strInvokeID = sInvkId;
             return ReqID;
@@ -769,10 +773,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             int result;
 
-            HartFrameRequest reqData = new HartFrameRequest();
-            reqData.cmd = 0x00;
-            reqData.DataLen = 0x00;
-            byte[] Data = new byte[0];
+            HartFrameRequest reqData = objConnectFrame;
+            byte[] Data = bytConnectData;
 
             string sInvkId = string.Empty;
             RequestData ObjT;
@@ -985,7 +987,7 @@ namespace DRAVEVIO.DTM500.Library
 
                             AbortReq(true);
 
-                            CServerResponse.ConnectResponse(Address, (Object)vendID_deviceId, ref Data, iResult);
+                            CServerResponse.ConnectResponse(Address, (Object)vendID_deviceId, ref Data, 1);
                         }
 
                     }

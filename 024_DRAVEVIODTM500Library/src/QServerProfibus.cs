@@ -669,7 +669,7 @@ namespace DRAVEVIO.DTM500.Library
             if (Result == 1)
                 return (Result = (int)Instructions.SendInstruction);
             else
-                return Result;
+                return 1;
         }
 
         /// <summary>

@@ -1,0 +1,237 @@
+/*
+ * One sequence of the device description: an ordered list of records that are read (upload) or
+ * written (download) one after the other. Each record is requested through the record manager and
+ * the next one follows when the record's state item returns to record_ready. The sequence shows
+ * its state and progress in its &&Sequence_State&& and &&Sequence_Progress&& items; a write to its
+ * &&Sequence_Control&& item while it runs cancels it.
+ */
+using System.Globalization;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    internal sealed class SequenceC : IItem
+    {
+        #region Variables
+        private const string strComponentName = "DTGSVApplet - SequenceC";
+        internal const int SEQUENCE_STATE_READ = 0x01;
+        internal const int SEQUENCE_STATE_WRITE = 0x02;
+        internal const int SEQUENCE_STATE_ADJUST = 0x04;
+
+        internal string[] strArrRecordNames = new string[0];
+        private string strSequenceName = string.Empty;
+        private DirectionTypeId enmDirection;
+        private IExposed objExposed;
+        private AppletItemManager objAppItemManager;
+        private int intStateHandle = AppletHelper.INVALID_HANDLE;
+        private int intControlHandle = AppletHelper.INVALID_HANDLE;
+        private int intProgressHandle = AppletHelper.INVALID_HANDLE;
+        private int intState = AppletHelper.SEQUENCE_STATE_READY;
+        private int intCurrentIdx;
+        private int intCurrentRecordIdx = -1;
+        private int intCurrentRecordStateHandle = AppletHelper.INVALID_HANDLE;
+        private bool blnAdjust;
+        private bool blnForce;
+        private GeneralCodes enmLastResult = GeneralCodes.OK;
+        #endregion
+
+        #region Constructor
+        internal SequenceC(IExposed exposed)
+        {
+            objExposed = exposed;
+        }
+        #endregion
+
+        #region Properties
+        internal AppletItemManager AppItemManager
+        {
+            set { objAppItemManager = value; }
+        }
+
+        /// <summary>Code of the last finished run: OK, or the error that stopped it.</summary>
+        internal GeneralCodes LastResult
+        {
+            get { return enmLastResult; }
+        }
+        #endregion
+
+        #region Methods
+        /// <summary>SEQUENCE_STATE_READY when idle, else the single running bit.</summary>
+        internal int GetSequenceState()
+        {
+            return intState;
+        }
+
+        internal GeneralCodes StartSequence(Applet objApplet, bool bAdjust, bool bForce)
+        {
+            blnAdjust = bAdjust;
+            blnForce = bForce;
+            intCurrentIdx = 0;
+            enmLastResult = GeneralCodes.OK;
+            SetState(bAdjust ? SEQUENCE_STATE_ADJUST : ((enmDirection == DirectionTypeId.Download) ? SEQUENCE_STATE_WRITE : SEQUENCE_STATE_READ));
+            SetProgress(0);
+            AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "Start sequence " + strSequenceName);
+            return RunNext(objApplet);
+        }
+
+        /// <summary>
+        /// Called by the sequence manager for a change of this sequence's control item or of a
+        /// record state item while this sequence is the active one.
+        /// </summary>
+        internal GeneralCodes Notify(Applet objApplet, int iItemHandle, int iUserlong)
+        {
+            if (intState == AppletHelper.SEQUENCE_STATE_READY)
+            {
+                return GeneralCodes.OK;
+            }
+            if (iItemHandle == intControlHandle)
+            {
+                AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "Sequence " + strSequenceName + " cancelled");
+                Finish(objApplet, GeneralCodes.CSV_E_CANCELLED);
+                return GeneralCodes.OK;
+            }
+            if (iItemHandle != intCurrentRecordStateHandle)
+            {
+                return GeneralCodes.OK;
+            }
+            int intRecordState = 0;
+            ((IAppletItemManager)objAppItemManager).GetUIntValue(iItemHandle, ref intRecordState);
+            switch ((RecordState)intRecordState)
+            {
+                case RecordState.record_ready:
+                    Record objRecord = (Record)objApplet.RecordManagerInstance[intCurrentRecordIdx];
+                    if (blnAdjust)
+                    {
+                        objRecord.Adjust();
+                    }
+                    intCurrentIdx++;
+                    SetProgress((intCurrentIdx * 100) / strArrRecordNames.Length);
+                    return RunNext(objApplet);
+                case RecordState.FATAL_ERROR:
+                case RecordState.WRITE_ERROR:
+                    Finish(objApplet, GeneralCodes.E_FAIL);
+                    ((Record)objApplet.RecordManagerInstance[intCurrentRecordIdx]).SetState(RecordState.record_ready, GeneralCodes.OK);
+                    return GeneralCodes.OK;
+                default:
+                    return GeneralCodes.OK;
+            }
+        }
+
+        /// <summary>
+        /// Requests the next record that needs work; skips records that cannot be read (upload) or
+        /// need no write (download). Finishes the sequence after the last one.
+        /// </summary>
+        private GeneralCodes RunNext(Applet objApplet)
+        {
+            RecordManager objRecordManager = objApplet.RecordManagerInstance;
+            while (intCurrentIdx < strArrRecordNames.Length)
+            {
+                int intRecordIdx;
+                objRecordManager.FindItem(strArrRecordNames[intCurrentIdx], out intRecordIdx);
+                Record objRecord = (intRecordIdx > 0) ? (Record)objRecordManager[intRecordIdx] : null;
+                bool blnNeeded = objRecord != null;
+                bool blnWrite = (enmDirection == DirectionTypeId.Download);
+                if (blnNeeded && blnWrite)
+                {
+                    string[] strArrReRead = new string[0];
+                    bool blnIsWriteRecord = false;
+                    objRecord.IsRecordNeedToWrite(blnForce, ref blnNeeded, ref strArrReRead, ref blnIsWriteRecord);
+                    blnNeeded = blnNeeded && blnIsWriteRecord;
+                }
+                else if (blnNeeded)
+                {
+                    blnNeeded = objRecord.IsReadRecord;
+                }
+                if (!blnNeeded)
+                {
+                    intCurrentIdx++;
+                    continue;
+                }
+                bool blnFound = false;
+                objAppItemManager.FindItemByName("&&Record_State&&" + ((IItem)objRecord).ItemName, out intCurrentRecordStateHandle, ref blnFound);
+                intCurrentRecordIdx = intRecordIdx;
+                int intRecordState = 0;
+                ((IAppletItemManager)objAppItemManager).GetUIntValue(intCurrentRecordStateHandle, ref intRecordState);
+                if ((RecordState)intRecordState == RecordState.FATAL_ERROR || (RecordState)intRecordState == RecordState.WRITE_ERROR)
+                {
+                    objRecord.SetState(RecordState.record_ready, GeneralCodes.OK);
+                }
+                AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Debug, "Sequence " + strSequenceName + " requests record " + strArrRecordNames[intCurrentIdx]);
+                // -1 asks the record for a read, -2 for a write; the answer comes back as a change
+                // of the record state item (Notify above).
+                ((IView)objRecordManager).NotifyChanged(blnWrite ? -2 : -1, true, 0, intRecordIdx);
+                return GeneralCodes.OK;
+            }
+            Finish(objApplet, GeneralCodes.OK);
+            return GeneralCodes.OK;
+        }
+
+        private void Finish(Applet objApplet, GeneralCodes enmResult)
+        {
+            enmLastResult = enmResult;
+            intCurrentRecordStateHandle = AppletHelper.INVALID_HANDLE;
+            if (enmResult == GeneralCodes.OK)
+            {
+                SetProgress(100);
+            }
+            SetState(AppletHelper.SEQUENCE_STATE_READY);
+            AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "Sequence " + strSequenceName + " finished with " + enmResult.ToString());
+            objApplet.RecordManagerInstance.CyclicEnable = true;
+        }
+
+        private void SetState(int iState)
+        {
+            intState = iState;
+            if (intStateHandle > 0)
+            {
+                objAppItemManager.PutUInt(intStateHandle, iState, false, true, true);
+            }
+        }
+
+        private void SetProgress(int iPercent)
+        {
+            if (intProgressHandle > 0)
+            {
+                objAppItemManager.PutIntEx(intProgressHandle, iPercent, false, true, true);
+            }
+        }
+        #endregion
+
+        #region IItem Members
+        string IItem.ItemName
+        {
+            get { return strSequenceName; }
+        }
+
+        GeneralCodes IItem.InitFromDDM(int iHandle)
+        {
+            GeneralCodes enmResult = objAppItemManager.DDManagInstance.GetSequenceObjects(iHandle, out strSequenceName, out enmDirection, out strArrRecordNames);
+            if (strArrRecordNames == null)
+            {
+                strArrRecordNames = new string[0];
+            }
+            return enmResult;
+        }
+
+        /// <summary>
+        /// Finds the sequence's own items and registers the sequence manager at the control item,
+        /// with the sequence's index in the userlong. The placeholder (no name) has no items.
+        /// </summary>
+        GeneralCodes IItem.SecondInit(int iIndex, int iViewHandle, Applet objApplet)
+        {
+            if (string.IsNullOrEmpty(strSequenceName))
+            {
+                return GeneralCodes.E_NOERROR;
+            }
+            bool blnFound = false;
+            objAppItemManager.FindItemByName("&&Sequence_State&&" + strSequenceName, out intStateHandle, ref blnFound);
+            objAppItemManager.FindItemByName("&&Sequence_Progress&&" + strSequenceName, out intProgressHandle, ref blnFound);
+            return objApplet.AppletItemManagerInstance.fncRegisterViewAtAppletItem("&&Sequence_Control&&" + strSequenceName, false, iViewHandle, ref intControlHandle, AppletHelper.UL_SQM_SEQUENCE_CONTROL | iIndex, 0);
+        }
+        #endregion
+
+        public override string ToString()
+        {
+            return strSequenceName;
+        }
+    }
+}

@@ -1,0 +1,317 @@
+/*
+ * The DTM object, the program's start: the frame creates one for a device type, named by its SVD file,
+ * and hands it the communication channel and the instance-data store. It owns the applet and the
+ * communication server that the SVD's interface asks for (InterfaceParent COM_DPV1: PROFIBUS DPV1,
+ * otherwise HART) and drives them in the order the applet needs: applet, data store, dispatcher,
+ * InitializeApplet, server (fncInit, channel, address), SetCServer; then connect, sequences,
+ * disconnect, Release. Views reach the applet through it (IFDTManagerCallback, the name the applet
+ * gives its dispatcher), the library reaches the host services through it (IExposed), and the frame
+ * gets its functions from the SVD menu items.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Jigfdt.Fdt100;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public sealed class ClsTkDispatcher : IDtm, IFDTManagerCallback, IExposed, IDisposable
+    {
+        #region Variables
+        private const string strComponentName = "DTM500 - ClsTkDispatcher";
+        private const string STARTALWAYSVIEW = "StartAlwaysView";
+        private const string INTERFACEPARENT = "InterfaceParent";
+        private const string COM_DPV1 = "COM_DPV1";
+        private const int DEFAULT_COUNTRYCODE = 1033;
+        private readonly string strSVDFileName;
+        private IApplet objApplet;
+        private ICServerRequest objQServer;
+        private IDTMStartAlwaysCallback objAlwaysView;
+        private readonly UserActionLog objUserActionLog;
+        private Protocol enmProtocol;
+        private int intConnectHandle = AppletHelper.INVALID_HANDLE;
+        private bool blnReleased;
+        #endregion
+
+        #region Events
+        /// <summary>Raised when a view reports that an item list changed (OnItemListChanged).</summary>
+        public event EventHandler ItemListChanged;
+        #endregion
+
+        #region Constructor
+        public ClsTkDispatcher(string sSVDFileName)
+        {
+            strSVDFileName = Path.GetFullPath(sSVDFileName);
+            objUserActionLog = new UserActionLog(new DTGLogExport(), null);
+            objUserActionLog.LogEnabled = true;
+        }
+        #endregion
+
+        #region Properties
+        /// <summary>Protocol of the device type, known after Initialize.</summary>
+        public Protocol DeviceProtocol
+        {
+            get { return enmProtocol; }
+        }
+
+        /// <summary>True while the applet holds a connection to the device.</summary>
+        public bool IsConnected
+        {
+            get
+            {
+                int intState = 0;
+                return objApplet != null && intConnectHandle != AppletHelper.INVALID_HANDLE &&
+                       objApplet.AppletItemManagerInstance.GetUInt(intConnectHandle, ref intState, false) == GeneralCodes.OK &&
+                       intState == (int)RecordState.RUNNING;
+            }
+        }
+
+        /// <summary>True while a sequence (upload, download, ...) runs.</summary>
+        public bool IsSequenceRunning
+        {
+            get { return objApplet != null && objApplet.IsAnyActiveSequnce; }
+        }
+        #endregion
+
+        #region Frame Methods
+        /// <summary>Creates the applet for the SVD file on the frame's instance-data store.</summary>
+        public GeneralCodes Initialize(IFbInstanceData objInstanceData)
+        {
+            objApplet = new Applet(this);
+            objApplet.SetDBInstance(objInstanceData);
+            objApplet.ClsTkDispatcherAccess = this;
+            GeneralCodes enmResult = objApplet.InitializeApplet(strSVDFileName, string.Empty, DEFAULT_COUNTRYCODE, string.Empty);
+            IAppletItemManager objManager = objApplet.AppletItemManagerInstance;
+            if (objManager == null || objManager.DDManagInst == null)
+            {
+                return GeneralCodes.NOT_OK;
+            }
+            string strAlwaysView;
+            GeneralCodes enmAlwaysView = objManager.DDManagInst.GetGeneralString(STARTALWAYSVIEW, out strAlwaysView);
+            if (enmResult != GeneralCodes.OK && enmAlwaysView == GeneralCodes.InputError)
+            {
+                // Without a StartAlwaysView the applet ends with that lookup's code; a second call
+                // answers OK only if the first one got through all its steps.
+                enmResult = objApplet.InitializeApplet(strSVDFileName, string.Empty, DEFAULT_COUNTRYCODE, string.Empty);
+            }
+            if (enmResult != GeneralCodes.OK)
+            {
+                AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Error, "InitializeApplet failed for " + strSVDFileName + ": " + enmResult);
+                return enmResult;
+            }
+            string strInterface;
+            objManager.DDManagInst.GetGeneralString(INTERFACEPARENT, out strInterface);
+            enmProtocol = string.Compare(strInterface, COM_DPV1, StringComparison.OrdinalIgnoreCase) == 0 ? Protocol.ProfiBus : Protocol.Hart;
+            objManager.GetItemHandle("&&private&&Connect", out intConnectHandle);
+
+            if (enmAlwaysView == GeneralCodes.OK)
+            {
+                IView objView = null;
+                objManager.fncStartFormbyRef(ref objView, strAlwaysView);
+                objAlwaysView = objView as IDTMStartAlwaysCallback;
+                if (objAlwaysView != null)
+                {
+                    objAlwaysView.Initialize(this);
+                }
+            }
+            return enmResult;
+        }
+
+        /// <summary>
+        /// Creates the communication server of the device type's protocol on the frame's channel and
+        /// hands it to the applet. sTag and sAddress are the device's tag and poll/bus address.
+        /// </summary>
+        public GeneralCodes SetCommunication(IFdtCommunication objChannel, string sTag, string sAddress)
+        {
+            if (objApplet == null || objQServer != null)
+            {
+                return GeneralCodes.NOT_OK;
+            }
+            objQServer = CommunicationFactory.CreateQServer(enmProtocol);
+            QServerBase objServer = (QServerBase)objQServer;
+            string strConfig = Path.Combine(Path.GetDirectoryName(typeof(ClsTkDispatcher).Assembly.Location), "XML",
+                enmProtocol == Protocol.Hart ? "DTGCServerHART.xml" : "DTGCServerProfibus.xml");
+            GeneralCodes enmResult = objServer.fncInit(strConfig, sTag, SupportedFDTVersion.FDT_Version_12);
+            objServer.SetCommunication(objChannel);
+            objServer.SetAddressInfo(sTag, sAddress);
+            PutString(objApplet.AppletItemManagerInstance, "&&private_PM&&TagName", sTag);
+            PutString(objApplet.AppletItemManagerInstance, "&&private_PM&&Address", sAddress);
+            return enmResult == GeneralCodes.OK ? objApplet.SetCServer(objQServer) : enmResult;
+        }
+
+        /// <summary>The SVD menu items that open a control: caption and FunctionName (its class name).</summary>
+        public List<KeyValuePair<string, string>> GetFunctions()
+        {
+            List<KeyValuePair<string, string>> lstFunctions = new List<KeyValuePair<string, string>>();
+            IDDManager objDDManager = objApplet == null ? null : objApplet.AppletItemManagerInstance.DDManagInst;
+            int intHandle;
+            if (objDDManager == null || objDDManager.GetFirstEntryHandle("MENUITEM", out intHandle) != GeneralCodes.OK)
+            {
+                return lstFunctions;
+            }
+            do
+            {
+                string strIdentifier, strCaption, strStatusText, strFunctionName, strSections;
+                Flags enmFlags;
+                if (objDDManager.GetMenuItemData(intHandle, out strIdentifier, out strCaption, out strStatusText, out strFunctionName, out enmFlags, out strSections) != GeneralCodes.OK)
+                {
+                    break;
+                }
+                if (!string.IsNullOrEmpty(strFunctionName))
+                {
+                    lstFunctions.Add(new KeyValuePair<string, string>(strCaption, strFunctionName));
+                }
+            }
+            while (objDDManager.GetNextEntryHandle(ref intHandle) == GeneralCodes.OK);
+            return lstFunctions;
+        }
+
+        public GeneralCodes Connect()
+        {
+            return objApplet == null ? GeneralCodes.NOT_OK : objApplet.Connect();
+        }
+
+        public GeneralCodes Disconnect()
+        {
+            return objApplet == null ? GeneralCodes.NOT_OK : objApplet.Disconnect();
+        }
+
+        /// <summary>Starts the upload sequence (device to items).</summary>
+        public GeneralCodes Upload()
+        {
+            return objApplet == null ? GeneralCodes.NOT_OK : objApplet.LoadFromDevice();
+        }
+
+        /// <summary>Starts the download sequence (items to device).</summary>
+        public GeneralCodes Download()
+        {
+            return objApplet == null ? GeneralCodes.NOT_OK : objApplet.SaveToDevice();
+        }
+
+        /// <summary>Loads the items from the frame's instance-data store.</summary>
+        public GeneralCodes LoadDataset()
+        {
+            return objApplet == null ? GeneralCodes.NOT_OK : objApplet.LoadFromDatabase();
+        }
+
+        /// <summary>Saves the items into the frame's instance-data store.</summary>
+        public GeneralCodes SaveDataset()
+        {
+            return objApplet == null ? GeneralCodes.NOT_OK : objApplet.SaveToDatabase(string.Empty);
+        }
+
+        /// <summary>Tells the DTM whether the frame lets it open its own dialogs.</summary>
+        public void PrivateDialogEnabled(bool bEnabled)
+        {
+            int intHandle;
+            if (objApplet != null && objApplet.AppletItemManagerInstance.GetItemHandle("&&private_Fdt&&PrivateDialogEnabled", out intHandle) == GeneralCodes.OK)
+            {
+                objApplet.AppletItemManagerInstance.fncPutBooleanValue(intHandle, bEnabled);
+            }
+        }
+
+        /// <summary>Ends the DTM: applet first, then the communication server it used.</summary>
+        public void Release()
+        {
+            if (blnReleased)
+            {
+                return;
+            }
+            blnReleased = true;
+            objAlwaysView = null;
+            if (objApplet != null)
+            {
+                objApplet.Destroy();
+                ((IDisposable)objApplet).Dispose();
+            }
+            if (objQServer != null)
+            {
+                ((IDisposable)objQServer).Dispose();
+            }
+        }
+
+        public void Dispose()
+        {
+            Release();
+        }
+
+        private static void PutString(IAppletItemManager objManager, string sItemName, string sValue)
+        {
+            int intHandle;
+            if (!string.IsNullOrEmpty(sValue) && objManager.GetItemHandle(sItemName, out intHandle) == GeneralCodes.OK)
+            {
+                objManager.fncPutStringValue(intHandle, sValue);
+            }
+        }
+        #endregion
+
+        #region IFDTManagerCallback Members
+        IAppletItemManager IFDTManagerCallback.FetchAppletItemmanager()
+        {
+            return objApplet == null ? null : objApplet.AppletItemManagerInstance;
+        }
+
+        IDTMStartAlwaysCallback IFDTManagerCallback.FetchStartAlwaysView()
+        {
+            return objAlwaysView;
+        }
+
+        bool IFDTManagerCallback.InvokeSVAppletRegisterView(ref IView objView, string sInvokeId, string sFunctionCall)
+        {
+            if (objApplet == null || objView == null)
+            {
+                return false;
+            }
+            AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "Register view for " + sFunctionCall + " (" + sInvokeId + ")");
+            return objApplet.AppletItemManagerInstance.fncRegisterView(objView) == GeneralCodes.OK;
+        }
+
+        bool IFDTManagerCallback.NormalSequenceRequest(string sInvokeId, string sSequenceName)
+        {
+            return objApplet != null && objApplet.StartSequence(sSequenceName) == GeneralCodes.OK;
+        }
+
+        void IFDTManagerCallback.OnItemListChanged(ItemListtype enmType)
+        {
+            EventHandler objHandler = ItemListChanged;
+            if (objHandler != null)
+            {
+                objHandler(this, EventArgs.Empty);
+            }
+        }
+
+        void IFDTManagerCallback.ProcessAuditTrailVariableEvent(string sParameterName, string sChangedFrom, string sChangedTo)
+        {
+            objUserActionLog.Log(sParameterName, sChangedFrom + " -> " + sChangedTo);
+        }
+
+        void IFDTManagerCallback.ReleaseStartAlwaysViewRef()
+        {
+            objAlwaysView = null;
+        }
+        #endregion
+
+        #region IExposed Members
+        string IExposed.GetSVDFilepath()
+        {
+            return strSVDFileName;
+        }
+
+        IUserActionLog IExposed.GetUserActionLog()
+        {
+            return objUserActionLog;
+        }
+
+        /// <summary>No request is handed to a driver: the library does uploads and downloads itself.</summary>
+        string IExposed.UploadDownloadResponsibilities()
+        {
+            return string.Empty;
+        }
+
+        object IExposed.UploadDownloadHandlingByDriver()
+        {
+            return null;
+        }
+        #endregion
+    }
+}
