@@ -371,7 +371,7 @@ namespace DRAVEVIO.DTM500.Library
                     }
                     return bytArr;
                 case DataTypeId.DTG_PCA:
-                    return DTGHelper.ConvertStringToPCA(sValue);
+                    return DTGHelper.ConvertStringToPCA(sValue.PadRight(objItem.intDataLength));
                 case DataTypeId.DTG_HTGDATE:
                     string[] strDate = sValue.Split(AppletHelper.FORWARDSLASH[0]);
                     byte[] bytDate = new byte[3];
@@ -748,8 +748,8 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Compares the instance data with the device values (shadow): OK when every stored
-        /// parameter equals the device's, S_FALSE when one differs.
+        /// Compares the instance data with the device values (shadow) of the items read from the
+        /// device: OK when every stored parameter equals the device's, S_FALSE when one differs.
         /// </summary>
         internal GeneralCodes CompareDeviceAndInstanceDatasetStatus(IFbInstanceData objFbInstanceData)
         {
@@ -764,7 +764,8 @@ namespace DRAVEVIO.DTM500.Library
                 bool blnFound = false;
                 string strDevice = null;
                 FindItemByName(objPair.Key, out intHandle, ref blnFound);
-                if (blnFound && GetAsStringIntern(intHandle, ref strDevice, AccessIdx.SHADOW_IDX) == GeneralCodes.OK && strDevice != objPair.Value)
+                if (blnFound && (GetItem(intHandle).bytState & AppletHelper.APPLETITEM_STATE_SHADOW_2DEVICE_OK) != 0
+                    && GetAsStringIntern(intHandle, ref strDevice, AccessIdx.SHADOW_IDX) == GeneralCodes.OK && strDevice != objPair.Value)
                 {
                     AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "Dataset differs at " + objPair.Key);
                     return GeneralCodes.S_FALSE;
