@@ -1514,7 +1514,7 @@ namespace DRAVEVIO.DTM500.Library
                     {
                         if ("DeviceId" == this.strArrCSV_KeyParamList[iApplItmHandle])
                         {
-                            gcRetCode = this.objAppItemManger.FindItemByName("&&private_PM&&DeviceId", out iHandle, ref found);
+                            gcRetCode = this.objAppItemManger.FindItemByName("&&private_PM&&DeviceID", out iHandle, ref found);
                             strValue = arrDeviceInfo.GetValue(iApplItmHandle).ToString();
                             gcRetCode = this.objAppItemManger.PutString(iHandle, strValue, false, true);
                             break;
@@ -1525,7 +1525,7 @@ namespace DRAVEVIO.DTM500.Library
                     {
                         if ("VendorId" == this.strArrCSV_KeyParamList[iApplItmHandle])
                         {
-                            gcRetCode = this.objAppItemManger.FindItemByName("&&private_PM&&VendorId", out iHandle, ref found);
+                            gcRetCode = this.objAppItemManger.FindItemByName("&&private_PM&&VendorID", out iHandle, ref found);
                             strValue = arrDeviceInfo.GetValue(iApplItmHandle).ToString();
                             gcRetCode = this.objAppItemManger.PutString(iHandle, strValue, false, true);
                             break;

@@ -299,5 +299,51 @@ namespace Tests.Applet
             Assert.Equal(GeneralCodes.OK, I.SaveParameterToDatabase(intUnit));
             Assert.Equal(GeneralCodes.S_FALSE, I.CompareDeviceAndInstanceDatasetStatus());
         }
+
+        // ---- Faults in the rules the jobs rest on ----
+
+        [Fact]
+        public void InitializeReportsAnUnreadableSvd()
+        {
+            IApplet objOther = new DRAVEVIO.DTM500.Library.Applet(null);
+            Assert.NotEqual(GeneralCodes.OK, objOther.InitializeApplet(Path.Combine(strBase, "Data", "Malformed.svd"), string.Empty, 1033, string.Empty));
+            objOther.Destroy();
+        }
+
+        [Fact]
+        public void ConnectStoresTheDevicesIdentity()
+        {
+            Connect();
+            string strVendor = null, strDevice = null;
+            M.fncGetStringValue(Item("&&private_PM&&VendorID"), ref strVendor);
+            M.fncGetStringValue(Item("&&private_PM&&DeviceID"), ref strDevice);
+            Assert.Equal("26", strVendor);
+            Assert.Equal("10", strDevice);
+        }
+
+        [Fact]
+        public void AWriteToTheControlItemCancelsTheRunningSequence()
+        {
+            Connect();
+            objChannel.ResponseDelay = 300;
+            Assert.Equal(GeneralCodes.OK, I.LoadFromDevice());
+            M.PutUIntValue(Item("&&Sequence_Control&&UPLOAD"), 1, false);
+            Assert.False(I.IsAnyActiveSequnce);
+            Assert.NotEqual(100, UInt(Item("&&Sequence_Progress&&UPLOAD")));
+            Wait(() => UInt(Item("&&Record_State&&REC_PV")) == (int)RecordState.record_ready);
+            RunSequence(() => I.StartSequence("UPLOAD"));
+            Assert.Equal(100, UInt(Item("&&Sequence_Progress&&UPLOAD")));
+        }
+
+        [Fact]
+        public void ARecordTheDeviceRefusesDoesNotStopTheSequence()
+        {
+            Connect();
+            objChannel.Device.Command(1, new byte[] { 0x0D, 0x41, 0x20, 0x00, 0x00 });
+            RunSequence(() => I.StartSequence("READ_NONE_PV"));
+            float flt = 0;
+            M.fncGetFloat(Item("PV"), ref flt, true);
+            Assert.Equal(10.0f, flt);
+        }
     }
 }
