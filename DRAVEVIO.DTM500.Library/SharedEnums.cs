@@ -139,8 +139,8 @@ namespace DRAVEVIO.DTM500.Library
     public enum RecordTypeId
     {
         NormalRecord = 0, STATIC = NormalRecord, RECORD_STATIC = NormalRecord,
-        Read = 1, Write = 2,
-        RECORD_REQUEST = 3, RECORD_RESPONSE = 4, RECORD_NO_RESPONSE = 5,
+        Read = 1, RECORD_RESPONSE = Read, Write = 2, RECORD_REQUEST = Write,
+        RECORD_NO_RESPONSE = 3,
     }
 
     /// <summary>What ReadSVDFile parses.</summary>
