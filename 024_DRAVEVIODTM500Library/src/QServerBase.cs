@@ -1281,6 +1281,7 @@ namespace DRAVEVIO.DTM500.Library
                             {
                                 objDebugger.DTGTraceMessage(strComponenetName, Severity.informational, "Queue State:StartProcessingRequestQueue - Read case ReqId is 2");
                                 DisConnectIndication(true);
+                                blnSyncRequestResponse = false;
                             }
                             else
                             {
@@ -1299,6 +1300,7 @@ namespace DRAVEVIO.DTM500.Library
                             if (objCurrentRequest.ReqId == (int)CommunicationCodes.CSV_SEND_COMMUNICATION_SERVICE)
                             {
                                 DisConnectIndication(true);
+                                blnSyncRequestResponse = false;
                             }
                             else
                             {
@@ -1443,7 +1445,7 @@ namespace DRAVEVIO.DTM500.Library
          * Return Value - none
          * 
          **************************************************************************/
-        private void StartProcessingResponseQueue()
+        private void StartProcessingResponseQueue(ResponseData objResponseData)
         {
             //Adding Delay Mechanism Before sending the CommEvent.
             //Mainly required when the communication is established over RAC-BOX
@@ -1477,8 +1479,7 @@ namespace DRAVEVIO.DTM500.Library
             }
 
 
-            // Takes the oldest response; each handled response is removed from the queue.
-            ResponseData objResponseData = objResponseQueue.setvalue[0];
+            // Each reply thread handles the response it added (replies can overlap) and removes it.
 
 
             switch (objResponseData.enmTransactionResponse)
@@ -1491,7 +1492,7 @@ namespace DRAVEVIO.DTM500.Library
                 case TransactionResponse.Connect_Pos:
                     //First transaction to be called to update the KeyParam String                    
                     int iRetValue = HandleConnectResponse(objResponseData);
-                    objResponseQueue.RemoveAt(0);
+                    objResponseQueue.Remove(objResponseData);
                     if (iRetValue == 1)
                     {
                         objDebugger.DTGTraceMessage(strComponenetName, Severity.informational, "StartProcessingResponseQueue -- return value 1");
@@ -1509,19 +1510,19 @@ namespace DRAVEVIO.DTM500.Library
                     // A negative connect is reported through the same derived path as transaction
                     // replies.
                     TransactionResponseData(objResponseData);
-                    objResponseQueue.RemoveAt(0);
+                    objResponseQueue.Remove(objResponseData);
                     break;
 
                 case TransactionResponse.Disconnect_Pos:
                     // Answers the host and removes the matching Disconnect request from the queue.
                     HandleDisConnectResponse(objResponseData);
-                    objResponseQueue.RemoveAt(0);
+                    objResponseQueue.Remove(objResponseData);
                     break;
 
                 case TransactionResponse.Disconnect_Neg:
                     // A negative disconnect sends an abort-session indication, which also fails
                     // and empties all pending requests.
-                    objResponseQueue.RemoveAt(0);
+                    objResponseQueue.Remove(objResponseData);
                     DisConnectIndication();
                     break;
                 case TransactionResponse.Read_Pos:
@@ -1529,14 +1530,14 @@ namespace DRAVEVIO.DTM500.Library
 
                     //write the transactions from the low level transaction read response to IO Response
                     TransactionResponseData(objResponseData);
-                    objResponseQueue.RemoveAt(0);
+                    objResponseQueue.Remove(objResponseData);
                     break;
 
                 case TransactionResponse.Read_Neg:
                 case TransactionResponse.Write_Neg:
                     //write transactions from the low level Transaction response to IO Response
                     TransactionResponseData(objResponseData);
-                    objResponseQueue.RemoveAt(0);
+                    objResponseQueue.Remove(objResponseData);
                     break;
                 default:
                     break;
@@ -2049,7 +2050,7 @@ namespace DRAVEVIO.DTM500.Library
             // The reply is handled straight away on the calling thread.
             objResponseQueue.Add(objResponseData);
 
-            StartProcessingResponseQueue();
+            StartProcessingResponseQueue(objResponseData);
         }
 
         /*****************************************************************************

@@ -697,6 +697,8 @@ namespace DRAVEVIO.DTM500.Library
                 ResponseData[2] = 0;
             }
             RequestData PendingReqonQueue = base.GetItemRequest(objResponseData.strInvokeID);
+            // Removed before the device id check starts, which sends its read from the head of the queue.
+            RemoveRequestItem(PendingReqonQueue);
 
             ResponseData[3] = ResponseData[2];
             ResponseData[2] = ResponseData[1];
@@ -756,7 +758,6 @@ namespace DRAVEVIO.DTM500.Library
                     }
             }
 
-			RemoveRequestItem(PendingReqonQueue);
 
             return (int)GeneralCodes.cypSuccess;
         }
