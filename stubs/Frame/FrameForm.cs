@@ -1,0 +1,348 @@
+// Stand-in for the FDT frame application's main window: the device types found (SVD files in the
+// installation root, or the one named on the command line), the DTM of the chosen one with its
+// device channel (FrameChannel on a data file of devices\) and instance-data store, the commands
+// connect / upload / download / disconnect / save, the DTM's functions, each opened as its control
+// in a window, and the device items with their values.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
+
+namespace FrameStandIn
+{
+    public sealed class FrameForm : Form
+    {
+        #region Declaration Section
+        private readonly string strRoot = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly string strDeviceFile;
+        private readonly ListBox lstDeviceTypes = new ListBox();
+        private readonly ListBox lstFunctions = new ListBox();
+        private readonly ListView lvwItems = new ListView();
+        private readonly CheckBox chkPrivateDialogs = new CheckBox();
+        private readonly ToolStripStatusLabel lblStatus = new ToolStripStatusLabel();
+        private readonly Timer tmrRefresh = new Timer();
+        private readonly List<Button> lstDtmButtons = new List<Button>();
+        private ClsTkDispatcher objDtm;
+        private FrameChannel objChannel;
+        private FrameMessages objMessages;
+        private string strLastMessage = string.Empty;
+        #endregion
+
+        #region Constructors
+        /// <summary>The frame for the SVD file given (or every one of the root) and, if given, one device data file.</summary>
+        public FrameForm(string svdFile, string deviceFile)
+        {
+            strDeviceFile = deviceFile;
+            Text = "FDT frame (stand-in)";
+            Size = new Size(900, 560);
+
+            FlowLayoutPanel pnlCommands = new FlowLayoutPanel();
+            pnlCommands.Dock = DockStyle.Top;
+            pnlCommands.AutoSize = true;
+            AddButton(pnlCommands, "Create DTM", delegate { CreateDtm(); }, false);
+            AddButton(pnlCommands, "Connect", delegate { Report("Connect", objDtm.Connect()); }, true);
+            AddButton(pnlCommands, "Upload", delegate { Report("Upload", objDtm.Upload()); }, true);
+            AddButton(pnlCommands, "Download", delegate { Report("Download", objDtm.Download()); }, true);
+            AddButton(pnlCommands, "Disconnect", delegate { Report("Disconnect", objDtm.Disconnect()); }, true);
+            AddButton(pnlCommands, "Save", delegate { Report("Save", objDtm.SaveDataset()); }, true);
+            AddButton(pnlCommands, "Open function", delegate { OpenFunction(); }, true);
+            chkPrivateDialogs.Text = "Private dialogs";
+            chkPrivateDialogs.AutoSize = true;
+            chkPrivateDialogs.CheckedChanged += delegate { if (objDtm != null) { objDtm.PrivateDialogEnabled(chkPrivateDialogs.Checked); } };
+            pnlCommands.Controls.Add(chkPrivateDialogs);
+
+            lstDeviceTypes.Dock = DockStyle.Fill;
+            lstDeviceTypes.IntegralHeight = false;
+            lstDeviceTypes.DoubleClick += delegate { CreateDtm(); };
+            if (svdFile != null)
+            {
+                lstDeviceTypes.Items.Add(Path.GetFullPath(svdFile));
+            }
+            else
+            {
+                lstDeviceTypes.Items.AddRange(Directory.GetFiles(strRoot, "*.svd"));
+            }
+            if (lstDeviceTypes.Items.Count > 0)
+            {
+                lstDeviceTypes.SelectedIndex = 0;
+            }
+            lstFunctions.Dock = DockStyle.Fill;
+            lstFunctions.IntegralHeight = false;
+            lstFunctions.DisplayMember = "Key";
+            lstFunctions.DoubleClick += delegate { OpenFunction(); };
+            lvwItems.Dock = DockStyle.Fill;
+            lvwItems.View = View.Details;
+            lvwItems.Columns.Add("Item", 180);
+            lvwItems.Columns.Add("Value", 220);
+
+            TableLayoutPanel pnlLists = new TableLayoutPanel();
+            pnlLists.Dock = DockStyle.Fill;
+            pnlLists.ColumnCount = 3;
+            pnlLists.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30));
+            pnlLists.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20));
+            pnlLists.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+            pnlLists.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
+            pnlLists.Controls.Add(Group("Device types", lstDeviceTypes), 0, 0);
+            pnlLists.Controls.Add(Group("Functions", lstFunctions), 1, 0);
+            pnlLists.Controls.Add(Group("Items", lvwItems), 2, 0);
+
+            StatusStrip stsStatus = new StatusStrip();
+            stsStatus.Items.Add(lblStatus);
+            Controls.Add(pnlLists);
+            Controls.Add(pnlCommands);
+            Controls.Add(stsStatus);
+
+            tmrRefresh.Interval = 500;
+            tmrRefresh.Tick += delegate { RefreshView(); };
+            tmrRefresh.Start();
+            EnableDtmButtons();
+            RefreshView();
+        }
+        #endregion
+
+        #region Properties
+        /// <summary>The DTM of the chosen device type; null before one is created.</summary>
+        public ClsTkDispatcher Dtm
+        {
+            get { return objDtm; }
+        }
+        #endregion
+
+        #region DTM
+        /// <summary>Creates the DTM of the chosen device type, with its store and device channel.</summary>
+        public void CreateDtm()
+        {
+            string strSVDFile = lstDeviceTypes.SelectedItem as string;
+            if (strSVDFile == null)
+            {
+                return;
+            }
+            ReleaseDtm();
+            string strName = Path.GetFileNameWithoutExtension(strSVDFile);
+            FrameInstanceData objStore = new FrameInstanceData(Path.Combine(Path.Combine(strRoot, "Instances"), strName + ".dat"));
+            objDtm = new ClsTkDispatcher(strSVDFile);
+            GeneralCodes enmResult = objDtm.Initialize(objStore);
+            string strDeviceFileUsed = enmResult == GeneralCodes.OK ? FindDeviceFile(objDtm.DeviceProtocol) : null;
+            if (strDeviceFileUsed == null)
+            {
+                strLastMessage = enmResult == GeneralCodes.OK ? "No device data file for " + objDtm.DeviceProtocol : "DTM of " + strName + " failed: " + enmResult;
+                ReleaseDtm();
+                return;
+            }
+            objChannel = new FrameChannel(strDeviceFileUsed);
+            Device objDevice = objChannel.Device;
+            enmResult = objDtm.SetCommunication(objChannel, objDevice.Tag, objDevice.Protocol == Device.HART ? objDevice.PollAddress : objDevice.BusAddress);
+            objMessages = new FrameMessages(((IFDTManagerCallback)objDtm).FetchAppletItemmanager(), this);
+            objMessages.ErrorMessage += delegate (string strText) { strLastMessage = strText; };
+            objDtm.PrivateDialogEnabled(chkPrivateDialogs.Checked);
+            if (objStore.HasData)
+            {
+                objDtm.LoadDataset();
+            }
+            Text = "FDT frame (stand-in) - " + strName + " - " + Path.GetFileName(strDeviceFileUsed);
+            lstFunctions.Items.Clear();
+            foreach (KeyValuePair<string, string> objFunction in objDtm.GetFunctions())
+            {
+                lstFunctions.Items.Add(objFunction);
+            }
+            FillItems();
+            Report("DTM created", enmResult);
+            EnableDtmButtons();
+        }
+
+        private void ReleaseDtm()
+        {
+            if (objMessages != null)
+            {
+                objMessages.Destroy();
+                objMessages = null;
+            }
+            if (objDtm != null)
+            {
+                objDtm.Release();
+                objDtm = null;
+            }
+            if (objChannel != null)
+            {
+                objChannel.Dispose();
+                objChannel = null;
+            }
+            lstFunctions.Items.Clear();
+            lvwItems.Items.Clear();
+            EnableDtmButtons();
+        }
+
+        /// <summary>The device data file of the command line, else the first of devices\ in the protocol.</summary>
+        private string FindDeviceFile(Protocol enmProtocol)
+        {
+            if (strDeviceFile != null)
+            {
+                return Path.GetFullPath(strDeviceFile);
+            }
+            string strFolder = Path.Combine(strRoot, "devices");
+            string strProtocol = enmProtocol == Protocol.Hart ? Device.HART : Device.PROFIBUS;
+            foreach (string strFile in Directory.Exists(strFolder) ? Directory.GetFiles(strFolder, "*.xml") : new string[0])
+            {
+                if (new Device(strFile).Protocol == strProtocol)
+                {
+                    return strFile;
+                }
+            }
+            return null;
+        }
+        #endregion
+
+        #region Functions
+        /// <summary>Opens the chosen function: its control, created by class name, in a window.</summary>
+        public void OpenFunction()
+        {
+            if (objDtm == null || !(lstFunctions.SelectedItem is KeyValuePair<string, string>))
+            {
+                return;
+            }
+            KeyValuePair<string, string> objFunction = (KeyValuePair<string, string>)lstFunctions.SelectedItem;
+            Type objType = FindType(objFunction.Value);
+            Control objControl = objType == null ? null : Activator.CreateInstance(objType) as Control;
+            IDtmActiveXControl objAxControl = objControl as IDtmActiveXControl;
+            if (objAxControl == null)
+            {
+                strLastMessage = "No control " + objFunction.Value;
+                return;
+            }
+            Form frmFunction = new Form();
+            frmFunction.Text = objFunction.Key;
+            frmFunction.Size = new Size(700, 500);
+            objControl.Dock = DockStyle.Fill;
+            frmFunction.Controls.Add(objControl);
+            frmFunction.FormClosed += delegate { objAxControl.PrepareToRelease(); };
+            frmFunction.Show(this);
+            if (!objAxControl.Init(Guid.NewGuid().ToString(), objFunction.Value, objDtm))
+            {
+                strLastMessage = objFunction.Value + ": Init failed";
+                frmFunction.Close();
+            }
+        }
+
+        /// <summary>The class of that name in the loaded assemblies or those of the installation root.</summary>
+        private Type FindType(string strClassName)
+        {
+            foreach (Assembly objAssembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type objType = objAssembly.GetType(strClassName, false);
+                if (objType != null)
+                {
+                    return objType;
+                }
+            }
+            List<string> lstFiles = new List<string>(Directory.GetFiles(strRoot, "*.dll"));
+            lstFiles.AddRange(Directory.GetFiles(strRoot, "*.exe"));
+            foreach (string strFile in lstFiles)
+            {
+                try
+                {
+                    Type objType = Assembly.LoadFrom(strFile).GetType(strClassName, false);
+                    if (objType != null)
+                    {
+                        return objType;
+                    }
+                }
+                catch (BadImageFormatException)
+                {
+                }
+                catch (FileLoadException)
+                {
+                }
+            }
+            return null;
+        }
+        #endregion
+
+        #region View
+        /// <summary>Lists the device's items (the private ones of the framework left out).</summary>
+        private void FillItems()
+        {
+            lvwItems.Items.Clear();
+            IAppletItemManager objManager = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            string strName;
+            for (int intHandle = 1; objManager.GetItemName(intHandle, out strName) == GeneralCodes.OK; intHandle++)
+            {
+                if (!strName.StartsWith("&&", StringComparison.Ordinal))
+                {
+                    ListViewItem objItem = new ListViewItem(new string[] { strName, string.Empty });
+                    objItem.Tag = intHandle;
+                    lvwItems.Items.Add(objItem);
+                }
+            }
+        }
+
+        private void RefreshView()
+        {
+            if (objDtm == null)
+            {
+                lblStatus.Text = lstDeviceTypes.Items.Count + " device type(s) " + strLastMessage;
+                return;
+            }
+            IAppletItemManager objManager = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            foreach (ListViewItem objItem in lvwItems.Items)
+            {
+                string strValue = string.Empty;
+                objManager.fncGetAsString((int)objItem.Tag, ref strValue, false);
+                strValue = strValue.Trim('\0');
+                if (objItem.SubItems[1].Text != strValue)
+                {
+                    objItem.SubItems[1].Text = strValue;
+                }
+            }
+            lblStatus.Text = (objDtm.IsConnected ? "Connected" : "Disconnected") + (objDtm.IsSequenceRunning ? ", sequence running" : string.Empty) +
+                             " | " + strLastMessage;
+        }
+
+        private void Report(string strCommand, GeneralCodes enmResult)
+        {
+            strLastMessage = strCommand + ": " + enmResult;
+            RefreshView();
+        }
+
+        private void AddButton(Control objParent, string strText, EventHandler objClick, bool blnNeedsDtm)
+        {
+            Button btnCommand = new Button();
+            btnCommand.Text = strText;
+            btnCommand.AutoSize = true;
+            btnCommand.Click += objClick;
+            objParent.Controls.Add(btnCommand);
+            if (blnNeedsDtm)
+            {
+                lstDtmButtons.Add(btnCommand);
+            }
+        }
+
+        private void EnableDtmButtons()
+        {
+            foreach (Button btnCommand in lstDtmButtons)
+            {
+                btnCommand.Enabled = objDtm != null;
+            }
+        }
+
+        private static GroupBox Group(string strText, Control objContent)
+        {
+            GroupBox grpBox = new GroupBox();
+            grpBox.Text = strText;
+            grpBox.Dock = DockStyle.Fill;
+            grpBox.Controls.Add(objContent);
+            return grpBox;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            tmrRefresh.Stop();
+            ReleaseDtm();
+            base.OnFormClosed(e);
+        }
+        #endregion
+    }
+}
