@@ -129,7 +129,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             objQServer = CommunicationFactory.CreateQServer(enmProtocol);
             QServerBase objServer = (QServerBase)objQServer;
-            string strConfig = Path.Combine(Path.GetDirectoryName(typeof(ClsTkDispatcher).Assembly.Location), "XML",
+            string strConfig = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ClsTkDispatcher).Assembly.CodeBase).LocalPath), "XML",
                 enmProtocol == Protocol.Hart ? "DTGCServerHART.xml" : "DTGCServerProfibus.xml");
             GeneralCodes enmResult = objServer.fncInit(strConfig, sTag, SupportedFDTVersion.FDT_Version_12);
             objServer.SetCommunication(objChannel);

@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using DRAVEVIO.DTM500.Library;
+using FrameStandIn;
+using Xunit;
+
+namespace Tests.Dtm
+{
+    /// <summary>
+    /// The DTM (ClsTkDispatcher) as the frame joins it: created for a device type's SVD on the frame's
+    /// instance-data store (FrameInstanceData), given the frame's channel (FrameChannel) to a device
+    /// data file, then connect, upload, download, disconnect, functions and the data set.
+    /// </summary>
+    public class DtmTests : IDisposable
+    {
+        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "DtmTests-" + Guid.NewGuid().ToString("N"));
+        private readonly List<IDisposable> lstOwned = new List<IDisposable>();
+        private ClsTkDispatcher objDtm;
+        private FrameChannel objChannel;
+        private IAppletItemManager M;
+
+        public DtmTests()
+        {
+            Directory.CreateDirectory(strTemp);
+            if (Environment.GetEnvironmentVariable("TEMP") == null)
+            {
+                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            }
+        }
+
+        public void Dispose()
+        {
+            lstOwned.Reverse();
+            lstOwned.ForEach(o => o.Dispose());
+            Directory.Delete(strTemp, true);
+        }
+
+        /// <summary>Creates the DTM as the frame does; returns Initialize's result.</summary>
+        private GeneralCodes Create(string strSvd, string strStoreName = "store.dat")
+        {
+            objDtm = new ClsTkDispatcher(strSvd);
+            lstOwned.Add(objDtm);
+            GeneralCodes enmResult = objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, strStoreName)));
+            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            if (enmResult == GeneralCodes.OK)
+            {
+                objDtm.PrivateDialogEnabled(false);
+            }
+            return enmResult;
+        }
+
+        private void Attach(string strDeviceFile)
+        {
+            objChannel = new FrameChannel(Path.Combine(strBase, "devices", strDeviceFile));
+            lstOwned.Insert(0, objChannel);
+            Device objDevice = objChannel.Device;
+            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objDevice.Tag, objDevice.Protocol == Device.HART ? objDevice.PollAddress : objDevice.BusAddress));
+        }
+
+        private void CreateConnected(string strSvd = "DtmHart.svd", string strDeviceFile = "HartDevice.xml")
+        {
+            Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "Data", strSvd)));
+            Attach(strDeviceFile);
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            Wait(() => objDtm.IsConnected);
+        }
+
+        private void Run(Func<GeneralCodes> fncStart)
+        {
+            Assert.Equal(GeneralCodes.OK, fncStart());
+            Wait(() => !objDtm.IsSequenceRunning);
+        }
+
+        private static void Wait(Func<bool> fncDone)
+        {
+            DateTime dtEnd = DateTime.Now.AddSeconds(5);
+            while (!fncDone())
+            {
+                Assert.True(DateTime.Now < dtEnd, "timed out");
+                Thread.Sleep(10);
+            }
+        }
+
+        private int Item(string strName)
+        {
+            int intHandle;
+            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
+            return intHandle;
+        }
+
+        private string Value(string strName)
+        {
+            string strValue = null;
+            M.fncGetAsString(Item(strName), ref strValue, false);
+            return strValue.Trim('\0');
+        }
+
+        /// <summary>DtmHart.svd with a StartAlwaysView entry, written to the test's folder.</summary>
+        private string SvdWithAlwaysView(string strClass)
+        {
+            string strFile = Path.Combine(strTemp, "AlwaysView.svd");
+            File.WriteAllText(strFile, File.ReadAllText(Path.Combine(strBase, "Data", "DtmHart.svd"))
+                .Replace("<GENERAL>", "<GENERAL>\n    <StartAlwaysView>" + strClass + "</StartAlwaysView>"));
+            return strFile;
+        }
+
+        // ---- Jobs ----
+
+        [Fact]
+        public void ADeviceTypesDtmHasItsProtocolAndListsItsFunctions()
+        {
+            Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "Data", "DtmHart.svd")));
+            Attach("HartDevice.xml");
+            Assert.Equal(Protocol.Hart, objDtm.DeviceProtocol);
+            Assert.Equal(new[] { new KeyValuePair<string, string>("Items", "Tests.Dtm.ItemsControl") }, objDtm.GetFunctions().ToArray());
+            Assert.Equal("PT-101", Value("&&private_PM&&TagName"));
+            Assert.Null(((IFDTManagerCallback)objDtm).FetchStartAlwaysView());
+        }
+
+        [Fact]
+        public void TheAlwaysViewTheSvdNamesIsInitializedWithTheDtm()
+        {
+            Assert.Equal(GeneralCodes.OK, Create(SvdWithAlwaysView("Tests.Dtm.DtmAlwaysView")));
+            DtmAlwaysView objView = DtmAlwaysView.Last;
+            Assert.Same(objDtm, objView.Dtm);
+            Assert.Same(objView, ((IFDTManagerCallback)objDtm).FetchStartAlwaysView());
+        }
+
+        [Fact]
+        public void UploadFillsTheItemsWithTheDevicesValues()
+        {
+            CreateConnected();
+            Run(objDtm.Upload);
+            Assert.Equal("100", Value("PV"));
+            Assert.Equal("12", Value("PV_UNIT"));
+            Assert.Equal("100", Value("URV"));
+            Assert.Equal("0", Value("LRV"));
+        }
+
+        [Fact]
+        public void DownloadWritesTheChangedValueIntoTheDevice()
+        {
+            CreateConnected();
+            Run(objDtm.Upload);
+            M.fncPutValueAsString(Item("MESSAGE"), "HELLO");
+            Run(objDtm.Download);
+            Assert.StartsWith("HELLO", Encoding.ASCII.GetString(objChannel.Device.GetCommandData(12)));
+        }
+
+        [Fact]
+        public void DisconnectClosesTheChannelSession()
+        {
+            CreateConnected();
+            Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
+            Wait(() => !objDtm.IsConnected && objChannel.SessionCount == 0);
+        }
+
+        [Fact]
+        public void TheDataSetIsSavedToTheStoreAndLoadedByTheNextDtm()
+        {
+            CreateConnected();
+            Run(objDtm.Upload);
+            M.fncPutValueAsString(Item("MESSAGE"), "SAVED");
+            Assert.Equal(GeneralCodes.OK, objDtm.SaveDataset());
+            M.fncPutValueAsString(Item("MESSAGE"), "CHANGED");
+            Assert.Equal(GeneralCodes.OK, objDtm.LoadDataset());
+            Assert.Equal("SAVED", Value("MESSAGE"));
+
+            objDtm.Disconnect();
+            Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "Data", "DtmHart.svd")));
+            Assert.Equal(GeneralCodes.OK, objDtm.LoadDataset());
+            Assert.Equal("SAVED", Value("MESSAGE"));
+            Assert.Equal("100", Value("URV"));
+        }
+
+        [Fact]
+        public void AFunctionsControlOpensOnTheDtmAndShowsTheItemsAsTheyChange()
+        {
+            CreateConnected();
+            ItemsControl objControl = (ItemsControl)Activator.CreateInstance(Type.GetType(objDtm.GetFunctions()[0].Value));
+            lstOwned.Add(objControl);
+            Assert.True(objControl.Init(Guid.NewGuid().ToString(), objDtm.GetFunctions()[0].Value, objDtm));
+            Run(objDtm.Upload);
+            Assert.Contains(objControl.Items.Items.Cast<System.Windows.Forms.ListViewItem>(), r => r.Text == "PV" && r.SubItems[1].Text == "100");
+            Assert.True(objControl.PrepareToRelease());
+        }
+
+        // ---- Faults ----
+
+        [Fact]
+        public void AProfibusDtmUploadsThroughTheDpv1Server()
+        {
+            CreateConnected("DtmProfibus.svd", "ProfibusDevice.xml");
+            Assert.Equal(Protocol.ProfiBus, objDtm.DeviceProtocol);
+            Run(objDtm.Upload);
+            Assert.Equal("1", Value("PV"));
+            Assert.Equal("128", Value("PV_UNIT"));
+        }
+
+        [Fact]
+        public void AnAlwaysViewThatIsMissingFailsTheDtm()
+        {
+            Assert.NotEqual(GeneralCodes.OK, Create(SvdWithAlwaysView("Tests.Dtm.NoSuchView")));
+            Assert.Null(((IFDTManagerCallback)objDtm).FetchStartAlwaysView());
+        }
+    }
+}
