@@ -118,6 +118,7 @@ namespace DRAVEVIO.DTM500.Library
                     else
                     {
                         objAppletItemManager = value;
+                        blnCleanUp = false;
                         RegisterView();
                     }
                 }
@@ -274,8 +275,9 @@ namespace DRAVEVIO.DTM500.Library
             {
                 #region Show the dialog during OEM or EGC operations
 
+                string strSVDPath = this.strSVDPath;
                 if (Directory.Exists(System.Environment.GetEnvironmentVariable("TEMP")))
-                    this.strSVDPath = System.Environment.GetEnvironmentVariable("TEMP");
+                    strSVDPath = System.Environment.GetEnvironmentVariable("TEMP");
                 if (string.Compare(strSVDPath, string.Empty) != 0)
                 {
                     if (mcXMLDlg == null)
@@ -517,8 +519,9 @@ namespace DRAVEVIO.DTM500.Library
             {
                 #region Show the dialog during OEM or EGC operations
 
+                string strSVDPath = this.strSVDPath;
                 if (Directory.Exists(System.Environment.GetEnvironmentVariable("TEMP")))
-                    this.strSVDPath = System.Environment.GetEnvironmentVariable("TEMP");
+                    strSVDPath = System.Environment.GetEnvironmentVariable("TEMP");
                 if (string.Compare(strSVDPath, string.Empty) != 0)
                 {
                     if (mcXMLDlg == null)
