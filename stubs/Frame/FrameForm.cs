@@ -2,7 +2,7 @@
 // installation root, or the one named on the command line), the DTM of the chosen one with its
 // device channel (FrameChannel on a data file of devices\) and instance-data store, the commands
 // connect / upload / download / disconnect / save, the DTM's functions, each opened as its control
-// in a window, and the device items with their values.
+// in a window (closed with the DTM), and the device items with their values.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -26,6 +26,7 @@ namespace FrameStandIn
         private readonly ToolStripStatusLabel lblStatus = new ToolStripStatusLabel();
         private readonly Timer tmrRefresh = new Timer();
         private readonly List<Button> lstDtmButtons = new List<Button>();
+        private readonly List<Form> lstFunctionForms = new List<Form>();
         private ClsTkDispatcher objDtm;
         private FrameChannel objChannel;
         private FrameMessages objMessages;
@@ -156,6 +157,10 @@ namespace FrameStandIn
 
         private void ReleaseDtm()
         {
+            foreach (Form frmFunction in lstFunctionForms.ToArray())
+            {
+                frmFunction.Close();
+            }
             if (objMessages != null)
             {
                 objMessages.Destroy();
@@ -218,7 +223,8 @@ namespace FrameStandIn
             frmFunction.Size = new Size(700, 500);
             objControl.Dock = DockStyle.Fill;
             frmFunction.Controls.Add(objControl);
-            frmFunction.FormClosed += delegate { objAxControl.PrepareToRelease(); };
+            frmFunction.FormClosed += delegate { lstFunctionForms.Remove(frmFunction); objAxControl.PrepareToRelease(); };
+            lstFunctionForms.Add(frmFunction);
             frmFunction.Show(this);
             if (!objAxControl.Init(Guid.NewGuid().ToString(), objFunction.Value, objDtm))
             {
@@ -227,7 +233,10 @@ namespace FrameStandIn
             }
         }
 
-        /// <summary>The class of that name in the loaded assemblies or those of the installation root.</summary>
+        /// <summary>
+        /// The class of that name in the loaded assemblies, else in those of the installation root or of
+        /// the device type's folder (its SVD file's folder and the one above, where its assemblies lie).
+        /// </summary>
         private Type FindType(string strClassName)
         {
             foreach (Assembly objAssembly in AppDomain.CurrentDomain.GetAssemblies())
@@ -238,8 +247,13 @@ namespace FrameStandIn
                     return objType;
                 }
             }
-            List<string> lstFiles = new List<string>(Directory.GetFiles(strRoot, "*.dll"));
-            lstFiles.AddRange(Directory.GetFiles(strRoot, "*.exe"));
+            string strSVDFolder = Path.GetDirectoryName(((IExposed)objDtm).GetSVDFilepath());
+            List<string> lstFiles = new List<string>();
+            foreach (string strFolder in new string[] { strRoot, strSVDFolder, Path.GetDirectoryName(strSVDFolder) })
+            {
+                lstFiles.AddRange(Directory.GetFiles(strFolder, "*.dll"));
+                lstFiles.AddRange(Directory.GetFiles(strFolder, "*.exe"));
+            }
             foreach (string strFile in lstFiles)
             {
                 try

@@ -28,23 +28,28 @@ namespace Tests.Dtm
     }
 
     /// <summary>
-    /// The function of the test SVDs (DtmHart.svd, DtmProfibus.svd): a control that the frame opens,
-    /// registers itself at the DTM and lists the device items with their values as they change.
+    /// The function of the test SVDs (DtmHart.svd, DtmProfibus.svd): a control that the frame opens; it
+    /// registers itself at the DTM, lists the device items with their values as they change and puts
+    /// a value the user edits into its item.
     /// </summary>
     public class ItemsControl : UserControl, IDtmActiveXControl, IView
     {
-        public readonly ListView Items = new ListView();
-        private readonly Dictionary<int, ListViewItem> dictRows = new Dictionary<int, ListViewItem>();
+        public readonly DataGridView Grid = new DataGridView();
+        private readonly Dictionary<int, DataGridViewRow> dictRows = new Dictionary<int, DataGridViewRow>();
         private IAppletItemManager objManager;
         private int intViewHandle;
 
         public ItemsControl()
         {
-            Items.Dock = DockStyle.Fill;
-            Items.View = View.Details;
-            Items.Columns.Add("Item", 160);
-            Items.Columns.Add("Value", 240);
-            Controls.Add(Items);
+            Grid.Dock = DockStyle.Fill;
+            Grid.AllowUserToAddRows = false;
+            Grid.RowHeadersVisible = false;
+            Grid.Columns.Add("Item", "Item");
+            Grid.Columns.Add("Value", "Value");
+            Grid.Columns[0].ReadOnly = true;
+            Grid.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            Grid.CellEndEdit += (s, e) => objManager.fncPutValueAsString((int)Grid.Rows[e.RowIndex].Tag, Convert.ToString(Grid.Rows[e.RowIndex].Cells[1].Value));
+            Controls.Add(Grid);
         }
 
         public bool Init(string invokeId, string functionCall, IDtm dtm)
@@ -62,7 +67,9 @@ namespace Tests.Dtm
                 if (!strName.StartsWith("&&", StringComparison.Ordinal) &&
                     objManager.fncRegisterViewAtAppletItem(strName, false, intViewHandle, ref intItem, 0, 0) == GeneralCodes.OK)
                 {
-                    dictRows[intItem] = Items.Items.Add(new ListViewItem(new[] { strName, Value(intItem) }));
+                    DataGridViewRow objRow = Grid.Rows[Grid.Rows.Add(strName, Value(intItem))];
+                    objRow.Tag = intItem;
+                    dictRows[intItem] = objRow;
                 }
             }
             return true;
@@ -82,11 +89,11 @@ namespace Tests.Dtm
 
         public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            ListViewItem objRow;
+            DataGridViewRow objRow;
             if (dictRows.TryGetValue(lAppletItemHandle, out objRow))
             {
                 string strValue = Value(lAppletItemHandle);
-                Action fncShow = () => objRow.SubItems[1].Text = strValue;
+                Action fncShow = () => objRow.Cells[1].Value = strValue;
                 if (IsHandleCreated) BeginInvoke(fncShow); else fncShow();
             }
             return ViewResult.OK;

@@ -186,7 +186,7 @@ namespace Tests.Dtm
             lstOwned.Add(objControl);
             Assert.True(objControl.Init(Guid.NewGuid().ToString(), objDtm.GetFunctions()[0].Value, objDtm));
             Run(objDtm.Upload);
-            Assert.Contains(objControl.Items.Items.Cast<System.Windows.Forms.ListViewItem>(), r => r.Text == "PV" && r.SubItems[1].Text == "100");
+            Assert.Contains(objControl.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>(), r => (string)r.Cells[0].Value == "PV" && (string)r.Cells[1].Value == "100");
             Assert.True(objControl.PrepareToRelease());
         }
 
