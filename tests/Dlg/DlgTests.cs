@@ -12,11 +12,19 @@ using Xunit;
 
 namespace Tests.Dlg
 {
+    /// <summary>Runs the Dlg tests alone: Mono raises Application.Idle on every thread's message loop,
+    /// so another test's Idle hook would act on its forms from within these tests' modal boxes.</summary>
+    [CollectionDefinition("Dlg", DisableParallelization = true)]
+    public class DlgCollection
+    {
+    }
+
     /// <summary>
     /// The Dlg (020) as the program joins it: the DTM for DtmHart.svd on the frame's store, the frame's
     /// message answering (FrameMessages) on a frame window, and Dlg.GetInstance given the DTM's item
     /// manager as the always views do. Modal boxes are answered by a timer clicking their buttons.
     /// </summary>
+    [Collection("Dlg")]
     public class DlgTests : IDisposable
     {
         private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
@@ -49,8 +57,8 @@ namespace Tests.Dlg
         }
 
         /// <summary>
-        /// Runs fncRun; meanwhile a timer hands each shown form to fncAnswer until it answers one.
-        /// Forms left open after 10 s are closed, so a test fails instead of hanging.
+        /// Runs fncRun; meanwhile a timer hands each modal form of this thread to fncAnswer until it
+        /// answers one. Such forms left open after 10 s are closed, so a test fails instead of hanging.
         /// </summary>
         private static T Answered<T>(Func<Form, bool> fncAnswer, Func<T> fncRun, bool blnExpectForm = true)
         {
@@ -61,7 +69,7 @@ namespace Tests.Dlg
             {
                 objTimer.Tick += delegate
                 {
-                    foreach (Form objForm in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    foreach (Form objForm in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !f.InvokeRequired).ToList())
                     {
                         if (!blnAnswered && fncAnswer(objForm))
                         {
