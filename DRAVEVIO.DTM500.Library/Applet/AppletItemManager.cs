@@ -26,7 +26,6 @@ namespace DRAVEVIO.DTM500.Library
         private readonly object objLock = new object();
         private IDDManager objDDManager;
         private Applet objAppletRef;
-        private IExposed objExposed;
         private bool blnDisposed;
         internal int intCountryCode = 1033;
         internal CultureInfo objCulture = new CultureInfo(1033);
@@ -35,7 +34,6 @@ namespace DRAVEVIO.DTM500.Library
         #region Constructor
         public AppletItemManager(IExposed exposed)
         {
-            objExposed = exposed;
             lstViews.Add(null);
         }
         #endregion
@@ -282,26 +280,6 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        private static int[] ToIntArr(byte[] bytArr)
-        {
-            int[] intArr = new int[bytArr == null ? 0 : bytArr.Length];
-            for (int i = 0; i < intArr.Length; i++)
-            {
-                intArr[i] = bytArr[i];
-            }
-            return intArr;
-        }
-
-        private static byte[] ToByteArr(int[] intArr)
-        {
-            byte[] bytArr = new byte[intArr == null ? 0 : intArr.Length];
-            for (int i = 0; i < bytArr.Length; i++)
-            {
-                bytArr[i] = (byte)intArr[i];
-            }
-            return bytArr;
-        }
-
         /// <summary>Unpacks packed ASCII (4 six-bit characters in 3 bytes).</summary>
         private static string PCAToString(byte[] bytArr)
         {
@@ -417,7 +395,7 @@ namespace DRAVEVIO.DTM500.Library
         private static uint ToUInt(object o) { return unchecked((uint)ToLong(o)); }
         private static bool ToBool(object o) { return (o is bool) ? (bool)o : ToLong(o) != 0; }
         private static byte[] ToBytes(object o) { return (byte[])o; }
-        private static int[] ToInts(object o) { return ToIntArr((byte[])o); }
+        private static int[] ToInts(object o) { return DTGHelper.ByteArrToIntArr((byte[])o); }
         #endregion
 
         #region Internal access (records, sequences, applet)

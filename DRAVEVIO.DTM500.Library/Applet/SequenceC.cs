@@ -20,7 +20,6 @@ namespace DRAVEVIO.DTM500.Library
         internal string[] strArrRecordNames = new string[0];
         private string strSequenceName = string.Empty;
         private DirectionTypeId enmDirection;
-        private IExposed objExposed;
         private AppletItemManager objAppItemManager;
         private int intStateHandle = AppletHelper.INVALID_HANDLE;
         private int intControlHandle = AppletHelper.INVALID_HANDLE;
@@ -31,13 +30,11 @@ namespace DRAVEVIO.DTM500.Library
         private int intCurrentRecordStateHandle = AppletHelper.INVALID_HANDLE;
         private bool blnAdjust;
         private bool blnForce;
-        private GeneralCodes enmLastResult = GeneralCodes.OK;
         #endregion
 
         #region Constructor
         internal SequenceC(IExposed exposed)
         {
-            objExposed = exposed;
         }
         #endregion
 
@@ -45,12 +42,6 @@ namespace DRAVEVIO.DTM500.Library
         internal AppletItemManager AppItemManager
         {
             set { objAppItemManager = value; }
-        }
-
-        /// <summary>Code of the last finished run: OK, or the error that stopped it.</summary>
-        internal GeneralCodes LastResult
-        {
-            get { return enmLastResult; }
         }
         #endregion
 
@@ -66,7 +57,6 @@ namespace DRAVEVIO.DTM500.Library
             blnAdjust = bAdjust;
             blnForce = bForce;
             intCurrentIdx = 0;
-            enmLastResult = GeneralCodes.OK;
             SetState(bAdjust ? SEQUENCE_STATE_ADJUST : ((enmDirection == DirectionTypeId.Download) ? SEQUENCE_STATE_WRITE : SEQUENCE_STATE_READ));
             SetProgress(0);
             AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "Start sequence " + strSequenceName);
@@ -167,7 +157,6 @@ namespace DRAVEVIO.DTM500.Library
 
         private void Finish(Applet objApplet, GeneralCodes enmResult)
         {
-            enmLastResult = enmResult;
             intCurrentRecordStateHandle = AppletHelper.INVALID_HANDLE;
             if (enmResult == GeneralCodes.OK)
             {

@@ -33,11 +33,6 @@ namespace DRAVEVIO.DTM500.Library
         private bool blnReleased;
         #endregion
 
-        #region Events
-        /// <summary>Raised when a view reports that an item list changed (OnItemListChanged).</summary>
-        public event EventHandler ItemListChanged;
-        #endregion
-
         #region Constructor
         public ClsTkDispatcher(string sSVDFileName)
         {
@@ -271,13 +266,9 @@ namespace DRAVEVIO.DTM500.Library
             return objApplet != null && objApplet.StartSequence(sSequenceName) == GeneralCodes.OK;
         }
 
+        /// <summary>The frame keeps no item lists, so a change of one needs no answer.</summary>
         void IFDTManagerCallback.OnItemListChanged(ItemListtype enmType)
         {
-            EventHandler objHandler = ItemListChanged;
-            if (objHandler != null)
-            {
-                objHandler(this, EventArgs.Empty);
-            }
         }
 
         void IFDTManagerCallback.ProcessAuditTrailVariableEvent(string sParameterName, string sChangedFrom, string sChangedTo)
