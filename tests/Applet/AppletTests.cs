@@ -83,7 +83,7 @@ namespace Tests.Applet
             Assert.Equal(GeneralCodes.OK, I.SetCServer(objServer));
             Assert.Equal(GeneralCodes.OK, I.Connect());
             int intConnect = Item("&&private&&Connect");
-            Wait(() => UInt(intConnect) == (int)RecordState.RUNNING);
+            Poll.Until(() => UInt(intConnect) == (int)RecordState.RUNNING);
         }
 
         public void Dispose()
@@ -96,16 +96,6 @@ namespace Tests.Applet
             objApplet.Dispose();
             if (objServer != null) objServer.Dispose();
             if (objChannel != null) objChannel.Dispose();
-        }
-
-        private static void Wait(Func<bool> fncDone, int intTimeout = 5000)
-        {
-            DateTime dtEnd = DateTime.Now.AddMilliseconds(intTimeout);
-            while (!fncDone())
-            {
-                Assert.True(DateTime.Now < dtEnd, "timed out");
-                Thread.Sleep(10);
-            }
         }
 
         private int Item(string strName)
@@ -132,7 +122,7 @@ namespace Tests.Applet
         private void RunSequence(Func<GeneralCodes> fncStart)
         {
             Assert.Equal(GeneralCodes.OK, fncStart());
-            Wait(() => !I.IsAnyActiveSequnce);
+            Poll.Until(() => !I.IsAnyActiveSequnce);
         }
 
         private static string Hex(byte[] bytData)
@@ -206,11 +196,11 @@ namespace Tests.Applet
             int intConnect = Subscribe("&&private&&Connect", 1);
             Connect();
             Assert.Equal(GeneralCodes.OK, I.Disconnect());
-            Wait(() => UInt(intConnect) == (int)RecordState.IDLE);
+            Poll.Until(() => UInt(intConnect) == (int)RecordState.IDLE);
             List<int> lstStates = objView.Values(intConnect);
             Assert.Equal(new[] { (int)RecordState.CONNECTING, (int)RecordState.RUNNING }, lstStates.GetRange(0, 2).ToArray());
             Assert.Contains((int)RecordState.DISCONNECTING, lstStates);
-            Wait(() => objChannel.SessionCount == 0);
+            Poll.Until(() => objChannel.SessionCount == 0);
             objServer.Dispose();
             objServer = null;
         }
@@ -262,7 +252,7 @@ namespace Tests.Applet
             objChannel.ResponseDelay = 300;
             Assert.Equal(GeneralCodes.OK, I.StartSequence("READ_PV"));
             Assert.Equal(GeneralCodes.E_SEQUENCERUNNING, I.StartSequence("READ_PV"));
-            Wait(() => !I.IsAnyActiveSequnce);
+            Poll.Until(() => !I.IsAnyActiveSequnce);
             Assert.Equal(GeneralCodes.E_SEQUENCENOTFOUND, I.StartSequence("NO_SUCH"));
         }
 
@@ -273,7 +263,7 @@ namespace Tests.Applet
         {
             Connect();
             int intPv = Subscribe("PV", 5, 1);
-            Wait(() => objView.Values(intPv).Count >= 2, 6000);
+            Poll.Until(() => objView.Values(intPv).Count >= 2, 6000);
             M.fncUnRegisterViewAtAppletItem(objView.Handle, intPv, false);
             int intRecordState = Subscribe("&&Record_State&&REC_PV", 6);
             Thread.Sleep(1500);
@@ -330,7 +320,7 @@ namespace Tests.Applet
             M.PutUIntValue(Item("&&Sequence_Control&&UPLOAD"), 1, false);
             Assert.False(I.IsAnyActiveSequnce);
             Assert.NotEqual(100, UInt(Item("&&Sequence_Progress&&UPLOAD")));
-            Wait(() => UInt(Item("&&Record_State&&REC_PV")) == (int)RecordState.record_ready);
+            Poll.Until(() => UInt(Item("&&Record_State&&REC_PV")) == (int)RecordState.record_ready);
             RunSequence(() => I.StartSequence("UPLOAD"));
             Assert.Equal(100, UInt(Item("&&Sequence_Progress&&UPLOAD")));
         }

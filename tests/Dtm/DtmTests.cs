@@ -67,23 +67,13 @@ namespace Tests.Dtm
             Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "Data", strSvd)));
             Attach(strDeviceFile);
             Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Wait(() => objDtm.IsConnected);
+            Poll.Until(() => objDtm.IsConnected);
         }
 
         private void Run(Func<GeneralCodes> fncStart)
         {
             Assert.Equal(GeneralCodes.OK, fncStart());
-            Wait(() => !objDtm.IsSequenceRunning);
-        }
-
-        private static void Wait(Func<bool> fncDone)
-        {
-            DateTime dtEnd = DateTime.Now.AddSeconds(5);
-            while (!fncDone())
-            {
-                Assert.True(DateTime.Now < dtEnd, "timed out");
-                Thread.Sleep(10);
-            }
+            Poll.Until(() => !objDtm.IsSequenceRunning);
         }
 
         private int Item(string strName)
@@ -157,7 +147,7 @@ namespace Tests.Dtm
         {
             CreateConnected();
             Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
-            Wait(() => !objDtm.IsConnected && objChannel.SessionCount == 0);
+            Poll.Until(() => !objDtm.IsConnected && objChannel.SessionCount == 0);
         }
 
         [Fact]
