@@ -54,9 +54,9 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                LogMessageToFile("RunDTM500Patch() - DRAVEVIO DTM500 Started Patch Update");
-
                 Initialize();
+
+                LogMessageToFile("RunDTM500Patch() - DRAVEVIO DTM500 Started Patch Update");
 
                 // Check if the file exists
                 if (!File.Exists(Constants.XML_FILE_NAME))
