@@ -6,7 +6,8 @@
  * InitializeApplet, server (fncInit, channel, address), SetCServer; then connect, sequences,
  * disconnect, Release. Views reach the applet through it (IFDTManagerCallback, the name the applet
  * gives its dispatcher), the library reaches the host services through it (IExposed), and the frame
- * gets its functions from the SVD menu items.
+ * gets its functions from the SVD menu items, the always view's diagnosis and single data access
+ * answers, and the progress of a running sequence (ShowProgressInFrame, a view of the applet).
  */
 using System;
 using System.Collections.Generic;
@@ -22,11 +23,13 @@ namespace DRAVEVIO.DTM500.Library
         private const string STARTALWAYSVIEW = "StartAlwaysView";
         private const string INTERFACEPARENT = "InterfaceParent";
         private const string COM_DPV1 = "COM_DPV1";
+        private const string PRIVATEDIALOGENABLED = "&&private_Fdt&&PrivateDialogEnabled";
         private const int DEFAULT_COUNTRYCODE = 1033;
         private readonly string strSVDFileName;
         private IApplet objApplet;
         private ICServerRequest objQServer;
         private IDTMStartAlwaysCallback objAlwaysView;
+        private ShowProgressInFrame objShowProgress;
         private readonly UserActionLog objUserActionLog;
         private Protocol enmProtocol;
         private int intConnectHandle = AppletHelper.INVALID_HANDLE;
@@ -40,6 +43,11 @@ namespace DRAVEVIO.DTM500.Library
             objUserActionLog = new UserActionLog(new DTGLogExport(), null);
             objUserActionLog.LogEnabled = true;
         }
+        #endregion
+
+        #region Events
+        /// <summary>Raised with the percent of a running sequence while the frame shows the DTM's dialogs.</summary>
+        public event ShowProgress Progress;
         #endregion
 
         #region Properties
@@ -98,6 +106,8 @@ namespace DRAVEVIO.DTM500.Library
             objManager.DDManagInst.GetGeneralString(INTERFACEPARENT, out strInterface);
             enmProtocol = string.Compare(strInterface, COM_DPV1, StringComparison.OrdinalIgnoreCase) == 0 ? Protocol.ProfiBus : Protocol.Hart;
             objManager.GetItemHandle("&&private&&Connect", out intConnectHandle);
+            objShowProgress = new ShowProgressInFrame(FrameDialogsEnabled, ReportProgress);
+            objManager.fncRegisterView(objShowProgress);
 
             if (enmAlwaysView == GeneralCodes.OK)
             {
@@ -199,7 +209,7 @@ namespace DRAVEVIO.DTM500.Library
         public void PrivateDialogEnabled(bool bEnabled)
         {
             int intHandle;
-            if (objApplet != null && objApplet.AppletItemManagerInstance.GetItemHandle("&&private_Fdt&&PrivateDialogEnabled", out intHandle) == GeneralCodes.OK)
+            if (objApplet != null && objApplet.AppletItemManagerInstance.GetItemHandle(PRIVATEDIALOGENABLED, out intHandle) == GeneralCodes.OK)
             {
                 objApplet.AppletItemManagerInstance.fncPutBooleanValue(intHandle, bEnabled);
             }
@@ -214,6 +224,10 @@ namespace DRAVEVIO.DTM500.Library
             }
             blnReleased = true;
             objAlwaysView = null;
+            if (objShowProgress != null)
+            {
+                objShowProgress.Instance_Destroy();
+            }
             if (objApplet != null)
             {
                 objApplet.Destroy();
@@ -230,6 +244,28 @@ namespace DRAVEVIO.DTM500.Library
             Release();
         }
 
+        /// <summary>The frame shows the DTM's dialogs while it has not enabled the DTM's private ones.</summary>
+        private ViewResult FrameDialogsEnabled()
+        {
+            int intHandle;
+            bool blnPrivate = false;
+            IAppletItemManager objManager = objApplet.AppletItemManagerInstance;
+            if (objManager.GetItemHandle(PRIVATEDIALOGENABLED, out intHandle) == GeneralCodes.OK)
+            {
+                objManager.fncGetBooleanValue(intHandle, ref blnPrivate);
+            }
+            return blnPrivate ? ViewResult.ViewResultError : ViewResult.ViewResultOK;
+        }
+
+        private void ReportProgress(int iPercent)
+        {
+            ShowProgress objHandler = Progress;
+            if (objHandler != null)
+            {
+                objHandler(iPercent);
+            }
+        }
+
         private static void PutString(IAppletItemManager objManager, string sItemName, string sValue)
         {
             int intHandle;
@@ -237,6 +273,39 @@ namespace DRAVEVIO.DTM500.Library
             {
                 objManager.fncPutStringValue(intHandle, sValue);
             }
+        }
+        #endregion
+
+        #region Always View Methods
+        // The frame's diagnosis and single data access calls, answered by the always view; false without one.
+        public bool GetOnlineDeviceStatus(ref DeviceStatusFlag enmStatus, ref StatusInformation[] objArrStatusInfo)
+        {
+            return objAlwaysView != null && objAlwaysView.GetOnlineDeviceStatus(ref enmStatus, ref objArrStatusInfo);
+        }
+
+        public bool CompareOnlineDiagnosisDataset(ref DatasetComparisonStatusFlag enmStatus, ref StatusInformation[] objArrStatusInfo)
+        {
+            return objAlwaysView != null && objAlwaysView.CompareOnlineDiagnosisDataset(ref enmStatus, ref objArrStatusInfo);
+        }
+
+        public bool FetchDatasetforDiagnosisComparison(ref DatasetItem[] objArrDataset)
+        {
+            return objAlwaysView != null && objAlwaysView.FetchDatasetforDiagnosisComparison(ref objArrDataset);
+        }
+
+        public bool FetchDatasetforSingleDataAccess(ref DatasetItem[] objArrDataset, SingleDataAccessType enmType)
+        {
+            return objAlwaysView != null && objAlwaysView.FetchDatasetforSingleDataAccess(ref objArrDataset, enmType);
+        }
+
+        public bool VerifyDataset()
+        {
+            return objAlwaysView != null && objAlwaysView.VerifyDataset();
+        }
+
+        public bool VerifyDatasetandUpdateforSingleDataAccess(ref DatasetItem[] objArrDataset, ref StatusInformation[] objArrStatusInfo, SingleDataAccessType enmType)
+        {
+            return objAlwaysView != null && objAlwaysView.VerifyDatasetandUpdateforSingleDataAccess(ref objArrDataset, ref objArrStatusInfo, enmType);
         }
         #endregion
 

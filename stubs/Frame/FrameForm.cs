@@ -1,8 +1,10 @@
 // Stand-in for the FDT frame application's main window: the device types found (SVD files in the
 // installation root, or the one named on the command line), the DTM of the chosen one with its
 // device channel (FrameChannel on a data file of devices\) and instance-data store, the commands
-// connect / upload / download / disconnect / save, the DTM's functions, each opened as its control
-// in a window (closed with the DTM), and the device items with their values.
+// connect / upload / download / disconnect / save, the always view's diagnosis and single data
+// access calls (their answers listed in a window), the DTM's functions, each opened as its control
+// in a window (closed with the DTM), the device items with their values and the progress of a
+// running sequence.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -24,6 +26,8 @@ namespace FrameStandIn
         private readonly ListView lvwItems = new ListView();
         private readonly CheckBox chkPrivateDialogs = new CheckBox();
         private readonly ToolStripStatusLabel lblStatus = new ToolStripStatusLabel();
+        private readonly ToolStripProgressBar prgSequence = new ToolStripProgressBar();
+        private readonly ComboBox cboSingleDataAccess = new ComboBox();
         private readonly Timer tmrRefresh = new Timer();
         private readonly List<Button> lstDtmButtons = new List<Button>();
         private readonly List<Form> lstFunctionForms = new List<Form>();
@@ -31,6 +35,7 @@ namespace FrameStandIn
         private FrameChannel objChannel;
         private FrameMessages objMessages;
         private string strLastMessage = string.Empty;
+        private DatasetItem[] objArrSingleDataset;
         #endregion
 
         #region Constructors
@@ -51,6 +56,16 @@ namespace FrameStandIn
             AddButton(pnlCommands, "Disconnect", delegate { Report("Disconnect", objDtm.Disconnect()); }, true);
             AddButton(pnlCommands, "Save", delegate { Report("Save", objDtm.SaveDataset()); }, true);
             AddButton(pnlCommands, "Open function", delegate { OpenFunction(); }, true);
+            AddButton(pnlCommands, "Device status", delegate { DeviceStatus(); }, true);
+            AddButton(pnlCommands, "Compare", delegate { CompareDataset(); }, true);
+            AddButton(pnlCommands, "Diagnosis dataset", delegate { DiagnosisDataset(); }, true);
+            AddButton(pnlCommands, "Verify", delegate { strLastMessage = "Verify: " + objDtm.VerifyDataset(); }, true);
+            cboSingleDataAccess.DropDownStyle = ComboBoxStyle.DropDownList;
+            cboSingleDataAccess.Width = 220;
+            cboSingleDataAccess.DataSource = Enum.GetValues(typeof(SingleDataAccessType));
+            pnlCommands.Controls.Add(cboSingleDataAccess);
+            AddButton(pnlCommands, "Single data access", delegate { SingleDataAccess(); }, true);
+            AddButton(pnlCommands, "Verify and update", delegate { VerifyAndUpdate(); }, true);
             chkPrivateDialogs.Text = "Private dialogs";
             chkPrivateDialogs.AutoSize = true;
             chkPrivateDialogs.CheckedChanged += delegate { if (objDtm != null) { objDtm.PrivateDialogEnabled(chkPrivateDialogs.Checked); } };
@@ -92,6 +107,7 @@ namespace FrameStandIn
             pnlLists.Controls.Add(Group("Items", lvwItems), 2, 0);
 
             StatusStrip stsStatus = new StatusStrip();
+            stsStatus.Items.Add(prgSequence);
             stsStatus.Items.Add(lblStatus);
             Controls.Add(pnlLists);
             Controls.Add(pnlCommands);
@@ -126,6 +142,7 @@ namespace FrameStandIn
             string strName = Path.GetFileNameWithoutExtension(strSVDFile);
             FrameInstanceData objStore = new FrameInstanceData(Path.Combine(Path.Combine(strRoot, "Instances"), strName + ".dat"));
             objDtm = new ClsTkDispatcher(strSVDFile);
+            objDtm.Progress += ShowSequenceProgress;
             GeneralCodes enmResult = objDtm.Initialize(objStore);
             string strDeviceFileUsed = enmResult == GeneralCodes.OK ? FindDeviceFile(objDtm.DeviceProtocol) : null;
             if (strDeviceFileUsed == null)
@@ -178,7 +195,15 @@ namespace FrameStandIn
             }
             lstFunctions.Items.Clear();
             lvwItems.Items.Clear();
+            objArrSingleDataset = null;
+            prgSequence.Value = 0;
             EnableDtmButtons();
+        }
+
+        /// <summary>The DTM reports a sequence's percent from its communication thread.</summary>
+        private void ShowSequenceProgress(int iPercent)
+        {
+            BeginInvoke((MethodInvoker)delegate { prgSequence.Value = Math.Max(0, Math.Min(100, iPercent)); });
         }
 
         /// <summary>The device data file of the command line, else the first of devices\ in the protocol.</summary>
@@ -272,6 +297,75 @@ namespace FrameStandIn
                 }
             }
             return null;
+        }
+        #endregion
+
+        #region Always view
+        private void DeviceStatus()
+        {
+            DeviceStatusFlag enmStatus = DeviceStatusFlag.NONE;
+            StatusInformation[] objArrStatus = null;
+            bool blnResult = objDtm.GetOnlineDeviceStatus(ref enmStatus, ref objArrStatus);
+            ShowList("Device status", blnResult, enmStatus.ToString(), objArrStatus, null);
+        }
+
+        private void CompareDataset()
+        {
+            DatasetComparisonStatusFlag enmStatus = DatasetComparisonStatusFlag.DATASET_EQUAL;
+            StatusInformation[] objArrStatus = null;
+            bool blnResult = objDtm.CompareOnlineDiagnosisDataset(ref enmStatus, ref objArrStatus);
+            ShowList("Compare offline/online", blnResult, enmStatus.ToString(), objArrStatus, null);
+        }
+
+        private void DiagnosisDataset()
+        {
+            DatasetItem[] objArrDataset = null;
+            bool blnResult = objDtm.FetchDatasetforDiagnosisComparison(ref objArrDataset);
+            ShowList("Dataset for comparison", blnResult, null, null, objArrDataset);
+        }
+
+        /// <summary>Fetches the dataset of the chosen access type; Verify and update hands it back.</summary>
+        private void SingleDataAccess()
+        {
+            objArrSingleDataset = null;
+            bool blnResult = objDtm.FetchDatasetforSingleDataAccess(ref objArrSingleDataset, (SingleDataAccessType)cboSingleDataAccess.SelectedItem);
+            ShowList("Single data access " + cboSingleDataAccess.SelectedItem, blnResult, null, null, objArrSingleDataset);
+        }
+
+        private void VerifyAndUpdate()
+        {
+            StatusInformation[] objArrStatus = null;
+            bool blnResult = objDtm.VerifyDatasetandUpdateforSingleDataAccess(ref objArrSingleDataset, ref objArrStatus, (SingleDataAccessType)cboSingleDataAccess.SelectedItem);
+            ShowList("Verify and update " + cboSingleDataAccess.SelectedItem, blnResult, null, objArrStatus, objArrSingleDataset);
+        }
+
+        /// <summary>Lists an always view answer (its unused entries left out) in a window.</summary>
+        private void ShowList(string strTitle, bool blnResult, string strStatus, StatusInformation[] objArrStatus, DatasetItem[] objArrDataset)
+        {
+            ListBox lstAnswer = new ListBox();
+            lstAnswer.Dock = DockStyle.Fill;
+            lstAnswer.IntegralHeight = false;
+            lstAnswer.Items.Add("Result: " + blnResult + (strStatus == null ? string.Empty : ", status: " + strStatus));
+            foreach (StatusInformation objStatus in objArrStatus ?? new StatusInformation[0])
+            {
+                if (!string.IsNullOrEmpty(objStatus.name))
+                {
+                    lstAnswer.Items.Add(objStatus.index + "  " + objStatus.name + ": " + objStatus.description);
+                }
+            }
+            foreach (DatasetItem objItem in objArrDataset ?? new DatasetItem[0])
+            {
+                if (!string.IsNullOrEmpty(objItem.Parameter))
+                {
+                    lstAnswer.Items.Add(objItem.Parameter + " = " + objItem.Value);
+                }
+            }
+            Form frmAnswer = new Form();
+            frmAnswer.Text = strTitle;
+            frmAnswer.Size = new Size(500, 400);
+            frmAnswer.Controls.Add(lstAnswer);
+            frmAnswer.Show(this);
+            strLastMessage = strTitle + ": " + blnResult;
         }
         #endregion
 

@@ -6,7 +6,7 @@ using Jigfdt.Fdt100;
 
 namespace Tests.Dtm
 {
-    /// <summary>A start-always view as a device DTM has one: keeps the DTM that initialised it.</summary>
+    /// <summary>A start-always view as a device DTM has one: keeps the DTM that initialised it, answers single data access with the type asked for.</summary>
     public class DtmAlwaysView : IView, IDTMStartAlwaysCallback
     {
         public static DtmAlwaysView Last;
@@ -17,7 +17,7 @@ namespace Tests.Dtm
         public bool GetOnlineDeviceStatus(ref DeviceStatusFlag Status, ref StatusInformation[] StatusInfo) { return false; }
         public bool CompareOnlineDiagnosisDataset(ref DatasetComparisonStatusFlag Status, ref StatusInformation[] StatusInfo) { return false; }
         public bool FetchDatasetforDiagnosisComparison(ref DatasetItem[] Dataset) { return false; }
-        public bool FetchDatasetforSingleDataAccess(ref DatasetItem[] Dataset, SingleDataAccessType Type) { return false; }
+        public bool FetchDatasetforSingleDataAccess(ref DatasetItem[] Dataset, SingleDataAccessType Type) { Dataset = new[] { new DatasetItem { Parameter = "Type", Value = Type.ToString() } }; return true; }
         public bool VerifyDataset() { return true; }
         public bool VerifyDatasetandUpdateforSingleDataAccess(ref DatasetItem[] Dataset, ref StatusInformation[] StatusInfo, SingleDataAccessType Type) { return false; }
         public ViewResult Destroy() { return ViewResult.OK; }

@@ -110,6 +110,7 @@ namespace Tests.Dtm
             Assert.Equal(new[] { new KeyValuePair<string, string>("Items", "Tests.Dtm.ItemsControl") }, objDtm.GetFunctions().ToArray());
             Assert.Equal("PT-101", Value("&&private_PM&&TagName"));
             Assert.Null(((IFDTManagerCallback)objDtm).FetchStartAlwaysView());
+            Assert.False(objDtm.VerifyDataset());
         }
 
         [Fact]
@@ -119,6 +120,29 @@ namespace Tests.Dtm
             DtmAlwaysView objView = DtmAlwaysView.Last;
             Assert.Same(objDtm, objView.Dtm);
             Assert.Same(objView, ((IFDTManagerCallback)objDtm).FetchStartAlwaysView());
+        }
+
+        [Fact]
+        public void TheFramesSingleDataAccessCallReachesTheAlwaysView()
+        {
+            Assert.Equal(GeneralCodes.OK, Create(SvdWithAlwaysView("Tests.Dtm.DtmAlwaysView")));
+            DatasetItem[] objArrDataset = null;
+            Assert.True(objDtm.FetchDatasetforSingleDataAccess(ref objArrDataset, SingleDataAccessType.SDA_SYSTEM_CONFIG));
+            Assert.Equal("SDA_SYSTEM_CONFIG", objArrDataset.Single().Value);
+        }
+
+        [Fact]
+        public void TheFrameSeesTheProgressOfAnUpload()
+        {
+            CreateConnected();
+            List<int> lstProgress = new List<int>();
+            objDtm.Progress += i => { lock (lstProgress) lstProgress.Add(i); };
+            Run(objDtm.Upload);
+            lock (lstProgress)
+            {
+                Assert.Contains(lstProgress, i => i > 0 && i < 100);
+                Assert.Equal(100, lstProgress.Last());
+            }
         }
 
         [Fact]
