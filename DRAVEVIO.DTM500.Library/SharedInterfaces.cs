@@ -34,10 +34,17 @@ namespace DRAVEVIO.DTM500.Library
         string GetTextFromResource(string strResourceID);
     }
 
-    /// <summary>Text lookup of the library's resources.</summary>
+    /// <summary>Texts and pictures of the library's resources and of a device type's resource file.</summary>
     public interface IResourceServer
     {
+        void SetCulture(string strCulture);
+        void SetCulture(int lcid);
         string GetString(string strResourceID);
+        System.Drawing.Icon GetIcon(string strResourceID);
+        System.Drawing.Image GetImage(string strResourceID);
+        string GetStringFromFile(string strResourceID, string strResNamespace);
+        System.Drawing.Icon GetIconFromFile(string strResourceID, string strResNamespace);
+        System.Drawing.Image GetImageFromFile(string strResourceID, string strResNamespace);
     }
 
     #endregion

@@ -21,10 +21,10 @@ namespace Tests.Library
             Directory.Delete(dir, true);
         }
 
-        class Texts : IResource, IResourceServer
+        class Texts : ResourceServer, IResource, IResourceServer
         {
             public string GetTextFromResource(string id) { return id == "LogInformation" ? "Action" : id == "LoggedTime" ? "Time" : id; }
-            public string GetString(string id) { return id == null ? "" : "<" + id + ">"; }
+            public new string GetString(string id) { return id == null ? "" : "<" + id + ">"; }
         }
 
         [Fact]
