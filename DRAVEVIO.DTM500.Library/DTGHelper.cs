@@ -255,5 +255,23 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         #endregion
+
+        #region Enumerations
+
+        /// <summary>The text of the entry iValue in an enumeration string of DTGSVItems.FncEnumFromDdm2String; empty if none.</summary>
+        public static string FncStringValFromEnmString(ref string sEnumString, long iValue)
+        {
+            string strKey = iValue.ToString(CultureInfo.InvariantCulture) + DTGSVItems.ENUM_VALUE_SEPARATOR;
+            foreach (string strEntry in (sEnumString ?? string.Empty).Split(DTGSVItems.ENUM_ENTRY_SEPARATOR))
+            {
+                if (strEntry.StartsWith(strKey, StringComparison.Ordinal))
+                {
+                    return strEntry.Substring(strKey.Length);
+                }
+            }
+            return string.Empty;
+        }
+
+        #endregion
     }
 }

@@ -14,7 +14,7 @@ namespace DRAVEVIO.DTM500.Library
         GENERAL_CODE_SUCCESS = OK, DTM_OK = OK, DR_SUCCESS = OK, MCG_OK = OK, Success = OK, GENERAL_OK = OK, GEN_OK = OK,
         GC_OK = OK, NoErr = OK, svrcPass = OK, DgSuccess = OK,
         S_FALSE = 1,
-        E_FAIL = unchecked((int)0x80004005), Fail = E_FAIL, NOT_OK = E_FAIL,
+        E_FAIL = unchecked((int)0x80004005), Fail = E_FAIL, NOT_OK = E_FAIL, GENERAL_CODE_FAILURE = E_FAIL,
         E_INVALIDARG = unchecked((int)0x80070057), InvalidParameters = E_INVALIDARG,
         // CSV codes of the communication servers (QServerProfibus also returns some as numbers)
         CSV_E_NOT_AVAILABLE = unchecked((int)0x80470001),
@@ -46,8 +46,8 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
     public enum ViewResult
     {
-        OK = 0, Ok = OK, ViewResultOK = OK, vrNO_ERROR = OK, Success = OK, RESULT_OK = OK,
-        ViewResultError = GeneralCodes.E_FAIL, RESULT_ERROR = ViewResultError,
+        OK = 0, Ok = OK, ViewResultOK = OK, vrNO_ERROR = OK, Success = OK, RESULT_OK = OK, VIEW_RESULT_OK = OK,
+        ViewResultError = GeneralCodes.E_FAIL, RESULT_ERROR = ViewResultError, VIEW_RESULT_ERROR = ViewResultError,
         DLLLoadFailed = GeneralCodes.DLLLoadFailed,
         APPLET_ITEM_REMOVED = 1,
     }
@@ -77,18 +77,20 @@ namespace DRAVEVIO.DTM500.Library
         UNDEFINED = 0, DDS_UNKNOWN = UNDEFINED,
         Int = 1, DDS_INTEGER = Int, INT = Int, DTG_INT = Int,
         UInt = 2, DDS_UNSIGNED = UInt, UNSIGNED = UInt, UNSIGNEDINTTYPE = UInt, DTG_UINT = UInt,
-        Float = 3, DDS_FLOAT = Float, SINGLEFLOAT = Float, FLOATTYPE = Float, DTG_FLOAT = Float,
-        Double = 4, DDS_DOUBLE = Double, DOUBLEFLOAT = Double, DOUBLETYPE = Double, DTG_DOUBLE = Double,
+        Unsigned16 = UInt, dtgsv_Enum = UInt, enumerated = UInt,
+        Float = 3, DDS_FLOAT = Float, SINGLEFLOAT = Float, FLOATTYPE = Float, DTG_FLOAT = Float, DATA_FLOAT = Float, dtgsv_Float = Float,
+        Double = 4, DDS_DOUBLE = Double, DOUBLEFLOAT = Double, DOUBLETYPE = Double, DTG_DOUBLE = Double, DATA_DOUBLE = Double,
         Boolean = 5, DDS_BOOLEAN = Boolean, BOOLEAN = Boolean, BOOLEANTYPE = Boolean, DTG_BOOL = Boolean,
-        String = 6, DDS_STRING = String, VISIBLESTRINGTYPE = String, DTG_STR = String,
-        Octets = 7, DDS_OPAQUE = Octets, OCTET = Octets, BITTYPE = Octets, DTG_OCTSTR = Octets,
-        HartDate = 8, DDS_HART_DATE = HartDate, HART_OCTET = HartDate, DTG_HTGDATE = HartDate,
+        String = 6, DDS_STRING = String, VISIBLESTRINGTYPE = String, DTG_STR = String, text = String,
+        Octets = 7, DDS_OPAQUE = Octets, OCTET = Octets, BITTYPE = Octets, DTG_OCTSTR = Octets, DATA_OCTET_STRING = Octets,
+        HartDate = 8, DDS_HART_DATE = HartDate, HART_OCTET = HartDate, DTG_HTGDATE = HartDate, DATA_HART_DATE = HartDate,
         PCA = 9, DTG_PCA = PCA,
         BCD = 10, DTG_BCD = BCD,
         DDS_BIT_ENUM = 11, BIT = 12, BITENUM32 = 13,
-        DDS_ASCII = 14, ASCII = DDS_ASCII,
+        DDS_ASCII = 14, ASCII = DDS_ASCII, DATA_ASCII = DDS_ASCII,
         SIINT = 15, SIGNED8 = SIINT,
         DATE = 16,
+        DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,
         ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
     }
 
@@ -177,16 +179,16 @@ namespace DRAVEVIO.DTM500.Library
     public enum RecordState
     {
         IDLE = 0, record_ready = IDLE, VALIDE = IDLE,
-        READ_REQUESTED = 1, record_wait_on_read = READ_REQUESTED,
-        WRITE_REQUESTED = 2, record_wait_on_write = WRITE_REQUESTED,
+        READ_REQUESTED = 1, record_wait_on_read = READ_REQUESTED, Retry = READ_REQUESTED,
+        WRITE_REQUESTED = 2, record_wait_on_write = WRITE_REQUESTED, ClearToSend = WRITE_REQUESTED,
         record_has_data = 0x4,
         record_write_ready = 0x8,
-        record_cancel = 0x10,
+        record_cancel = 0x10, Corrupt = record_cancel,
         READ_REQUEST_SENT = 0x20,
         WRITE_REQUEST_SENT = 0x40,
-        FATAL_ERROR = 0x80, COMM_ERROR = FATAL_ERROR,
+        FATAL_ERROR = 0x80, COMM_ERROR = FATAL_ERROR, Error = FATAL_ERROR,
         WRITE_ERROR = 0x100,
-        RESPONSE_ERROR = 0x200,
+        RESPONSE_ERROR = 0x200, Completed = RESPONSE_ERROR,
         RUNNING = 0x400,
         CONNECTING = 0x800,
         DISCONNECTING = 0x1000,
@@ -240,10 +242,19 @@ namespace DRAVEVIO.DTM500.Library
 
 namespace DRAVEVIO.DTM500.Library
 {
-    /// <summary>Values of the &amp;&amp;Sequence_State&amp;&amp; items as the views read them.</summary>
+    /// <summary>
+    /// Values of the &amp;&amp;Sequence_State&amp;&amp; items as the views read them (0 ready, 1 reading,
+    /// 2 writing, 4 adjusting), and the actions a view asks of a sequence (DTGSequence.DOAction).
+    /// </summary>
     public enum Sequence
     {
-        NOSEQUENCE = 0, SEQUENCE_STATE_READY = NOSEQUENCE,
-        SEQ_CANCELED = 8,
+        NOSEQUENCE = 0, SEQUENCE_STATE_READY = NOSEQUENCE, SEQ_COMPLETE = NOSEQUENCE, ReadyForNext = NOSEQUENCE,
+        Reading = 1, SEQ_ADJUST = Reading,
+        Executing = 2, SEQ_IN_PROGRESS = Executing,
+        Adjusting = 4,
+        SEQ_CANCELED = 8, SEQ_ACT_CANCEL = SEQ_CANCELED, Stop = SEQ_CANCELED, Abort = SEQ_CANCELED,
+        Completed = 0x10,
+        SEQ_START = 0x20,
+        SEQ_ACT_ADJUST = 0x40,
     }
 }

@@ -28,10 +28,17 @@ namespace DRAVEVIO.DTM500.Library
 
     #region Resources
 
-    /// <summary>Text lookup of a plug-in form or driver.</summary>
+    /// <summary>Resources and host services of a plug-in form or driver.</summary>
     public interface IResource
     {
         string GetTextFromResource(string strResourceID);
+        System.Drawing.Icon GetIconFromResource(string strResourceID);
+        System.Drawing.Image GetImageFromResource(string strResourceID);
+        bool IsLaunchedfromMDI { set; }
+        void PerformAuditTrailVariableEvent(string sParameterName, string sChangedFrom, string sChangedTo);
+        void UpdateParameterDataState(string sParameterName, DataState enmState);
+        void IsLaunchedFromEasySetUp();
+        void NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError);
     }
 
     /// <summary>Texts and pictures of the library's resources and of a device type's resource file.</summary>

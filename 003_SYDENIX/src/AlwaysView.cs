@@ -1367,7 +1367,7 @@ namespace SYDENIX
         private void SetConnectionStateMenus(DRAVEVIO.DTM500.Library.ConnectState connectState)
         {
             objMenuManager.EnableDisableMenus(connectState);
-            //Connect state == 2 would mean that the device is connected
+            //CONNECT_STATE_CONNECTED: the device is connected
             if (connectState == ConnectState.CONNECT_STATE_CONNECTED)
             {
                 //connected
@@ -1395,7 +1395,7 @@ namespace SYDENIX
                 // Disconnect button has been pressed
                 if (this.blnCommunicationActive)
                 {
-                    this.blnCommunicationActive = false;
+                    this.CommunicationActive = false;
                 }
                 this.blnDataSetChanged = false;
             }
@@ -1895,7 +1895,7 @@ namespace SYDENIX
                     blnOnline = false;
                 }
 
-                Dataset = new DRAVEVIO.DTM500.Library.DatasetItem[45];
+                Dataset = new DRAVEVIO.DTM500.Library.DatasetItem[49];
 
                 int intCount = 0;
                 bool bStatus = true;

@@ -3,8 +3,6 @@ using DRAVEVIO.DTM500.Library;
 
 namespace SYDENIX
 {
-    // Sensor groups as defined in the sensor spec
-    public enum SensorGroup { Inductive, Piezo, None };
     /// <summary>
     /// This is the Class for getting the correct Device Info.
     /// </summary>

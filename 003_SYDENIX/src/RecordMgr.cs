@@ -435,7 +435,7 @@ namespace SYDENIX
             }
 
             //Hide the record not needed for this protocol
-            for (int i = 0; i < strFilterRecords.Count - 1; i++)
+            for (int i = 0; i < strFilterRecords.Count; i++)
             {
                 objRecordMgr.UnRegisterRecord(strFilterRecords[i].ToString(objAlwaysView.CurrentFrameCulture));
             }

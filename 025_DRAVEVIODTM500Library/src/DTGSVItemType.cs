@@ -5,6 +5,8 @@ namespace DRAVEVIO.DTM500.Library
         SEQUENCE = 0,	// "SEQUENCE"
         RECORD,	// "RECORD"
         OBJECT,	// "OBJECT"
-        MENU	//"MENU" 
+        MENU,	//"MENU" 
+        DTG_SEQUENCE = SEQUENCE, DTG_RECORD = RECORD,
+        DTG_PARAMETER = OBJECT, UserInterface = OBJECT, dtgsvtDigital = OBJECT, UserDefined = OBJECT
     };
 }

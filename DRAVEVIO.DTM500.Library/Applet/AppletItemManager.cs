@@ -57,6 +57,7 @@ namespace DRAVEVIO.DTM500.Library
 
         internal Applet AppletInstance
         {
+            get { return objAppletRef; }
             set { objAppletRef = value; }
         }
 
@@ -399,6 +400,13 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         #region Internal access (records, sequences, applet)
+        /// <summary>The stored value of an item as it is kept (views read it through DTGSVItems).</summary>
+        internal object GetValue(int iItemHandle, AccessIdx enmIdx)
+        {
+            object objValue;
+            return GetValueIntern(iItemHandle, enmIdx, out objValue) ? objValue : null;
+        }
+
         internal GeneralCodes GetFloatIntern(int h, ref float v, AccessIdx i, bool b) { return GetTyped(h, i, ToFloat, ref v); }
         internal GeneralCodes GetDoubleIntern(int h, ref double v, AccessIdx i, bool b) { return GetTyped(h, i, ToDouble, ref v); }
         internal GeneralCodes GetStringIntern(int h, ref string v, AccessIdx i, bool b) { return GetTyped(h, i, o => Convert.ToString(o, CultureInfo.InvariantCulture), ref v); }

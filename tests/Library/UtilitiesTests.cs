@@ -25,6 +25,13 @@ namespace Tests.Library
         {
             public string GetTextFromResource(string id) { return id == "LogInformation" ? "Action" : id == "LoggedTime" ? "Time" : id; }
             public new string GetString(string id) { return id == null ? "" : "<" + id + ">"; }
+            public System.Drawing.Icon GetIconFromResource(string id) { return null; }
+            public System.Drawing.Image GetImageFromResource(string id) { return null; }
+            public bool IsLaunchedfromMDI { set { } }
+            public void PerformAuditTrailVariableEvent(string name, string from, string to) { }
+            public void UpdateParameterDataState(string name, DataState state) { }
+            public void IsLaunchedFromEasySetUp() { }
+            public void NextClickedinEasySetup(ref int index, ref bool last, ref bool error) { }
         }
 
         [Fact]

@@ -1,0 +1,428 @@
+/*
+ * The view-side item layer: the items one view follows. A view registers the applet items it needs
+ * (device parameters, private items, the state items of its sequences and records) under its view
+ * handle, reads and writes their values, and hands the changes the applet item manager notifies to
+ * the DTGSVItem, DTGSequence or DTGRecord that stands for them. It also reaches the applet's
+ * sequences and the device description's general entries, menus and enumerations.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>One applet item as a view follows it; its changes come as ValueChanged.</summary>
+    public class DTGSVItem
+    {
+        #region Variables
+        private readonly string strItemName;
+        private readonly int intItemHandle;
+        private readonly DTGSVItemType enmItemType;
+        private readonly int intGroupHandle;
+        private readonly bool blnShadow;
+        #endregion
+
+        #region Constructor
+        internal DTGSVItem(string sItemName, int iItemHandle, DTGSVItemType enmType, int iGroupHandle, bool bShadow)
+        {
+            strItemName = sItemName;
+            intItemHandle = iItemHandle;
+            enmItemType = enmType;
+            intGroupHandle = iGroupHandle;
+            blnShadow = bShadow;
+        }
+        #endregion
+
+        #region Properties
+        /// <summary>The item's name; a sequence's or record's identifier for their state items.</summary>
+        public string ItemName
+        {
+            get { return strItemName; }
+        }
+
+        public int ItemHandle
+        {
+            get { return intItemHandle; }
+        }
+
+        public DTGSVItemType ItemType
+        {
+            get { return enmItemType; }
+        }
+
+        /// <summary>The group the view put the item in (36: the single-data-access list).</summary>
+        public int GroupHandle
+        {
+            get { return intGroupHandle; }
+        }
+
+        public bool Shadow
+        {
+            get { return blnShadow; }
+        }
+        #endregion
+
+        #region Events
+        public event EventHandler<ValueChangedEventArgs> ValueChanged;
+
+        /// <summary>Tells the subscribers the item's new value.</summary>
+        public void RaiseEvent(object value, int lStateInfo, bool shadow)
+        {
+            EventHandler<ValueChangedEventArgs> objHandler = ValueChanged;
+            if (objHandler != null)
+            {
+                objHandler(this, new ValueChangedEventArgs(value, lStateInfo, shadow));
+            }
+        }
+        #endregion
+    }
+
+    /// <summary>The items of one view, registered at the applet item manager under its view handle.</summary>
+    public class DTGSVItems : IDisposable
+    {
+        #region Variables
+        private const string strComponentName = "DTM500 - DTGSVItems";
+        private const string GENERAL_HELPFILE = "HelpFile";
+        internal const char ENUM_ENTRY_SEPARATOR = '\t';
+        internal const char ENUM_VALUE_SEPARATOR = '=';
+        private readonly IAppletItemManager objAppletItemManager;
+        private readonly int intViewHandle;
+        private readonly List<DTGSVItem> lstItems = new List<DTGSVItem>();
+        private readonly object objLock = new object();
+        #endregion
+
+        #region Constructor
+        public DTGSVItems(IAppletItemManager objItemManager, int iViewHandle)
+        {
+            objAppletItemManager = objItemManager;
+            intViewHandle = iViewHandle;
+        }
+        #endregion
+
+        #region Properties
+        public IAppletItemManager AppletItemManager
+        {
+            get { return objAppletItemManager; }
+        }
+
+        public int ViewHandle
+        {
+            get { return intViewHandle; }
+        }
+
+        private AppletItemManager Manager
+        {
+            get { return objAppletItemManager as AppletItemManager; }
+        }
+
+        private IApplet Applet
+        {
+            get { return (Manager == null) ? null : Manager.AppletInstance; }
+        }
+        #endregion
+
+        #region Registration
+        public DTGSVItem Register(DataTypeId enmDataType, string sItemName)
+        {
+            return Register(enmDataType, sItemName, false, 0, 0, DTGSVItemType.OBJECT);
+        }
+
+        public DTGSVItem Register(DataTypeId enmDataType, string sItemName, bool bShadow, DTGSVItemType enmItemType)
+        {
+            return Register(enmDataType, sItemName, bShadow, 0, 0, enmItemType);
+        }
+
+        public DTGSVItem Register(DataTypeId enmDataType, string sItemName, bool bShadow, int iGroupHandle, DTGSVItemType enmItemType)
+        {
+            return Register(enmDataType, sItemName, bShadow, iGroupHandle, 0, enmItemType);
+        }
+
+        /// <summary>
+        /// Registers the view at the item; iUpdateTime (seconds) above 0 reads it cyclically. An item
+        /// the view has already registered is returned as it is. Null when the item does not exist.
+        /// </summary>
+        public DTGSVItem Register(DataTypeId enmDataType, string sItemName, bool bShadow, int iGroupHandle, int iUpdateTime, DTGSVItemType enmItemType)
+        {
+            return RegisterAs(sItemName, sItemName, bShadow, iGroupHandle, iUpdateTime, enmItemType);
+        }
+
+        /// <summary>Registers an item built by the caller again (after UnRegister).</summary>
+        public bool Register(DTGSVItem objItem)
+        {
+            return objItem != null && RegisterAs(objItem.ItemName, objItem.ItemName, objItem.Shadow, objItem.GroupHandle, 0, objItem.ItemType) != null;
+        }
+
+        /// <summary>Registers the applet item sAppletItemName and keeps it under the name sItemName.</summary>
+        internal DTGSVItem RegisterAs(string sItemName, string sAppletItemName, bool bShadow, int iGroupHandle, int iUpdateTime, DTGSVItemType enmItemType)
+        {
+            DTGSVItem objItem = GetItemByName(sItemName);
+            if (objItem != null)
+            {
+                return objItem;
+            }
+            int intHandle = AppletHelper.INVALID_HANDLE;
+            if (objAppletItemManager == null ||
+                objAppletItemManager.fncRegisterViewAtAppletItem(sAppletItemName, bShadow, intViewHandle, ref intHandle, 0, iUpdateTime) != GeneralCodes.OK)
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(strComponentName, Severity.Debug, "Item not registered: " + sAppletItemName);
+                return null;
+            }
+            objItem = new DTGSVItem(sItemName, intHandle, enmItemType, iGroupHandle, bShadow);
+            lock (objLock)
+            {
+                lstItems.Add(objItem);
+            }
+            return objItem;
+        }
+
+        public void UnRegister(DTGSVItem objItem)
+        {
+            UnRegister(objItem, objItem != null && objItem.Shadow);
+        }
+
+        public void UnRegister(DTGSVItem objItem, bool bShadow)
+        {
+            if (objItem == null)
+            {
+                return;
+            }
+            lock (objLock)
+            {
+                if (!lstItems.Remove(objItem))
+                {
+                    return;
+                }
+            }
+            objAppletItemManager.fncUnRegisterViewAtAppletItem(intViewHandle, objItem.ItemHandle, bShadow);
+        }
+
+        public DTGSVItem GetItemByName(string sItemName)
+        {
+            lock (objLock)
+            {
+                return lstItems.Find(i => i.ItemName == sItemName);
+            }
+        }
+
+        public DTGSVItem GetItemByHandle(int iItemHandle)
+        {
+            lock (objLock)
+            {
+                return lstItems.Find(i => i.ItemHandle == iItemHandle);
+            }
+        }
+        #endregion
+
+        #region Values
+        public object GetItemCurrentValue(string sItemName)
+        {
+            return GetItemCurrentValue(sItemName, false);
+        }
+
+        public object GetItemCurrentValue(DTGSVItem objItem)
+        {
+            return (objItem == null) ? null : GetItemCurrentValue(objItem.ItemName, false);
+        }
+
+        /// <summary>
+        /// The value (or, with bShadow, the device's value) of an item of this view or of any item by
+        /// name: numbers, text, bool; octet strings as int[]. Null when there is no such item.
+        /// </summary>
+        public object GetItemCurrentValue(string sItemName, bool bShadow)
+        {
+            return GetValue(sItemName, bShadow ? AccessIdx.SHADOW_IDX : AccessIdx.VALUE_IDX);
+        }
+
+        public object GetItemOldValue(string sItemName)
+        {
+            return GetValue(sItemName, AccessIdx.OLD_VALUE_IDX);
+        }
+
+        public object GetItemValue(DTGSVItem objItem)
+        {
+            return GetItemCurrentValue(objItem);
+        }
+
+        private object GetValue(string sItemName, AccessIdx enmIdx)
+        {
+            int intHandle = Handle(sItemName);
+            if (intHandle == AppletHelper.INVALID_HANDLE || Manager == null)
+            {
+                return null;
+            }
+            object objValue = Manager.GetValue(intHandle, enmIdx);
+            byte[] bytArr = objValue as byte[];
+            return (bytArr != null) ? DTGHelper.ByteArrToIntArr(bytArr) : objValue;
+        }
+
+        /// <summary>Puts a value the view sets (number, text, bool, enum, int[] for octets) into the item.</summary>
+        public GeneralCodes PutItemValue(string sItemName, object objValue)
+        {
+            int intHandle = Handle(sItemName);
+            if (intHandle == AppletHelper.INVALID_HANDLE || Manager == null || objValue == null)
+            {
+                return GeneralCodes.E_INVALIDARG;
+            }
+            if (objValue is int[])
+            {
+                objValue = DTGHelper.IntArrToByteArr((int[])objValue);
+            }
+            else if (objValue is Enum)
+            {
+                objValue = Convert.ToInt64(objValue, CultureInfo.InvariantCulture);
+            }
+            return Manager.PutValueIntern(intHandle, objValue, false, true, false);
+        }
+
+        private int Handle(string sItemName)
+        {
+            DTGSVItem objItem = GetItemByName(sItemName);
+            if (objItem != null)
+            {
+                return objItem.ItemHandle;
+            }
+            int intHandle;
+            if (sItemName == null || objAppletItemManager == null || objAppletItemManager.GetItemHandle(sItemName, out intHandle) != GeneralCodes.OK)
+            {
+                return AppletHelper.INVALID_HANDLE;
+            }
+            return intHandle;
+        }
+        #endregion
+
+        #region Sequences and data set
+        public GeneralCodes StartSequence(string sSequence)
+        {
+            return (Applet == null) ? GeneralCodes.E_FAIL : Applet.StartSequence(sSequence);
+        }
+
+        public GeneralCodes ForceSequence(string sSequence)
+        {
+            return (Applet == null) ? GeneralCodes.E_FAIL : Applet.ForceSequence(sSequence);
+        }
+
+        public GeneralCodes StartAdjust(string sSequence)
+        {
+            return (Applet == null) ? GeneralCodes.E_FAIL : Applet.StartAdjust(sSequence);
+        }
+
+        public GeneralCodes SaveToDatabase(string sDataBase)
+        {
+            return (Applet == null) ? GeneralCodes.E_FAIL : Applet.SaveToDatabase(sDataBase);
+        }
+
+        public void CompareDeviceAndInstanceDataset()
+        {
+            if (Applet != null)
+            {
+                Applet.CompareDeviceAndInstanceDatasetStatus();
+            }
+        }
+
+        /// <summary>Tells the frame that the view's items changed (FDT item list).</summary>
+        public bool RegisterFDTItems()
+        {
+            IFDTManagerCallback objCallback = (Applet == null) ? null : Applet.ClsTkDispatcherAccess;
+            if (objCallback == null)
+            {
+                return false;
+            }
+            objCallback.OnItemListChanged(ItemListtype.STRUCTURE_Parameters);
+            return true;
+        }
+
+        #endregion
+
+        #region Device description
+        /// <summary>The help file of the device type (GENERAL HelpFile), relative to the installation root.</summary>
+        public string FetchHelpFileName()
+        {
+            string strFile;
+            IDDManager objDD = (objAppletItemManager == null) ? null : objAppletItemManager.DDManagInst;
+            if (objDD == null || objDD.GetGeneralString(GENERAL_HELPFILE, out strFile) != GeneralCodes.OK || strFile == null)
+            {
+                return string.Empty;
+            }
+            return strFile;
+        }
+
+        /// <summary>A device description enumeration as "value=text" entries separated by tabs.</summary>
+        public string FncEnumFromDdm2String(string sEnumName)
+        {
+            StringBuilder objText = new StringBuilder();
+            foreach (KeyValuePair<int, string> objEntry in Enumeration(sEnumName))
+            {
+                if (objText.Length > 0)
+                {
+                    objText.Append(ENUM_ENTRY_SEPARATOR);
+                }
+                objText.Append(objEntry.Key.ToString(CultureInfo.InvariantCulture)).Append(ENUM_VALUE_SEPARATOR).Append(objEntry.Value);
+            }
+            return objText.ToString();
+        }
+
+        private Dictionary<int, string> Enumeration(string sEnumName)
+        {
+            string strIdentifier;
+            Dictionary<int, string> objEntries = null;
+            IDDManager objDD = (objAppletItemManager == null) ? null : objAppletItemManager.DDManagInst;
+            if (objDD != null)
+            {
+                objDD.GetEnumerationData(sEnumName, out strIdentifier, out objEntries);
+            }
+            return objEntries ?? new Dictionary<int, string>();
+        }
+
+        /// <summary>A menu of the device description: "Sections" (its entries, comma separated) and "FunctionName".</summary>
+        public Hashtable GetNormalMenuData(string sMenu)
+        {
+            Hashtable objData = new Hashtable();
+            string strIdentifier, strCaption, strStatusText, strFunctionName, strSections;
+            Flags enmFlags;
+            MenuLevel enmLevel;
+            List<MainMenuItemField> lstFields;
+            IDDManager objDD = objAppletItemManager.DDManagInst;
+            if (objDD.GetMenuData(sMenu, out strIdentifier, out enmLevel, out lstFields) == GeneralCodes.OK && lstFields != null)
+            {
+                List<string> lstSections = lstFields.ConvertAll(f => f.strIdentifer);
+                objData["Sections"] = string.Join(",", lstSections.ToArray());
+                objData["FunctionName"] = string.Empty;
+            }
+            else
+            {
+                objDD.GetMenuItemData(sMenu, out strIdentifier, out strCaption, out strStatusText, out strFunctionName, out enmFlags, out strSections);
+                objData["Sections"] = strSections ?? string.Empty;
+                objData["FunctionName"] = strFunctionName ?? string.Empty;
+            }
+            return objData;
+        }
+
+        /// <summary>True when sName is a menu (it has entries of its own), false for a menu item.</summary>
+        public bool CheckForMenuItem(string sName)
+        {
+            string strIdentifier;
+            MenuLevel enmLevel;
+            List<MainMenuItemField> lstFields;
+            return objAppletItemManager.DDManagInst.GetMenuData(sName.Trim(), out strIdentifier, out enmLevel, out lstFields) == GeneralCodes.OK;
+        }
+        #endregion
+
+        #region IDisposable
+        /// <summary>Unregisters every item of the view.</summary>
+        public void Dispose()
+        {
+            List<DTGSVItem> lstCopy;
+            lock (objLock)
+            {
+                lstCopy = new List<DTGSVItem>(lstItems);
+            }
+            foreach (DTGSVItem objItem in lstCopy)
+            {
+                UnRegister(objItem);
+            }
+        }
+        #endregion
+    }
+}

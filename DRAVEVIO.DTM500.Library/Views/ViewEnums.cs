@@ -1,0 +1,65 @@
+/*
+ * Enumerations of the view-side layer, with every spelling the device views use as an alias of
+ * equal value.
+ */
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>When a menu may be used: connect and online-test menus only while connected.</summary>
+    public enum MenuType
+    {
+        MENU_TYPE_CONNECT = 1,
+        MENU_TYPE_OFFLINE_TEST = 2,
+        MENU_TYPE_OPERATION_IDENT_PARAM = 3,
+        MENU_TYPE_EXPORT_PRINT = 4,
+    }
+
+    /// <summary>Values of the &amp;&amp;Menu_State&amp;&amp; items: bit 1 visible, bit 2 active.</summary>
+    public enum MenuState
+    {
+        MENU_STATE_HIDDEN = 0,
+        MENU_STATE_UNAVAILABLE = 1,
+        MENU_STATE_VISIBLE = 3,
+    }
+
+    /// <summary>Values of &amp;&amp;private&amp;&amp;Connect as the views read them (the record manager's connection states).</summary>
+    public enum ConnectState
+    {
+        CONNECT_STATE_DISCONNECTED = RecordState.IDLE,
+        CONNECT_STATE_CONNECTED = RecordState.RUNNING,
+        CONNECT_STATE_CONNECTING = RecordState.CONNECTING,
+        CONNECT_STATE_DISCONNECTING = RecordState.DISCONNECTING,
+    }
+
+    /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
+    public enum SV4USER
+    {
+        SV4USER_USER = 0,
+        SV4USER_SERVICE = 1,
+        SV4USER_OEM_USER = 2,
+    }
+
+    /// <summary>DPV1 error codes (error code 1 of a negative PROFIBUS answer).</summary>
+    public enum RecordResponseCodeValue
+    {
+        GENERAL_COMM_OK = 0,
+        DP_V1_ERROR = 128,
+        READ_ERROR = 160,
+        WRITE_ERROR = 161,
+        MULTIPLE_MODULE_FAILURE = 162,
+        INVALID_INDEX = 176,
+        OVERFLOW = 177,
+        INVALID_SLOT = 178,
+        ACCESS_DENIED = 182,
+        INVALID_RANGE = 183,
+        READ_ONLY = 186,
+        TEMP_INVALID = 187,
+    }
+
+    /// <summary>State of a parameter's data in a view.</summary>
+    public enum DataState
+    {
+        Unchanged = 0,
+        Modified = 1,
+        Invalid = 2,
+    }
+}
