@@ -1186,8 +1186,8 @@ namespace SYDENIX
             if (objGetDeviceInfo == null)
             {
                 objGetDeviceInfo = objSequenceManager.RegisterSequence("OnConnect", 0);
+                objGetDeviceInfo.SequenceStateChanged += new EventHandler<DRAVEVIO.DTM500.Library.SequenceStateEventArgs>(getDeviceInfo_SequenceStateChanged);
             }
-            objGetDeviceInfo.SequenceStateChanged += new EventHandler<DRAVEVIO.DTM500.Library.SequenceStateEventArgs>(getDeviceInfo_SequenceStateChanged);
             DRAVEVIO.DTM500.Library.GeneralCodes enmRCode = objGetDeviceInfo.Start();
         }
 

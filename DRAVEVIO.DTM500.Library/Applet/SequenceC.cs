@@ -1,9 +1,10 @@
 /*
  * One sequence of the device description: an ordered list of records that are read (upload) or
  * written (download) one after the other. Each record is requested through the record manager and
- * the next one follows when the record's state item returns to record_ready. The sequence shows
- * its state and progress in its &&Sequence_State&& and &&Sequence_Progress&& items; a write to its
- * &&Sequence_Control&& item while it runs cancels it.
+ * the next one follows when the record's state item returns to record_ready; an adjust takes each
+ * record's last read values at once, without requests. The sequence shows
+ * its state and progress in its &&Sequence_State&& and &&Sequence_Progress&& items (SEQ_CANCELED
+ * after a cancel or a failure); a write to its &&Sequence_Control&& item while it runs cancels it.
  */
 using System.Globalization;
 
@@ -28,7 +29,6 @@ namespace DRAVEVIO.DTM500.Library
         private int intCurrentIdx;
         private int intCurrentRecordIdx = -1;
         private int intCurrentRecordStateHandle = AppletHelper.INVALID_HANDLE;
-        private bool blnAdjust;
         private bool blnForce;
         #endregion
 
@@ -54,13 +54,33 @@ namespace DRAVEVIO.DTM500.Library
 
         internal GeneralCodes StartSequence(Applet objApplet, bool bAdjust, bool bForce)
         {
-            blnAdjust = bAdjust;
             blnForce = bForce;
             intCurrentIdx = 0;
             SetState(bAdjust ? SEQUENCE_STATE_ADJUST : ((enmDirection == DirectionTypeId.Download) ? SEQUENCE_STATE_WRITE : SEQUENCE_STATE_READ));
             SetProgress(0);
             AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "Start sequence " + strSequenceName);
-            return RunNext(objApplet);
+            return bAdjust ? AdjustRecords(objApplet) : RunNext(objApplet);
+        }
+
+        /// <summary>
+        /// The adjust: each readable record of the sequence takes the values it last read from the
+        /// device as its items' values, at once and without a request; then the sequence finishes.
+        /// </summary>
+        private GeneralCodes AdjustRecords(Applet objApplet)
+        {
+            RecordManager objRecordManager = objApplet.RecordManagerInstance;
+            for (intCurrentIdx = 0; intCurrentIdx < strArrRecordNames.Length; intCurrentIdx++)
+            {
+                int intRecordIdx;
+                objRecordManager.FindItem(strArrRecordNames[intCurrentIdx], out intRecordIdx);
+                Record objRecord = (intRecordIdx > 0) ? (Record)objRecordManager[intRecordIdx] : null;
+                if (objRecord != null && objRecord.IsReadRecord)
+                {
+                    objRecord.Adjust();
+                }
+            }
+            Finish(objApplet, GeneralCodes.OK);
+            return GeneralCodes.OK;
         }
 
         /// <summary>
@@ -88,11 +108,6 @@ namespace DRAVEVIO.DTM500.Library
             switch ((RecordState)intRecordState)
             {
                 case RecordState.record_ready:
-                    Record objRecord = (Record)objApplet.RecordManagerInstance[intCurrentRecordIdx];
-                    if (blnAdjust)
-                    {
-                        objRecord.Adjust();
-                    }
                     intCurrentIdx++;
                     SetProgress((intCurrentIdx * 100) / strArrRecordNames.Length);
                     return RunNext(objApplet);
@@ -162,17 +177,23 @@ namespace DRAVEVIO.DTM500.Library
             {
                 SetProgress(100);
             }
-            SetState(AppletHelper.SEQUENCE_STATE_READY);
+            // A sequence cancelled or failed shows SEQ_CANCELED in its state item until its next start.
+            SetState(AppletHelper.SEQUENCE_STATE_READY, (enmResult == GeneralCodes.OK) ? AppletHelper.SEQUENCE_STATE_READY : (int)Sequence.SEQ_CANCELED);
             AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "Sequence " + strSequenceName + " finished with " + enmResult.ToString());
             objApplet.RecordManagerInstance.CyclicEnable = true;
         }
 
         private void SetState(int iState)
         {
+            SetState(iState, iState);
+        }
+
+        private void SetState(int iState, int iItemState)
+        {
             intState = iState;
             if (intStateHandle > 0)
             {
-                objAppItemManager.PutUInt(intStateHandle, iState, false, true, true);
+                objAppItemManager.PutUInt(intStateHandle, iItemState, false, true, true);
             }
         }
 

@@ -215,7 +215,7 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>Ends the DTM: applet first, then the communication server it used.</summary>
+        /// <summary>Ends the DTM: always view, applet, then the communication server it used.</summary>
         public void Release()
         {
             if (blnReleased)
@@ -223,7 +223,13 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             }
             blnReleased = true;
+            // The always view ends with the DTM: it leaves the applet and hands Dlg back (Dispose).
+            IDisposable objView = objAlwaysView as IDisposable;
             objAlwaysView = null;
+            if (objView != null)
+            {
+                objView.Dispose();
+            }
             if (objShowProgress != null)
             {
                 objShowProgress.Instance_Destroy();

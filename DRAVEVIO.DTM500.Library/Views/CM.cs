@@ -88,7 +88,6 @@ namespace DRAVEVIO.DTM500.Library
         private int intViewHandle = AppletHelper.INVALID_HANDLE;
         private string strSequence = string.Empty;
         private int intStateHandle = AppletHelper.INVALID_HANDLE;
-        private int intProgressHandle = AppletHelper.INVALID_HANDLE;
         private readonly Dictionary<int, string> objRecordHandles = new Dictionary<int, string>();
         private int intLastState;
         private bool blnError;
@@ -133,7 +132,6 @@ namespace DRAVEVIO.DTM500.Library
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(strComponentName, Severity.Error, "Sequence not found: " + sSequence);
                 return enmResult;
             }
-            objManager.GetItemHandle("&&Sequence_Progress&&" + sSequence, out intProgressHandle);
             string strName;
             DirectionTypeId enmDirection;
             string[] strArrRecords;
@@ -181,17 +179,16 @@ namespace DRAVEVIO.DTM500.Library
                 Raise(SequenceState.SequenceAdjusting);
                 return;
             }
+            if (intState == (int)Sequence.SEQ_CANCELED)
+            {
+                Raise(blnError ? SequenceState.SequenceFinishedWithError : SequenceState.SequenceAborted);
+                return;
+            }
             if (intState != AppletHelper.SEQUENCE_STATE_READY || intPrevious == AppletHelper.SEQUENCE_STATE_READY)
             {
                 return;
             }
-            int intProgress = 0;
-            objAppletItemManager.GetUInt(intProgressHandle, ref intProgress, false);
-            if (intProgress < 100)
-            {
-                Raise(blnError ? SequenceState.SequenceFinishedWithError : SequenceState.SequenceAborted);
-            }
-            else if (intPrevious == SequenceC.SEQUENCE_STATE_READ && AutoAdjust)
+            if (intPrevious == SequenceC.SEQUENCE_STATE_READ && AutoAdjust)
             {
                 EventHandler<CMActionCodeEventArgs> objHandler = StartAdjust;
                 if (Enabled && objHandler != null)

@@ -2,8 +2,9 @@
  * The view-side sequences: a view registers the applet sequences it follows (their
  * &&Sequence_State&& items), starts, forces, adjusts or cancels them and gets their state changes as
  * SequenceStateChanged. The state item holds the applet's running state: 0 ready, 1 reading,
- * 2 writing, 4 adjusting. An adjust reports only its end (ready), so a view that adjusts after a
- * read sees: reading, ready, then ready again when the adjust is done.
+ * 2 writing, 4 adjusting, 8 cancelled or failed. An adjust takes the values last read at once and
+ * reports only its end (ready), so a view that adjusts when a read is ready sees: reading, ready,
+ * then ready again from within its Adjust call.
  */
 using System;
 using System.Collections.Generic;
@@ -55,7 +56,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>True while the applet runs the sequence (reading, writing or adjusting).</summary>
         public bool IsRunning
         {
-            get { return State() != (int)Sequence.SEQUENCE_STATE_READY; }
+            get { int intState = State(); return intState == (int)Sequence.Reading || intState == (int)Sequence.Executing || intState == (int)Sequence.Adjusting; }
         }
         #endregion
 

@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Xml;
+using DRAVEVIO.DTM500.Library;
+using FrameStandIn;
+using Xunit;
+
+namespace Tests.Sydenix
+{
+    /// <summary>
+    /// The PROFIBUS PA pressure DTM (its SVD, SYDENIX.AlwaysView, the device stand-in PaPressure.xml)
+    /// on the frame's route: ClsTkDispatcher with the frame's channel and instance-data store. The
+    /// test answers the DTM's message boxes as the frame does (message file, answer file).
+    /// </summary>
+    [Collection("Dlg")]
+    public class SydenixTests : IDisposable
+    {
+        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "SydenixTests-" + Guid.NewGuid().ToString("N"));
+        private readonly List<IDisposable> lstOwned = new List<IDisposable>();
+        private ClsTkDispatcher objDtm;
+        private FrameChannel objChannel;
+        private IAppletItemManager M;
+        private SYDENIX.IAlwaysView objView;
+        private FrameAnswers objAnswers;
+
+        public SydenixTests()
+        {
+            Directory.CreateDirectory(strTemp);
+            if (Environment.GetEnvironmentVariable("TEMP") == null)
+            {
+                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            }
+        }
+
+        public void Dispose()
+        {
+            lstOwned.Reverse();
+            lstOwned.ForEach(o => o.Dispose());
+            Directory.Delete(strTemp, true);
+        }
+
+        /// <summary>Answers the DTM's messages as the frame does, with the given answer, and keeps the prompts.</summary>
+        private sealed class FrameAnswers : IView
+        {
+            private readonly IAppletItemManager objManager;
+            private int intHandle = -1;
+            internal readonly List<string> Prompts = new List<string>();
+            internal string Answer = "Ignore";
+
+            internal FrameAnswers(IAppletItemManager manager)
+            {
+                objManager = manager;
+                objManager.fncRegisterView(this);
+            }
+
+            public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+            {
+                return (ViewResult)objManager.fncRegisterViewAtAppletItem("&&private_Fdt&&UserMessage", false, lViewHandle, ref intHandle, 0, 0);
+            }
+
+            public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
+            {
+                string strFile = string.Empty;
+                objManager.fncGetStringValue(intHandle, ref strFile);
+                strFile = strFile.Trim('\0');
+                if (lAppletItemHandle != intHandle || strFile.Length == 0 || strFile.EndsWith("_RES", StringComparison.Ordinal))
+                {
+                    return ViewResult.OK;
+                }
+                XmlDocument objMessage = new XmlDocument();
+                objMessage.Load(strFile);
+                lock (Prompts)
+                {
+                    Prompts.Add(objMessage.DocumentElement["Prompt"].InnerText);
+                }
+                File.WriteAllText(strFile + "_RES", "<UserMessageResponse><Result>" + Answer + "</Result><Title/></UserMessageResponse>");
+                ThreadPool.QueueUserWorkItem(o => objManager.fncPutStringValue(intHandle, strFile + "_RES"));
+                return ViewResult.OK;
+            }
+
+            public ViewResult Show() { return ViewResult.OK; }
+            public ViewResult Hide() { return ViewResult.OK; }
+            public ViewResult Destroy() { return ViewResult.OK; }
+        }
+
+        private void Create()
+        {
+            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
+            lstOwned.Add(objDtm);
+            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
+            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            objDtm.PrivateDialogEnabled(false);
+            objAnswers = new FrameAnswers(M);
+            objView = (SYDENIX.IAlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
+        }
+
+        private void Connect()
+        {
+            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
+            lstOwned.Insert(0, objChannel);
+            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            Poll.Until(() => objDtm.IsConnected);
+        }
+
+        private void Run(Func<GeneralCodes> fncStart)
+        {
+            Assert.Equal(GeneralCodes.OK, fncStart());
+            Thread.Sleep(50);
+            Poll.Until(() => !objDtm.IsSequenceRunning, 10000);
+        }
+
+        private int Item(string strName)
+        {
+            int intHandle;
+            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
+            return intHandle;
+        }
+
+        private string Value(string strName)
+        {
+            string strValue = null;
+            M.fncGetAsString(Item(strName), ref strValue, false);
+            return strValue.Trim('\0');
+        }
+
+        private int MenuState(string strMenu)
+        {
+            int intValue = 0;
+            M.GetUInt(Item("&&Menu_State&&" + strMenu), ref intValue, false);
+            return intValue;
+        }
+
+        // ---- Jobs ----
+
+        [Fact]
+        public void TheAlwaysViewStartsWithTheDtmAndItsMenusFollowTheConnectState()
+        {
+            Create();
+            Assert.IsType<SYDENIX.AlwaysView>(objView);
+            Assert.Equal(1, MenuState("LoadFromDevice"));
+            Assert.Equal(3, MenuState("Parameterize"));
+            Connect();
+            Poll.Until(() => MenuState("LoadFromDevice") == 3);
+            Assert.True(objView.IsConnected);
+            Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
+            Poll.Until(() => MenuState("LoadFromDevice") == 1);
+            Assert.False(objView.IsConnected);
+        }
+
+        [Fact]
+        public void ConnectUploadsTheDeviceInfoAndAFullUploadFollowsTheSensorType()
+        {
+            Create();
+            int intCompleted = 0;
+            objView.OnUploadCompleted += (s, e) => Interlocked.Increment(ref intCompleted);
+            Connect();
+            Poll.Until(() => intCompleted == 1, 10000);
+            Assert.Equal(SYDENIX.ModuleSensorType.DIFFERENTIAL_MINDEN, objView.ModuleType);
+            Assert.Equal("Differential pressure", Value("PT__SENSOR_TYPE_DISPLAY"));
+
+            objChannel.Device.Write(4, 16, new byte[] { 0, 151 });
+            Run(objDtm.Upload);
+            Poll.Until(() => intCompleted == 2, 10000);
+            Assert.Equal(SYDENIX.ModuleSensorType.ABSOLUT_PRESSURE, objView.ModuleType);
+            Assert.Equal("Absolute pressure", Value("PT__SENSOR_TYPE_DISPLAY"));
+            Assert.Equal("PT-266", Value("TAG").TrimEnd());
+        }
+
+        [Fact]
+        public void ARecordTheDeviceRefusesShowsTheResponseTextAndAbortStopsTheUpload()
+        {
+            Create();
+            int intCompleted = 0;
+            objView.OnUploadCompleted += (s, e) => Interlocked.Increment(ref intCompleted);
+            Connect();
+            Poll.Until(() => intCompleted == 1, 10000);
+            List<SYDENIX.AbortSeqEventArgs> lstAborts = new List<SYDENIX.AbortSeqEventArgs>();
+            objView.OnAbortSequence += (s, e) => lstAborts.Add(e);
+            objAnswers.Answer = "Abort";
+            Run(objDtm.Upload);
+            string strPrompt = objAnswers.Prompts.Single();
+            Assert.Contains("Response code: 176", strPrompt);
+            Assert.Contains("Plugged impulse line detection: Lower band (6/13)", strPrompt);
+            Assert.Contains("Invalid index.", strPrompt);
+            Assert.Equal("Slot6_Index13_Read_Write", lstAborts.First().RecordName);
+            Assert.NotEqual("100", Value("&&Sequence_Progress&&upload"));
+
+            objAnswers.Answer = "Ignore";
+            Run(objDtm.Upload);
+            Assert.Equal(2, objAnswers.Prompts.Count);
+            Assert.Equal("100", Value("&&Sequence_Progress&&upload"));
+        }
+    }
+}
