@@ -41,6 +41,7 @@ namespace DRAVEVIO.DTM500.Library
         E_SEQUENCERUNNING = unchecked((int)0x80490004),
         APPL_E_ADD_FAILED = unchecked((int)0x80490005),
         DLLLoadFailed = unchecked((int)0x80490006),
+        Error = E_FAIL, NotAvailable = CSV_E_NOT_AVAILABLE, // FEX100
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -50,6 +51,7 @@ namespace DRAVEVIO.DTM500.Library
         ViewResultError = GeneralCodes.E_FAIL, RESULT_ERROR = ViewResultError, VIEW_RESULT_ERROR = ViewResultError,
         DLLLoadFailed = GeneralCodes.DLLLoadFailed,
         APPLET_ITEM_REMOVED = 1,
+        Successful = OK, Failed = ViewResultError, ERROR_INIT = ViewResultError, // FEX100
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -69,6 +71,7 @@ namespace DRAVEVIO.DTM500.Library
     public enum SeverityLevel
     {
         Critical = 1, Error = 2, Warning = 3, Notice = 4, Informational = 5, Debug = 6, Main = 7,
+        ERROR = Error, SEVERITY_ERROR = Error, WARNING = Warning, Information = Informational, Info = Informational, SEVERITY_INFO = Informational, // FEX100
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -92,6 +95,7 @@ namespace DRAVEVIO.DTM500.Library
         DATE = 16,
         DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,
         ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
+        Alarm = UInt, IntegerData = Int, OctetString = Octets, FloatData = Float, Enumerated = DATA_ENUMERATION, AsciiString = DDS_ASCII, PackedAscii = PCA, HARTDate = HartDate, TYPE_BOOLEAN = Boolean, TYPE_FLOAT = Float, DT_STRING = HartDate, DT_UCHAR = Octets, DT_ENUM = DATA_ENUMERATION, DT_FLOAT = Float, DT_ASCII = String, TIME = String, TSTRING = String, TOKEN = UInt, DOUBLE = Double, STRING = String, FLOAT = Float, INT8 = UInt, INT16 = String, DATETIME = String, DEVICE_VALUE = UInt, dtSTR = String, _inst_32_int_ = Int, _float_ = Float, // FEX100
     }
 
     /// <summary>Display format of a device description object.</summary>
@@ -210,6 +214,7 @@ namespace DRAVEVIO.DTM500.Library
     public enum OperationState
     {
         DEVICE = 0, NODE = 1, APP1 = 2, APP2 = 3,
+        OP_STATE_IDLE = 0, OP_STATE_READ = 1, OP_STATE_ADJUST = 4, // FEX100: the &&Sequence_State&& values (ready, reading, adjusting)
     }
 
     /// <summary>Requests whose upload/download handling a driver can take over.</summary>

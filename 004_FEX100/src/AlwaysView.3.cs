@@ -555,11 +555,11 @@ namespace FEX100
             return strBase;
         }
 
-        private void GetOnlineDiagnosis(DataTypeId enmDataTypeId, string svdObject, ref bool bStatus, ref StatusInformation[] StatusInfo, ref int intCount, bool bIdentify, bool bRegistered)
+        private void GetOnlineDiagnosis(DataTypeId enmDataTypeId, string svdObject, ref bool bStatus, ref StatusInformation[] StatusInfo, ref int intCount, bool bIdentify = false, bool bRegistered = false)
         {
             double dbldefaultval = 0.0;
             double dblcurrentval = 0.0;
-
+            bRegistered = bRegistered || objdtgItems.GetItemByName(svdObject) != null;
 
             if (!bRegistered)
             {

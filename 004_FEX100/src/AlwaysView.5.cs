@@ -6,15 +6,6 @@ namespace FEX100
 {
     public sealed partial class AlwaysView: DRAVEVIO.DTM500.Library.IView, DRAVEVIO.DTM500.Library.IDTMStartAlwaysCallback, IAlwaysView, DRAVEVIO.DTM500.Library.IResource, System.IDisposable{
 
-         #region Constants
-
-        private const string COMPONENT_NAME = "DRAVEVIO DTM FEX100 StartAlways View";
-       
-        #endregion
-        #region privateVariables
-        
-        private DRAVEVIO.DTM500.Library.DTGSVItems objdtgItems;
-        #endregion
              #region IDTMStartAlwaysCallback Members
 
         bool DRAVEVIO.DTM500.Library.IDTMStartAlwaysCallback.FetchDatasetforDiagnosisComparison(ref DRAVEVIO.DTM500.Library.DatasetItem[] Dataset)

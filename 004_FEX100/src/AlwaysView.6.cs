@@ -32,8 +32,8 @@ namespace FEX100
                     isModified = false;
                 }
 
-                // Total Number of DV or VT names = 167.
-                Dataset = new DatasetItem[167];
+                // Total Number of DV or VT names = 168.
+                Dataset = new DatasetItem[168];
 
                 int counter = 0;
                 bool flag = true;

@@ -46,9 +46,9 @@ namespace FEX100
         private double dblIntialPulseWidth;
         private int intQmaxOldSavedCode;
         internal CultureInfo objCurrentFrameCulture;
-        private EventHandler<CustomEventArgs> objCustomEventHandler1;
-        private EventHandler<CustomEventArgs> objCustomEventHandler2;
-        private EventHandler<CustomEventArgs> objCustomEventHandler3;
+        private EventHandler<CustomEventArgs> b;
+        private EventHandler<CustomEventArgs> c;
+        private EventHandler<CustomEventArgs> d;
 
         #region To Avoid Adjust Before Read Process
         public static bool blnAvoidBeforeAdjust;
@@ -65,6 +65,7 @@ namespace FEX100
             objDlg = Dlg.GetInstance;
             intUserValue = 3;
             objCurrentFrameCulture = new CultureInfo("en-US");
+            objCurrentCulture = objCurrentFrameCulture;
             objResourseServer = new ResourceServer();
             objResourseServer.SetCulture("en-US");
         }

@@ -7,6 +7,7 @@ namespace DRAVEVIO.DTM500.Library
         OBJECT,	// "OBJECT"
         MENU,	//"MENU" 
         DTG_SEQUENCE = SEQUENCE, DTG_RECORD = RECORD,
+        LocalRegistration = SEQUENCE, TYPE_SEQUENCE = SEQUENCE, TYPE_UINT8 = OBJECT, Internal = OBJECT, MODE_READ = OBJECT, DirectRead = OBJECT, OBSERVABLE = OBJECT, DTGSVIT_Device = OBJECT, // FEX100
         DTG_PARAMETER = OBJECT, UserInterface = OBJECT, dtgsvtDigital = OBJECT, UserDefined = OBJECT
     };
 }

@@ -11,6 +11,7 @@ namespace DRAVEVIO.DTM500.Library
         MENU_TYPE_OFFLINE_TEST = 2,
         MENU_TYPE_OPERATION_IDENT_PARAM = 3,
         MENU_TYPE_EXPORT_PRINT = 4,
+        MenuConnect = MENU_TYPE_CONNECT, MenuHeader = MENU_TYPE_OFFLINE_TEST, MenuNormal = MENU_TYPE_OPERATION_IDENT_PARAM, // FEX100
     }
 
     /// <summary>Values of the &amp;&amp;Menu_State&amp;&amp; items: bit 1 visible, bit 2 active.</summary>
@@ -28,6 +29,7 @@ namespace DRAVEVIO.DTM500.Library
         CONNECT_STATE_CONNECTED = RecordState.RUNNING,
         CONNECT_STATE_CONNECTING = RecordState.CONNECTING,
         CONNECT_STATE_DISCONNECTING = RecordState.DISCONNECTING,
+        NONE = CONNECT_STATE_DISCONNECTED, CONNECTED = CONNECT_STATE_CONNECTED, Online = CONNECT_STATE_CONNECTED, // FEX100
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
@@ -61,5 +63,17 @@ namespace DRAVEVIO.DTM500.Library
         Unchanged = 0,
         Modified = 1,
         Invalid = 2,
+    }
+}
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>Bits of the state information NotifyChanged passes to a view (the applet passes none).</summary>
+    [System.Flags]
+    public enum StateInfo
+    {
+        STATE_INFO_NONE = 0,
+        STATE_INFO_UPLOAD_OP = 0x8, // FEX100
+        STATE_INFO_START_NOTIFY_CHANGE = 0x10, // FEX100
     }
 }
