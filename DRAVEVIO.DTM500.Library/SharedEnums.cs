@@ -214,7 +214,6 @@ namespace DRAVEVIO.DTM500.Library
     public enum OperationState
     {
         DEVICE = 0, NODE = 1, APP1 = 2, APP2 = 3,
-        OP_STATE_IDLE = 0, OP_STATE_READ = 1, OP_STATE_ADJUST = 4, // FEX100: the &&Sequence_State&& values (ready, reading, adjusting)
     }
 
     /// <summary>Requests whose upload/download handling a driver can take over.</summary>
