@@ -41,6 +41,7 @@ namespace DRAVEVIO.DTM500.Library
         E_SEQUENCERUNNING = unchecked((int)0x80490004),
         APPL_E_ADD_FAILED = unchecked((int)0x80490005),
         DLLLoadFailed = unchecked((int)0x80490006),
+        ERR_BAD_PIID = E_FAIL, Error = E_FAIL, // FEX300
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -50,6 +51,7 @@ namespace DRAVEVIO.DTM500.Library
         ViewResultError = GeneralCodes.E_FAIL, RESULT_ERROR = ViewResultError, VIEW_RESULT_ERROR = ViewResultError,
         DLLLoadFailed = GeneralCodes.DLLLoadFailed,
         APPLET_ITEM_REMOVED = 1,
+        ERR_NO_ERR = OK, ERR_RETRY = ViewResultError, // FEX300
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -69,6 +71,7 @@ namespace DRAVEVIO.DTM500.Library
     public enum SeverityLevel
     {
         Critical = 1, Error = 2, Warning = 3, Notice = 4, Informational = 5, Debug = 6, Main = 7,
+        sevFatal = Critical, ALERT = Critical, CRITICAL = Critical, eERROR = Error, ERROR = Error, SeverityLevelPreciseError = Error, DTG_CAT_ERROR = Error, eWARNING = Warning, MINOR = Warning, eINFO = Informational, // FEX300
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -92,6 +95,7 @@ namespace DRAVEVIO.DTM500.Library
         DATE = 16,
         DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,
         ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
+        IntId = Int, SIGNED16 = Int, DATA_INT = Int, DT_UNSIGNED = UInt, DataTypeUint8 = DATA_UNSIGNED8, USINT = DATA_UNSIGNED8, UNSIGNED32 = DATA_UNSIGNED32, FloatId = Float, DT_FLOAT = Float, DataTypeFloat = Float, FLOAT = Float, AOUTPUT_ACTUAL = Float, BOOL = Boolean, StringId = String, DT_ASCII = String, DataTypeVisibleString = String, DATA_STRING = String, DataTypeAsciistring = DDS_ASCII, PackedAsciiId = PCA, DT_PACKED_ASCII = PCA, DataTypeEPackedAscii = PCA, DATA_PACKED_ASCII = PCA, DateId = HartDate, DT_DATE = HartDate, DATA_TIME_AND_DATE = HartDate, // FEX300
     }
 
     /// <summary>Display format of a device description object.</summary>

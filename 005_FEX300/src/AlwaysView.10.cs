@@ -25,6 +25,13 @@ namespace FEX300
             this.parameter = parameter;
         }
         /// <summary>
+        /// Constructor for a value (the country code, the do1do2 function): it is the Parameter
+        /// </summary>
+        /// <param name="value"></param>
+        public CustomEventArgs(int value) : this(null, value)
+        {
+        }
+        /// <summary>
         /// Retrieving commands 
         /// </summary>
         public string Command
@@ -46,6 +53,36 @@ namespace FEX300
     public interface IAlwaysView
     {
         event EventHandler<CustomEventArgs> OnEventNotification;
+
+        bool IsConnected { get; }
+
+        GeneralCodes StartSequence(string sequenceName);
+
+        Int16 Do1Do2Val { get; }
+
+        Int16 PulseMode { get; }
+
+        Int16 AlarmSelection { get; }
+
+        DTGMenu GetMenu(string menuIdentifier);
+
+        object LoadResIcon(string resourceid);
+
+        object LoadResImage(string resourceid);
+
+        string LoadResString(string strResourceName);
+
+        bool CommunicationActive { get; set; }
+
+        int GetCountryCode { get; }
+
+        bool IsCommunicationSet();
+
+        event EventHandler<CustomEventArgs> CultureChanged;
+
+        event EventHandler<SequenceEventArgs> SequenceCompleted;
+
+        event EventHandler<CustomEventArgs> Do1Do2functChange;
     }
     /// <summary>
     /// AlwaysView Class

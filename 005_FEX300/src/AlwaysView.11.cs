@@ -1,4 +1,5 @@
 using System;
+using USVItem = DRAVEVIO.DTM500.Library.DTGSVItem;
 using DRAVEVIO.DTM500.Library;
 
 namespace FEX300

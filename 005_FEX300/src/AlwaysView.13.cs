@@ -89,17 +89,17 @@ namespace FEX300
         #region Events & Delegates
         private void OnSequenceCompleted()
         {
-            if (c != null)
+            if (SequenceCompleted != null)
             {
-                c(this, new SequenceEventArgs());
+                SequenceCompleted(this, new SequenceEventArgs());
             }
         }
         private void OnDoDo2Changed(int val)
         {
-            if (this.d != null)
+            if (this.Do1Do2functChange != null)
             {
                 // val is passed on unchanged inside a new CustomEventArgs.
-                this.d(this, new CustomEventArgs(val));
+                this.Do1Do2functChange(this, new CustomEventArgs(val));
             }
         }
         #endregion

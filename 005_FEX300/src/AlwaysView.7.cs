@@ -1,7 +1,7 @@
 using DRAVEVIO.DTM500.Library;
 namespace FEX300
 {
-public sealed class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.DTM500.Library.IDTMStartAlwaysCallback,FEX300.IAlwaysView,DRAVEVIO.DTM500.Library.IResource, System.IDisposable
+public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.DTM500.Library.IDTMStartAlwaysCallback,FEX300.IAlwaysView,DRAVEVIO.DTM500.Library.IResource, System.IDisposable
 {
 	bool DRAVEVIO.DTM500.Library.IDTMStartAlwaysCallback.CompareOnlineDiagnosisDataset (ref DRAVEVIO.DTM500.Library.DatasetComparisonStatusFlag Status, ref DRAVEVIO.DTM500.Library.StatusInformation[] StatusInfo)
 	{

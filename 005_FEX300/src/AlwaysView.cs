@@ -42,6 +42,8 @@ namespace FEX300
 
         public event EventHandler<CustomEventArgs> Do1Do2functChange;
 
+        public event EventHandler<CustomEventArgs> OnEventNotification;
+
         /// <summary>
         /// Applet item callback instance
         /// </summary>

@@ -11,6 +11,7 @@ namespace DRAVEVIO.DTM500.Library
         MENU_TYPE_OFFLINE_TEST = 2,
         MENU_TYPE_OPERATION_IDENT_PARAM = 3,
         MENU_TYPE_EXPORT_PRINT = 4,
+        CONNECT = MENU_TYPE_CONNECT, SUBMENU = MENU_TYPE_OFFLINE_TEST, HOMEMENU = MENU_TYPE_OPERATION_IDENT_PARAM, // FEX300
     }
 
     /// <summary>Values of the &amp;&amp;Menu_State&amp;&amp; items: bit 1 visible, bit 2 active.</summary>
@@ -28,6 +29,7 @@ namespace DRAVEVIO.DTM500.Library
         CONNECT_STATE_CONNECTED = RecordState.RUNNING,
         CONNECT_STATE_CONNECTING = RecordState.CONNECTING,
         CONNECT_STATE_DISCONNECTING = RecordState.DISCONNECTING,
+        CONNECTED = CONNECT_STATE_CONNECTED, DTMConntectedToDevice = CONNECT_STATE_CONNECTED, // FEX300
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
@@ -61,5 +63,21 @@ namespace DRAVEVIO.DTM500.Library
         Unchanged = 0,
         Modified = 1,
         Invalid = 2,
+    }
+}
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>Bits of the state information NotifyChanged passes to a view (the applet passes none).</summary>
+    [System.Flags]
+    public enum StateInfo
+    {
+        UNINITIALIZED = 0x1, INITFAILED = 0x2, OBJECTCHANGED = 0x4, // FEX300
+    }
+
+    /// <summary>Groups a view puts its items in (DTGSVItem.GroupHandle).</summary>
+    public enum DatabaseItemGroupId
+    {
+        DD_CONSTTAB_USER = 36, // FEX300: the single-data-access list
     }
 }
