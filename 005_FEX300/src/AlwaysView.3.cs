@@ -100,7 +100,8 @@ namespace FEX300
 
                 case "&&Sequence_State&&UPLOAD":
                     double resultUpload = System.Convert.ToDouble(obj, objCurrentCulture.NumberFormat);
-                    if ((int)resultUpload == 64)
+                    // The sequence state item holds 1 while the sequence reads, 2 while it writes (not 64/32)
+                    if ((int)resultUpload == (int)Sequence.Reading)
                     {
                         blnRead = true;
                     }
@@ -121,7 +122,8 @@ namespace FEX300
 
                 case "&&Sequence_State&&EasySetUp_Upload":
                     double easysetupResultUpload = System.Convert.ToDouble(obj, objCurrentCulture.NumberFormat);
-                    if ((int)easysetupResultUpload == 64)
+                    // The sequence state item holds 1 while the sequence reads, 2 while it writes (not 64/32)
+                    if ((int)easysetupResultUpload == (int)Sequence.Reading)
                     {
                         blnEasySetupRead = true;
                     }
@@ -142,7 +144,8 @@ namespace FEX300
 
                 case "&&Sequence_State&&EasySetUp_Download":
                     double easysetupResultDownload = System.Convert.ToDouble(obj, objCurrentCulture.NumberFormat);
-                    if ((int)easysetupResultDownload == 32)
+                    // The sequence state item holds 1 while the sequence reads, 2 while it writes (not 64/32)
+                    if ((int)easysetupResultDownload == (int)Sequence.Executing)
                     {
                         blnEasySetupWrite = true;
                     }
@@ -307,6 +310,11 @@ namespace FEX300
                 if (objDtgItems.Register(DataTypeId.UNSIGNED32, "pulseMode", false, DTGSVItemType.Visible) == null)
                 {
                     objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.eERROR, "Failed to Register object pulseMode");
+                }
+                // alarmSelection is cached in NotifyChanged, so it is registered like pulseMode
+                if (objDtgItems.Register(DataTypeId.UNSIGNED32, "alarmSelection", false, DTGSVItemType.Visible) == null)
+                {
+                    objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.eERROR, "Failed to Register object alarmSelection");
                 }
                 #endregion Register Applet Items
 

@@ -92,9 +92,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterHardwareVersionString") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterHardwareVersionString"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterHardwareVersionString", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterHardwareVersionString", true) != ItemText("transmitterHardwareVersionString", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterHardwareVersionString' in 'Identify'";
@@ -106,9 +105,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterSWVersion") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterSWVersion"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterSWVersion", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterSWVersion", true) != ItemText("transmitterSWVersion", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterSWVersion' in 'Identify'";
@@ -148,9 +146,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DateId,"deviceInstallDate") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("deviceInstallDate"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("deviceInstallDate", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("deviceInstallDate", true) != ItemText("deviceInstallDate", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'deviceInstallDate' in 'Identify'";
@@ -162,9 +159,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.PackedAsciiId,"TAG") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("TAG"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("TAG", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("TAG", true) != ItemText("TAG", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'tag' in 'Identify'";
@@ -190,9 +186,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.PackedAsciiId,"descriptor") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("descriptor"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("descriptor", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("descriptor", true) != ItemText("descriptor", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'descriptor' in 'Identify'";
@@ -204,9 +199,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.PackedAsciiId,"deviceMessage") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("deviceMessage"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("deviceMessage", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("deviceMessage", true) != ItemText("deviceMessage", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'deviceMessage' in 'Identify'";
@@ -218,9 +212,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterManufacturer") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterManufacturer"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterManufacturer", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterManufacturer", true) != ItemText("transmitterManufacturer", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterManufacturer' in 'Identify'";
@@ -232,9 +225,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterManuAddressLine1") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterManuAddressLine1"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterManuAddressLine1", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterManuAddressLine1", true) != ItemText("transmitterManuAddressLine1", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterManuAddressLine1' in 'Identify'";
@@ -246,9 +238,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterManuAddressLine2") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterManuAddressLine2"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterManuAddressLine2", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterManuAddressLine2", true) != ItemText("transmitterManuAddressLine2", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterManuAddressLine2' in 'Identify'";
@@ -260,9 +251,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterManuContactDetails") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterManuContactDetails"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterManuContactDetails", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterManuContactDetails", true) != ItemText("transmitterManuContactDetails", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterManuContactDetails' in 'Identify'";
@@ -274,9 +264,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"sensorSAPERPNo") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorSAPERPNo"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorSAPERPNo", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("sensorSAPERPNo", true) != ItemText("sensorSAPERPNo", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'sensorSAPERPNo' in 'Identify'";
@@ -288,9 +277,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterSAPERPNo") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterSAPERPNo"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterSAPERPNo", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterSAPERPNo", true) != ItemText("transmitterSAPERPNo", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterSAPERPNo' in 'Identify'";
@@ -471,9 +459,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"sensorSAPERPNo") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorSAPERPNo"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorSAPERPNo", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("sensorSAPERPNo", true) != ItemText("sensorSAPERPNo", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'sensorSAPERPNo' in 'Parameterize'";
@@ -485,9 +472,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"swVersionNumberStringForm") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("swVersionNumberStringForm"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("swVersionNumberStringForm", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("swVersionNumberStringForm", true) != ItemText("swVersionNumberStringForm", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'swVersionNumberStringForm' in 'Parameterize'";
@@ -499,9 +485,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"sensorFirstCalDateStringForm") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorFirstCalDateStringForm"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorFirstCalDateStringForm", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("sensorFirstCalDateStringForm", true) != ItemText("sensorFirstCalDateStringForm", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'sensorFirstCalDateStringForm' in 'Parameterize'";
@@ -513,9 +498,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"sensorLastCalDateStringForm") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorLastCalDateStringForm"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorLastCalDateStringForm", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("sensorLastCalDateStringForm", true) != ItemText("sensorLastCalDateStringForm", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'sensorLastCalDateStringForm' in 'Parameterize'";
@@ -527,9 +511,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"sensorCalCertNumber") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorCalCertNumber"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorCalCertNumber", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("sensorCalCertNumber", true) != ItemText("sensorCalCertNumber", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'sensorCalCertNumbe' in 'Parameterize'";
@@ -625,9 +608,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"sensorRunHoursStringForm") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorRunHoursStringForm"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorRunHoursStringForm", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("sensorRunHoursStringForm", true) != ItemText("sensorRunHoursStringForm", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'sensorRunHoursStringForm' in 'Parameterize'";
@@ -695,9 +677,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterSAPERPNo") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterSAPERPNo"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterSAPERPNo", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterSAPERPNo", true) != ItemText("transmitterSAPERPNo", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterSAPERPNo' in 'Parameterize'";
@@ -709,9 +690,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterSWVersion") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterSWVersion"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterSWVersion", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterSWVersion", true) != ItemText("transmitterSWVersion", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterSWVersion' in 'Parameterize'";
@@ -723,9 +703,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"txHardwareVersion") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("txHardwareVersion"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("txHardwareVersion", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("txHardwareVersion", true) != ItemText("txHardwareVersion", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'txHardwareVersion' in 'Parameterize'";
@@ -737,9 +716,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"softwareVersion") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("softwareVersion"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("softwareVersion", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("softwareVersion", true) != ItemText("softwareVersion", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'Software revision' in 'Parameterize'";
@@ -751,9 +729,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"bootloaderSWVStringForm") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("bootloaderSWVStringForm"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("bootloaderSWVStringForm", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("bootloaderSWVStringForm", true) != ItemText("bootloaderSWVStringForm", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'bootloaderSWVStringForm' in 'Parameterize'";
@@ -765,9 +742,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"txRunHoursStringForm") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("txRunHoursStringForm"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("txRunHoursStringForm", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("txRunHoursStringForm", true) != ItemText("txRunHoursStringForm", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'txRunHoursStringForm' in 'Parameterize'";
@@ -779,9 +755,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"txFirstCalDateStringForm") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("txFirstCalDateStringForm"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("txFirstCalDateStringForm", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("txFirstCalDateStringForm", true) != ItemText("txFirstCalDateStringForm", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'txFirstCalDateStringForm' in 'Parameterize'";
@@ -793,9 +768,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"txLastCalDateStringForm") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("txLastCalDateStringForm"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("txLastCalDateStringForm", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("txLastCalDateStringForm", true) != ItemText("txLastCalDateStringForm", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'txLastCalDateStringForm' in 'Parameterize'";
@@ -807,9 +781,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterCalCertNumber") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterCalCertNumber"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterCalCertNumber", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterCalCertNumber", true) != ItemText("transmitterCalCertNumber", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterCalCertNumber' in 'Parameterize'";
@@ -877,9 +850,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"sensorLocationString") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorLocationString"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorLocationString", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("sensorLocationString", true) != ItemText("sensorLocationString", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'sensorLocationString' in 'Parameterize'";
@@ -891,9 +863,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"sensorTag") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorTag"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("sensorTag", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("sensorTag", true) != ItemText("sensorTag", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'sensorTag' in 'Parameterize'";
@@ -1003,9 +974,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterLocationString") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterLocationString"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterLocationString", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterLocationString", true) != ItemText("transmitterLocationString", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterLocationString' in 'Parameterize'";
@@ -1017,9 +987,8 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			}
 			if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.StringId,"transmitterTag") != null)
 			{
-				dVal1 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterTag"), objCurrentCulture.NumberFormat);
-				dVal2 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("transmitterTag", true), objCurrentCulture.NumberFormat);
-				if(dVal2 != dVal1 )
+				// Text, packed ASCII and date values are compared as text (ToDouble threw on them)
+				if (ItemText("transmitterTag", true) != ItemText("transmitterTag", false))
 				{
 					flg = false;
 					StatusInfo[nIndex].description = "values mismatch for 'transmitterTag' in 'Parameterize'";
@@ -2346,6 +2315,15 @@ public sealed partial class  AlwaysView: DRAVEVIO.DTM500.Library.IView,DRAVEVIO.
 			objDlg.DTGErrorMsg (COMPONENT_NAME, DRAVEVIO.DTM500.Library.SeverityLevel.sevFatal, e.Message + e.StackTrace);
 			return false;
 		}
+	}
+	/// <summary>
+	/// The text of an item's value (bShadow: the device's value), as the item manager gives it.
+	/// </summary>
+	private string ItemText(string strItemName, bool bShadow)
+	{
+		string strValue = string.Empty;
+		objAppItmMgr.fncGetAsString(objDtgItems.GetItemByName(strItemName).ItemHandle, ref strValue, bShadow);
+		return strValue;
 	}
 }
 }
