@@ -42,6 +42,7 @@ namespace DRAVEVIO.DTM500.Library
         APPL_E_ADD_FAILED = unchecked((int)0x80490005),
         DLLLoadFailed = unchecked((int)0x80490006),
         Error = E_FAIL, NotAvailable = CSV_E_NOT_AVAILABLE, // FEX100
+        ERR_BAD_PIID = E_FAIL, // FEX300
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -52,6 +53,7 @@ namespace DRAVEVIO.DTM500.Library
         DLLLoadFailed = GeneralCodes.DLLLoadFailed,
         APPLET_ITEM_REMOVED = 1,
         Successful = OK, Failed = ViewResultError, ERROR_INIT = ViewResultError, // FEX100
+        ERR_NO_ERR = OK, ERR_RETRY = ViewResultError, // FEX300
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -72,6 +74,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         Critical = 1, Error = 2, Warning = 3, Notice = 4, Informational = 5, Debug = 6, Main = 7,
         ERROR = Error, SEVERITY_ERROR = Error, WARNING = Warning, Information = Informational, Info = Informational, SEVERITY_INFO = Informational, // FEX100
+        sevFatal = Critical, ALERT = Critical, CRITICAL = Critical, eERROR = Error, SeverityLevelPreciseError = Error, DTG_CAT_ERROR = Error, eWARNING = Warning, MINOR = Warning, eINFO = Informational, // FEX300
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -96,6 +99,7 @@ namespace DRAVEVIO.DTM500.Library
         DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,
         ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
         Alarm = UInt, IntegerData = Int, OctetString = Octets, FloatData = Float, Enumerated = DATA_ENUMERATION, AsciiString = DDS_ASCII, PackedAscii = PCA, HARTDate = HartDate, TYPE_BOOLEAN = Boolean, TYPE_FLOAT = Float, DT_STRING = HartDate, DT_UCHAR = Octets, DT_ENUM = DATA_ENUMERATION, DT_FLOAT = Float, DT_ASCII = String, TIME = String, TSTRING = String, TOKEN = UInt, DOUBLE = Double, STRING = String, FLOAT = Float, INT8 = UInt, INT16 = String, DATETIME = String, DEVICE_VALUE = UInt, dtSTR = String, _inst_32_int_ = Int, _float_ = Float, // FEX100
+        IntId = Int, SIGNED16 = Int, DATA_INT = Int, DT_UNSIGNED = UInt, DataTypeUint8 = DATA_UNSIGNED8, USINT = DATA_UNSIGNED8, UNSIGNED32 = DATA_UNSIGNED32, FloatId = Float, DataTypeFloat = Float, AOUTPUT_ACTUAL = Float, BOOL = Boolean, StringId = String, DataTypeVisibleString = String, DATA_STRING = String, DataTypeAsciistring = DDS_ASCII, PackedAsciiId = PCA, DT_PACKED_ASCII = PCA, DataTypeEPackedAscii = PCA, DATA_PACKED_ASCII = PCA, DateId = HartDate, DT_DATE = HartDate, DATA_TIME_AND_DATE = HartDate, // FEX300
     }
 
     /// <summary>Display format of a device description object.</summary>

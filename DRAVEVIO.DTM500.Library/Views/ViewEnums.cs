@@ -12,6 +12,7 @@ namespace DRAVEVIO.DTM500.Library
         MENU_TYPE_OPERATION_IDENT_PARAM = 3,
         MENU_TYPE_EXPORT_PRINT = 4,
         MenuConnect = MENU_TYPE_CONNECT, MenuHeader = MENU_TYPE_OFFLINE_TEST, MenuNormal = MENU_TYPE_OPERATION_IDENT_PARAM, // FEX100
+        CONNECT = MENU_TYPE_CONNECT, SUBMENU = MENU_TYPE_OFFLINE_TEST, HOMEMENU = MENU_TYPE_OPERATION_IDENT_PARAM, // FEX300
     }
 
     /// <summary>Values of the &amp;&amp;Menu_State&amp;&amp; items: bit 1 visible, bit 2 active.</summary>
@@ -30,6 +31,7 @@ namespace DRAVEVIO.DTM500.Library
         CONNECT_STATE_CONNECTING = RecordState.CONNECTING,
         CONNECT_STATE_DISCONNECTING = RecordState.DISCONNECTING,
         NONE = CONNECT_STATE_DISCONNECTED, CONNECTED = CONNECT_STATE_CONNECTED, Online = CONNECT_STATE_CONNECTED, // FEX100
+        DTMConntectedToDevice = CONNECT_STATE_CONNECTED, // FEX300
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
@@ -75,5 +77,12 @@ namespace DRAVEVIO.DTM500.Library
         STATE_INFO_NONE = 0,
         STATE_INFO_UPLOAD_OP = 0x8, // FEX100
         STATE_INFO_START_NOTIFY_CHANGE = 0x10, // FEX100
+        UNINITIALIZED = 0x1, INITFAILED = 0x2, OBJECTCHANGED = 0x4, // FEX300
+    }
+
+    /// <summary>Groups a view puts its items in (DTGSVItem.GroupHandle).</summary>
+    public enum DatabaseItemGroupId
+    {
+        DD_CONSTTAB_USER = 36, // FEX300: the single-data-access list
     }
 }
