@@ -41,6 +41,7 @@ namespace DRAVEVIO.DTM500.Library
         E_SEQUENCERUNNING = unchecked((int)0x80490004),
         APPL_E_ADD_FAILED = unchecked((int)0x80490005),
         DLLLoadFailed = unchecked((int)0x80490006),
+        Failure = E_FAIL,  // JALTAVAN
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -50,6 +51,7 @@ namespace DRAVEVIO.DTM500.Library
         ViewResultError = GeneralCodes.E_FAIL, RESULT_ERROR = ViewResultError, VIEW_RESULT_ERROR = ViewResultError,
         DLLLoadFailed = GeneralCodes.DLLLoadFailed,
         APPLET_ITEM_REMOVED = 1,
+        OKAY = OK, ERROR = ViewResultError, NotOK = ViewResultError, Cancel = 2,  // JALTAVAN
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -92,6 +94,7 @@ namespace DRAVEVIO.DTM500.Library
         DATE = 16,
         DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,
         ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
+        INTEGER = Int, Integer = Int, Integer4 = Int, DoubleInteger = Int, DUA_INTEGER = Int, UNSIGNED_FLOAT = Float, DataTypeId_FLOAT = Float, Single = Float, DataTypeId_DOUBLE = Double, DataTypeId_ENUM = UInt, SINGLE_ENUMERATED = UInt, STRING = String, VISIBLE_STRING = String, DataTypeId_PACKEDASCII = DDS_ASCII, DataTypeId_DATE = HartDate,  // JALTAVAN
     }
 
     /// <summary>Display format of a device description object.</summary>
@@ -192,6 +195,7 @@ namespace DRAVEVIO.DTM500.Library
         RUNNING = 0x400,
         CONNECTING = 0x800,
         DISCONNECTING = 0x1000,
+        MalFormedResponse = RESPONSE_ERROR, Accepted = ClearToSend, Resend = Retry, Ignored = Corrupt, InProgress = WRITE_REQUEST_SENT, Finished = IDLE,  // JALTAVAN
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;Connect.</summary>
@@ -256,5 +260,6 @@ namespace DRAVEVIO.DTM500.Library
         Completed = 0x10,
         SEQ_START = 0x20,
         SEQ_ACT_ADJUST = 0x40,
+        Read = Reading, READ = Reading, Complete = SEQ_COMPLETE, IDLE = SEQ_COMPLETE, Write = Executing, Aborted = SEQ_CANCELED, RESET = SEQ_CANCELED, DONE = Completed, Reqstarted = Completed, ReqInit = Completed,  // JALTAVAN
     }
 }

@@ -841,9 +841,9 @@ namespace JALTAVAN
         /// <param name="userLevel">User Level</param>
         private void OnUserLevelChanged(SV4USER userLevel)
         {
-            if (c != null)
+            if (UserLevelUpdate != null)
             {
-                c(this, new UserLevelArgs(userLevel));
+                UserLevelUpdate(this, new UserLevelArgs(userLevel));
             }
         }
 

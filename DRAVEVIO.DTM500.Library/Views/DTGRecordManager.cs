@@ -68,6 +68,16 @@ namespace DRAVEVIO.DTM500.Library
             get { return strIdentifier; }
         }
 
+        /// <summary>The handle of the record's state item (the view's DTGSVItem of the record).</summary>
+        public int HandleState
+        {
+            get
+            {
+                DTGSVItem objState = objItems.GetItemByName(strIdentifier);
+                return (objState == null) ? 0 : objState.ItemHandle;
+            }
+        }
+
         /// <summary>The record's request telegram (PROFIBUS: function, slot, index, length).</summary>
         public int[] WriteRequest1
         {

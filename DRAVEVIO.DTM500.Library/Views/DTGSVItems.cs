@@ -375,6 +375,20 @@ namespace DRAVEVIO.DTM500.Library
             return objEntries ?? new Dictionary<int, string>();
         }
 
+        /// <summary>A device description enumeration as entries of value and text (the text a resource id).</summary>
+        public Enum_struct[] GetEnumerationData(string sEnumName)
+        {
+            List<Enum_struct> lstEntries = new List<Enum_struct>();
+            foreach (KeyValuePair<int, string> objEntry in Enumeration(sEnumName))
+            {
+                Enum_struct objStruct;
+                objStruct.Value = objEntry.Key;
+                objStruct.sString = objEntry.Value;
+                lstEntries.Add(objStruct);
+            }
+            return lstEntries.ToArray();
+        }
+
         /// <summary>A menu of the device description: "Sections" (its entries, comma separated) and "FunctionName".</summary>
         public Hashtable GetNormalMenuData(string sMenu)
         {
@@ -424,5 +438,12 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
         #endregion
+    }
+
+    /// <summary>One entry of a device description enumeration: its value and its text.</summary>
+    public struct Enum_struct
+    {
+        public int Value;
+        public string sString;
     }
 }

@@ -11,6 +11,7 @@ namespace DRAVEVIO.DTM500.Library
         MENU_TYPE_OFFLINE_TEST = 2,
         MENU_TYPE_OPERATION_IDENT_PARAM = 3,
         MENU_TYPE_EXPORT_PRINT = 4,
+        UIDependent = MENU_TYPE_CONNECT, Independent = MENU_TYPE_OPERATION_IDENT_PARAM, PositionDependent = MENU_TYPE_OPERATION_IDENT_PARAM,  // JALTAVAN
     }
 
     /// <summary>Values of the &amp;&amp;Menu_State&amp;&amp; items: bit 1 visible, bit 2 active.</summary>
@@ -28,6 +29,7 @@ namespace DRAVEVIO.DTM500.Library
         CONNECT_STATE_CONNECTED = RecordState.RUNNING,
         CONNECT_STATE_CONNECTING = RecordState.CONNECTING,
         CONNECT_STATE_DISCONNECTING = RecordState.DISCONNECTING,
+        Online = CONNECT_STATE_CONNECTED, ConnectState_Ok = CONNECT_STATE_CONNECTED, Disconnected = CONNECT_STATE_DISCONNECTED, ConnectState_NotConnected = CONNECT_STATE_DISCONNECTED,  // JALTAVAN
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
