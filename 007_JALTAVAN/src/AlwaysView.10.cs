@@ -26,7 +26,7 @@ namespace JALTAVAN
                     }
                 case Sequence.DONE:
                     {
-                        currentSequence.DOAction(Sequence.RESET);
+                        ((DTGSequence)sender).DOAction(Sequence.RESET);
                         break;
                     }
             }
@@ -36,7 +36,7 @@ namespace JALTAVAN
                 blnAdjustInReadActiveParUpload = true;//Flag to remember that the previous line of Code has been Executed Once
 
                 //Adjust/Upload the Parameters to the Instrument
-                GeneralCodes generalcodes = currentSequence.Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
+                GeneralCodes generalcodes = ((DTGSequence)sender).Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
                 if (generalcodes != GeneralCodes.OK)
                 {
                     DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "Failed to start Adjust for Parametrize_Upload. reason :" + generalcodes.ToString());
@@ -68,7 +68,7 @@ namespace JALTAVAN
                     }
                 case Sequence.DONE:
                     {
-                        currentSequence.DOAction(Sequence.RESET);
+                        ((DTGSequence)sender).DOAction(Sequence.RESET);
                         break;
                     }
             }
@@ -78,7 +78,7 @@ namespace JALTAVAN
                 blnDoAdjustEasySetupUpload = true;//Flag to remember that the previous line of Code has been Executed Once
 
                 //Adjust/Upload the Parameters to the Instrument
-                GeneralCodes generalcodes = currentSequence.Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
+                GeneralCodes generalcodes = ((DTGSequence)sender).Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
                 if (generalcodes != GeneralCodes.OK)
                 {
                     DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "Failed to start Adjust for EasySetup_Upload. reason :" + generalcodes.ToString());
@@ -109,7 +109,7 @@ namespace JALTAVAN
                     }
                 case Sequence.DONE:
                     {
-                        currentSequence.DOAction(Sequence.RESET);
+                        ((DTGSequence)sender).DOAction(Sequence.RESET);
                         break;
                     }
             }
@@ -119,7 +119,7 @@ namespace JALTAVAN
                 blnDoAdjustIdentifyUpload = true;//Flag to remember that the previous line of Code has been Executed Once
 
                 //Adjust/Upload the Parameters to the Instrument
-                GeneralCodes generalcodes = currentSequence.Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
+                GeneralCodes generalcodes = ((DTGSequence)sender).Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
                 if (generalcodes != GeneralCodes.OK)
                 {
                     DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "Failed to start Adjust for Identify_Upload. reason :" + generalcodes.ToString());
@@ -150,7 +150,7 @@ namespace JALTAVAN
                     }
                 case Sequence.DONE:
                     {
-                        currentSequence.DOAction(Sequence.RESET);
+                        ((DTGSequence)sender).DOAction(Sequence.RESET);
                         break;
                     }
             }
@@ -160,7 +160,7 @@ namespace JALTAVAN
                 blnDoAdjustUploadUserCurve = true;//Flag to remember that the previous line of Code has been Executed Once
 
                 //Adjust/Upload the Parameters to the Instrument
-                GeneralCodes generalcodes = currentSequence.Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
+                GeneralCodes generalcodes = ((DTGSequence)sender).Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
                 if (generalcodes != GeneralCodes.OK)
                 {
                     DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "Failed to start Adjust for UploadUserCurve. reason :" + generalcodes.ToString());
@@ -191,7 +191,7 @@ namespace JALTAVAN
                     }
                 case Sequence.DONE:
                     {
-                        currentSequence.DOAction(Sequence.RESET);
+                        ((DTGSequence)sender).DOAction(Sequence.RESET);
                         break;
                     }
             }
@@ -201,7 +201,7 @@ namespace JALTAVAN
                 blnAdjustInReadActiveVersionUpload = true;//Flag to remember that the previous line of Code has been Executed Once
 
                 //Adjust/Upload the Parameters to the Instrument
-                GeneralCodes generalcodes = currentSequence.Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
+                GeneralCodes generalcodes = ((DTGSequence)sender).Adjust();//Accesses the Instrument and Fetches all the Parametrized Data.
                 if (generalcodes != GeneralCodes.OK)
                 {
                     DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "Failed to start Adjust for                                  Parametrize_Upload. reason :" + generalcodes.ToString());

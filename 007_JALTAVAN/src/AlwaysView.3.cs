@@ -285,6 +285,7 @@ namespace JALTAVAN
         /// checked here using Records call back function.
         /// </summary>
         private void record_RecordStateChanged(object sender, RecordStateEventArgs e) {
+            currentRecord = sender as DTGRecord;
             if (currentRecord == null) {
                 return;
             }
@@ -345,6 +346,7 @@ namespace JALTAVAN
                         else
                         {
                             strAcq = Convert.ToString(intValues, objCurrentFrameCulture);
+                            sb.Append(strAcq);
                         }
                     }
 
@@ -397,7 +399,7 @@ namespace JALTAVAN
 
                         // Ignore
                         case 2:
-                            AbortSequence();
+                            IgnoreRecord();
                             return;
 
                         default:
@@ -663,7 +665,7 @@ namespace JALTAVAN
                 DebugTrace.LogError("RecordManager ", "Current Record is null");
                 return;
             }
-            if (!string.IsNullOrEmpty(currentSequence.Identifier)) {
+            if (currentSequence != null && !string.IsNullOrEmpty(currentSequence.Identifier)) {
                 DTGSequence seq = objSequenceManager.GetSequenceByIdentifier(currentSequence.Identifier);
                 if (seq != null) {
                     seq.DOAction(Sequence.Abort);

@@ -43,36 +43,36 @@ namespace JALTAVAN
             Dataset = new DatasetItem[114];
             bool value = true;
             int index = 0;
-            value = (value && this.UpdateDataSetforSingleDataAccess("Ablauf_Index", (DataTypeId)DataTypeId.DataTypeId_ENUM, 18, index++, ref Dataset, isParameterReadOnly));   //Sequence Index
-            value = (value && this.UpdateDataSetforSingleDataAccess("Actuator_Type", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));      //Actuator_Type
-            value = (value && this.UpdateDataSetforSingleDataAccess("ADC_NOISE", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));        //ADC_NOISE
-            value = (value && this.UpdateDataSetforSingleDataAccess("ALARM_CODE", (DataTypeId)DataTypeId.DataTypeId_ENUM, 20, index++, ref Dataset, isParameterReadOnly));       //ALARM_CODE
-            value = (value && this.UpdateDataSetforSingleDataAccess("Alarm_Max", (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));              //Alarm Max
-            value = (value && this.UpdateDataSetforSingleDataAccess("Alarm_Min", (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));              //Alarm Min
-            value = (value && this.UpdateDataSetforSingleDataAccess("Autokonf_Sperre", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));         //Autokonf_Sperre
-            value = (value && this.UpdateDataSetforSingleDataAccess("CMD_REV", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));          //CMD_REV
-            value = (value && this.UpdateDataSetforSingleDataAccess("DATE_ALL", (DataTypeId)DataTypeId.DataTypeId_DATE, 36, index++, ref Dataset, isParameterReadOnly));         //Date dd.mm.yyyy
-            value = (value && this.UpdateDataSetforSingleDataAccess("deadband", (DataTypeId)DataTypeId.DataTypeId_DOUBLE, 11, index++, ref Dataset, isParameterReadOnly));              //Deadband
-            value = (value && this.UpdateDataSetforSingleDataAccess("DEVICE_ID", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));         //DEVICE_ID
-            value = (value && this.UpdateDataSetforSingleDataAccess("Digital_Input_Function", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));    //Digital_Input_Function
-            value = (value && this.UpdateDataSetforSingleDataAccess("Digital_Setpoint", (DataTypeId)DataTypeId.DataTypeId_ENUM, 5, index++, ref Dataset, isParameterReadOnly));    //Digital_Setpoint
-            value = (value && this.UpdateDataSetforSingleDataAccess("DN_OFFSET", (DataTypeId)DataTypeId.DataTypeId_ENUM, 17, index++, ref Dataset, isParameterReadOnly));            //DOWN_OFFSET
-            value = (value && this.UpdateDataSetforSingleDataAccess("dnSpeedCtrl", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));             //DOWN_Speed_Control
-            value = (value && this.UpdateDataSetforSingleDataAccess("Federwirkung_Antrieb", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));    //Federwirkung_Antrieb
-            value = (value && this.UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER_HART_UNIVERS", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly)); //Final assembly Number
-            value = (value && this.UpdateDataSetforSingleDataAccess("gMode_TargetMode", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //GMode_TargetMode
-            value = (value && this.UpdateDataSetforSingleDataAccess("GO_PULS_DN", (DataTypeId)DataTypeId.DataTypeId_ENUM, 15, index++, ref Dataset, isParameterReadOnly));   //GO_PULS_DN
-            value = (value && this.UpdateDataSetforSingleDataAccess("HARDW_REV", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));    //HARDW_REV
-            value = (value && this.UpdateDataSetforSingleDataAccess("hebelNullPkt", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));    //HebelNullPkt
-            value = (value && this.UpdateDataSetforSingleDataAccess("Hub_Count_Limit", (DataTypeId)DataTypeId.DataTypeId_ENUM, 22, index++, ref Dataset, isParameterReadOnly)); //hub_Count_limit
-            value = (value && this.UpdateDataSetforSingleDataAccess("Hub_Hysterese", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //hub_hysterese
-            value = (value && this.UpdateDataSetforSingleDataAccess("IP_TYP", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly)); //IP_Typ
-            value = (value && this.UpdateDataSetforSingleDataAccess("Kennlinie", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));        //kennlinie
-            value = (value && this.UpdateDataSetforSingleDataAccess("Kennlinienverlauf", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //kennlinienverlauf
-            value = (value && this.UpdateDataSetforSingleDataAccess("Konfig_Status", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly)); //Konfig_Status
-            value = (value && this.UpdateDataSetforSingleDataAccess("KP_DN", (DataTypeId)DataTypeId.DataTypeId_ENUM, 13, index++, ref Dataset, isParameterReadOnly));      //KP_DN
-            value = (value && this.UpdateDataSetforSingleDataAccess("KP_UP", (DataTypeId)DataTypeId.DataTypeId_ENUM, 13, index++, ref Dataset, isParameterReadOnly));      //KP_UP
-            value = (value && this.UpdateDataSetforSingleDataAccess("Linearizationpoint_Count", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));//Linearizationpoint_Count
+            value = (value & this.UpdateDataSetforSingleDataAccess("Ablauf_Index", (DataTypeId)DataTypeId.DataTypeId_ENUM, 18, index++, ref Dataset, isParameterReadOnly));   //Sequence Index
+            value = (value & this.UpdateDataSetforSingleDataAccess("Actuator_Type", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));      //Actuator_Type
+            value = (value & this.UpdateDataSetforSingleDataAccess("ADC_NOISE", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));        //ADC_NOISE
+            value = (value & this.UpdateDataSetforSingleDataAccess("ALARM_CODE", (DataTypeId)DataTypeId.DataTypeId_ENUM, 20, index++, ref Dataset, isParameterReadOnly));       //ALARM_CODE
+            value = (value & this.UpdateDataSetforSingleDataAccess("Alarm_Max", (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));              //Alarm Max
+            value = (value & this.UpdateDataSetforSingleDataAccess("Alarm_Min", (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));              //Alarm Min
+            value = (value & this.UpdateDataSetforSingleDataAccess("Autokonf_Sperre", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));         //Autokonf_Sperre
+            value = (value & this.UpdateDataSetforSingleDataAccess("CMD_REV", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));          //CMD_REV
+            value = (value & this.UpdateDataSetforSingleDataAccess("DATE_ALL", (DataTypeId)DataTypeId.DataTypeId_DATE, 36, index++, ref Dataset, isParameterReadOnly));         //Date dd.mm.yyyy
+            value = (value & this.UpdateDataSetforSingleDataAccess("deadband", (DataTypeId)DataTypeId.DataTypeId_DOUBLE, 11, index++, ref Dataset, isParameterReadOnly));              //Deadband
+            value = (value & this.UpdateDataSetforSingleDataAccess("DEVICE_ID", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));         //DEVICE_ID
+            value = (value & this.UpdateDataSetforSingleDataAccess("Digital_Input_Function", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));    //Digital_Input_Function
+            value = (value & this.UpdateDataSetforSingleDataAccess("Digital_Setpoint", (DataTypeId)DataTypeId.DataTypeId_ENUM, 5, index++, ref Dataset, isParameterReadOnly));    //Digital_Setpoint
+            value = (value & this.UpdateDataSetforSingleDataAccess("DN_OFFSET", (DataTypeId)DataTypeId.DataTypeId_ENUM, 17, index++, ref Dataset, isParameterReadOnly));            //DOWN_OFFSET
+            value = (value & this.UpdateDataSetforSingleDataAccess("dnSpeedCtrl", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));             //DOWN_Speed_Control
+            value = (value & this.UpdateDataSetforSingleDataAccess("Federwirkung_Antrieb", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));    //Federwirkung_Antrieb
+            value = (value & this.UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER_HART_UNIVERS", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly)); //Final assembly Number
+            value = (value & this.UpdateDataSetforSingleDataAccess("gMode_TargetMode", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //GMode_TargetMode
+            value = (value & this.UpdateDataSetforSingleDataAccess("GO_PULS_DN", (DataTypeId)DataTypeId.DataTypeId_ENUM, 15, index++, ref Dataset, isParameterReadOnly));   //GO_PULS_DN
+            value = (value & this.UpdateDataSetforSingleDataAccess("HARDW_REV", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));    //HARDW_REV
+            value = (value & this.UpdateDataSetforSingleDataAccess("hebelNullPkt", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));    //HebelNullPkt
+            value = (value & this.UpdateDataSetforSingleDataAccess("Hub_Count_Limit", (DataTypeId)DataTypeId.DataTypeId_ENUM, 22, index++, ref Dataset, isParameterReadOnly)); //hub_Count_limit
+            value = (value & this.UpdateDataSetforSingleDataAccess("Hub_Hysterese", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //hub_hysterese
+            value = (value & this.UpdateDataSetforSingleDataAccess("IP_TYP", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly)); //IP_Typ
+            value = (value & this.UpdateDataSetforSingleDataAccess("Kennlinie", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));        //kennlinie
+            value = (value & this.UpdateDataSetforSingleDataAccess("Kennlinienverlauf", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //kennlinienverlauf
+            value = (value & this.UpdateDataSetforSingleDataAccess("Konfig_Status", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly)); //Konfig_Status
+            value = (value & this.UpdateDataSetforSingleDataAccess("KP_DN", (DataTypeId)DataTypeId.DataTypeId_ENUM, 13, index++, ref Dataset, isParameterReadOnly));      //KP_DN
+            value = (value & this.UpdateDataSetforSingleDataAccess("KP_UP", (DataTypeId)DataTypeId.DataTypeId_ENUM, 13, index++, ref Dataset, isParameterReadOnly));      //KP_UP
+            value = (value & this.UpdateDataSetforSingleDataAccess("Linearizationpoint_Count", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));//Linearizationpoint_Count
 
            string str_Dataset =string.Empty;
            for(int i=0; i<22; i++)
@@ -84,7 +84,7 @@ namespace JALTAVAN
                    str_builder.Append(i.ToString());
                
                str_Dataset = str_builder.ToString();
-               value = (value && this.UpdateDataSetforSingleDataAccess(str_Dataset, (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));    //Linearizationpoint_login
+               value = (value & this.UpdateDataSetforSingleDataAccess(str_Dataset, (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));    //Linearizationpoint_login
            }
  
           for(int i=0; i<22; i++)
@@ -97,40 +97,40 @@ namespace JALTAVAN
                    str_builder.Append(i.ToString());
                
                str_Dataset1 = str_builder.ToString();
-               value = (value && this.UpdateDataSetforSingleDataAccess(str_Dataset1, (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));    //Linearizationpoint_logout
+               value = (value & this.UpdateDataSetforSingleDataAccess(str_Dataset1, (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));    //Linearizationpoint_logout
            }
 
-            value = (value && this.UpdateDataSetforSingleDataAccess("MESSAGE", (DataTypeId)DataTypeId.DataTypeId_PACKEDASCII, 36, index++, ref Dataset, isParameterReadOnly));  //MESSAGE
-            value = (value && this.UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //MFR_DEVICE_TYPE
-            value = (value && this.UpdateDataSetforSingleDataAccess("MFR_ID", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //MFR_ID
-            value = (value && this.UpdateDataSetforSingleDataAccess("Optionen", (DataTypeId)DataTypeId.DataTypeId_ENUM, 19, index++, ref Dataset, isParameterReadOnly));   //Optionen
-            value = (value && this.UpdateDataSetforSingleDataAccess("RB_ALARM_SELECT_CODE", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //RB_ALARM_SELECT_CODE
-            value = (value && this.UpdateDataSetforSingleDataAccess("RB_KL_VERLAUF", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //RB_KL_VERLAUF
-            value = (value && this.UpdateDataSetforSingleDataAccess("readBack_max", (DataTypeId)DataTypeId.DataTypeId_ENUM, 6, index++, ref Dataset, isParameterReadOnly));   //readBack_max
-            value = (value && this.UpdateDataSetforSingleDataAccess("readBack_min", (DataTypeId)DataTypeId.DataTypeId_ENUM, 6, index++, ref Dataset, isParameterReadOnly));   //readBack_min
-            value = (value && this.UpdateDataSetforSingleDataAccess("shutclose", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));     //shutclose
-            value = (value && this.UpdateDataSetforSingleDataAccess("shutopen", (DataTypeId)DataTypeId.DataTypeId_ENUM, 11, index++, ref Dataset, isParameterReadOnly));      //shutopen
-            value = (value && this.UpdateDataSetforSingleDataAccess("SOFTW_REV", (DataTypeId)DataTypeId.DataTypeId_ENUM, 3, index++, ref Dataset, isParameterReadOnly));      //Software_Rev
-            value = (value && this.UpdateDataSetforSingleDataAccess("SV_Lower_Range", (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));   //SV_Lower_LRV
-            value = (value && this.UpdateDataSetforSingleDataAccess("SV_Units_Code", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //SV_Units_Code
-            value = (value && this.UpdateDataSetforSingleDataAccess("SV_Upper_Range", (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));   //SV_Upper_URV
-            value = (value && this.UpdateDataSetforSingleDataAccess("Switch_Code_SW1", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Switch_Code_SW1
-          value = (value && this.UpdateDataSetforSingleDataAccess("Switch_Code_SW1_over", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Switch_Code_SW1_over
-          value = (value && this.UpdateDataSetforSingleDataAccess("Switch_Code_SW2", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Switch_Code_SW2
-          value = (value && this.UpdateDataSetforSingleDataAccess("Switch_Code_SW2_over", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Switch_Code_SW2_over
-          value = (value && this.UpdateDataSetforSingleDataAccess("Tolerance", (DataTypeId)DataTypeId.DataTypeId_DOUBLE, 11, index++, ref Dataset, isParameterReadOnly));   //Tolerance
-          value = (value && this.UpdateDataSetforSingleDataAccess("TRANS_SPEC_REV", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //TRANS_SPEC_REV
-          value = (value && this.UpdateDataSetforSingleDataAccess("Travelrange_max", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));   //Travelrange_max
-          value = (value && this.UpdateDataSetforSingleDataAccess("Travelrange_min", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));   //Travelrange_min
-          value = (value && this.UpdateDataSetforSingleDataAccess("TV_DN", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //TV_DN
-          value = (value && this.UpdateDataSetforSingleDataAccess("TV_UP", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //TV_UP
-          value = (value && this.UpdateDataSetforSingleDataAccess("UP_OFFSET", (DataTypeId)DataTypeId.DataTypeId_ENUM, 17, index++, ref Dataset, isParameterReadOnly));   //Up_OFFSET
-          value = (value && this.UpdateDataSetforSingleDataAccess("UP_OFFSET_SHOW", (DataTypeId)DataTypeId.DataTypeId_ENUM, 16, index++, ref Dataset, isParameterReadOnly));   //Up_OFFSET_SHOW
-          value = (value && this.UpdateDataSetforSingleDataAccess("upSpeedCtrl", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //UP_Speed_Control
-          value = (value && this.UpdateDataSetforSingleDataAccess("Ventilbereich_max", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));   //Ventilbereich_max
-          value = (value && this.UpdateDataSetforSingleDataAccess("Ventilbereich_min", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));   //Ventilbereich_min
-          value = (value && this.UpdateDataSetforSingleDataAccess("Weg_Integral_Limit", (DataTypeId)DataTypeId.DataTypeId_ENUM, 21, index++, ref Dataset, isParameterReadOnly));   //Weg_Integral_Limit
-          value = (value && this.UpdateDataSetforSingleDataAccess("Write_Prot_Code", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Write_Prot_Code
+            value = (value & this.UpdateDataSetforSingleDataAccess("MESSAGE", (DataTypeId)DataTypeId.DataTypeId_PACKEDASCII, 36, index++, ref Dataset, isParameterReadOnly));  //MESSAGE
+            value = (value & this.UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //MFR_DEVICE_TYPE
+            value = (value & this.UpdateDataSetforSingleDataAccess("MFR_ID", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //MFR_ID
+            value = (value & this.UpdateDataSetforSingleDataAccess("Optionen", (DataTypeId)DataTypeId.DataTypeId_ENUM, 19, index++, ref Dataset, isParameterReadOnly));   //Optionen
+            value = (value & this.UpdateDataSetforSingleDataAccess("RB_ALARM_SELECT_CODE", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //RB_ALARM_SELECT_CODE
+            value = (value & this.UpdateDataSetforSingleDataAccess("RB_KL_VERLAUF", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //RB_KL_VERLAUF
+            value = (value & this.UpdateDataSetforSingleDataAccess("readBack_max", (DataTypeId)DataTypeId.DataTypeId_ENUM, 6, index++, ref Dataset, isParameterReadOnly));   //readBack_max
+            value = (value & this.UpdateDataSetforSingleDataAccess("readBack_min", (DataTypeId)DataTypeId.DataTypeId_ENUM, 6, index++, ref Dataset, isParameterReadOnly));   //readBack_min
+            value = (value & this.UpdateDataSetforSingleDataAccess("shutclose", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));     //shutclose
+            value = (value & this.UpdateDataSetforSingleDataAccess("shutopen", (DataTypeId)DataTypeId.DataTypeId_ENUM, 11, index++, ref Dataset, isParameterReadOnly));      //shutopen
+            value = (value & this.UpdateDataSetforSingleDataAccess("SOFTW_REV", (DataTypeId)DataTypeId.DataTypeId_ENUM, 3, index++, ref Dataset, isParameterReadOnly));      //Software_Rev
+            value = (value & this.UpdateDataSetforSingleDataAccess("SV_Lower_Range", (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));   //SV_Lower_LRV
+            value = (value & this.UpdateDataSetforSingleDataAccess("SV_Units_Code", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //SV_Units_Code
+            value = (value & this.UpdateDataSetforSingleDataAccess("SV_Upper_Range", (DataTypeId)DataTypeId.DataTypeId_FLOAT, 36, index++, ref Dataset, isParameterReadOnly));   //SV_Upper_URV
+            value = (value & this.UpdateDataSetforSingleDataAccess("Switch_Code_SW1", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Switch_Code_SW1
+          value = (value & this.UpdateDataSetforSingleDataAccess("Switch_Code_SW1_over", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Switch_Code_SW1_over
+          value = (value & this.UpdateDataSetforSingleDataAccess("Switch_Code_SW2", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Switch_Code_SW2
+          value = (value & this.UpdateDataSetforSingleDataAccess("Switch_Code_SW2_over", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Switch_Code_SW2_over
+          value = (value & this.UpdateDataSetforSingleDataAccess("Tolerance", (DataTypeId)DataTypeId.DataTypeId_DOUBLE, 11, index++, ref Dataset, isParameterReadOnly));   //Tolerance
+          value = (value & this.UpdateDataSetforSingleDataAccess("TRANS_SPEC_REV", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //TRANS_SPEC_REV
+          value = (value & this.UpdateDataSetforSingleDataAccess("Travelrange_max", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));   //Travelrange_max
+          value = (value & this.UpdateDataSetforSingleDataAccess("Travelrange_min", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));   //Travelrange_min
+          value = (value & this.UpdateDataSetforSingleDataAccess("TV_DN", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //TV_DN
+          value = (value & this.UpdateDataSetforSingleDataAccess("TV_UP", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));  //TV_UP
+          value = (value & this.UpdateDataSetforSingleDataAccess("UP_OFFSET", (DataTypeId)DataTypeId.DataTypeId_ENUM, 17, index++, ref Dataset, isParameterReadOnly));   //Up_OFFSET
+          value = (value & this.UpdateDataSetforSingleDataAccess("UP_OFFSET_SHOW", (DataTypeId)DataTypeId.DataTypeId_ENUM, 16, index++, ref Dataset, isParameterReadOnly));   //Up_OFFSET_SHOW
+          value = (value & this.UpdateDataSetforSingleDataAccess("upSpeedCtrl", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //UP_Speed_Control
+          value = (value & this.UpdateDataSetforSingleDataAccess("Ventilbereich_max", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));   //Ventilbereich_max
+          value = (value & this.UpdateDataSetforSingleDataAccess("Ventilbereich_min", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));   //Ventilbereich_min
+          value = (value & this.UpdateDataSetforSingleDataAccess("Weg_Integral_Limit", (DataTypeId)DataTypeId.DataTypeId_ENUM, 21, index++, ref Dataset, isParameterReadOnly));   //Weg_Integral_Limit
+          value = (value & this.UpdateDataSetforSingleDataAccess("Write_Prot_Code", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Write_Prot_Code
             
             return value;
         }

@@ -865,7 +865,7 @@ namespace JALTAVAN
                     }
                 case Sequence.Reqstarted:
                     {
-                        this.currentSequence.DOAction(Sequence.ReqInit);
+                        ((DTGSequence)sender).DOAction(Sequence.ReqInit);
                         break;
                     }
                 case Sequence.Complete:
@@ -873,7 +873,7 @@ namespace JALTAVAN
                         if (this.blnReadActiveMainUpload == true && !this.blnDoAdjustMainUpload)
                         {
                             this.blnDoAdjustMainUpload = true;
-                            GeneralCodes errorcode = currentSequence.Adjust();
+                            GeneralCodes errorcode = ((DTGSequence)sender).Adjust();
                             if (errorcode != GeneralCodes.OK)
                             {
                                 DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "Failed to start Adjust for                                  Upload. reason :" +

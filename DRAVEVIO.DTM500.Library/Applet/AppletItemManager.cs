@@ -185,6 +185,10 @@ namespace DRAVEVIO.DTM500.Library
                 object objNew = ConvertToItemType(objItem, objValue);
                 lock (objLock)
                 {
+                    // A view's value that a parameter already holds changes nothing: no view is told
+                    // (views that derive two items from each other would tell each other for ever).
+                    bNotify &= bShadow || ((IItem)objItem).ItemName.StartsWith("&&", StringComparison.Ordinal)
+                        || !Equals(objItem.objArrValues[(int)AccessIdx.VALUE_IDX], objNew);
                     objItem.objArrValues[(int)AccessIdx.OLD_VALUE_IDX] = objItem.objArrValues[(int)AccessIdx.VALUE_IDX];
                     objItem.objArrValues[(int)AccessIdx.VALUE_IDX] = objNew;
                     if (bShadow)
