@@ -131,7 +131,8 @@ namespace JALTAVAN
           value = (value & this.UpdateDataSetforSingleDataAccess("Ventilbereich_min", (DataTypeId)DataTypeId.DataTypeId_ENUM, 8, index++, ref Dataset, isParameterReadOnly));   //Ventilbereich_min
           value = (value & this.UpdateDataSetforSingleDataAccess("Weg_Integral_Limit", (DataTypeId)DataTypeId.DataTypeId_ENUM, 21, index++, ref Dataset, isParameterReadOnly));   //Weg_Integral_Limit
           value = (value & this.UpdateDataSetforSingleDataAccess("Write_Prot_Code", (DataTypeId)DataTypeId.DataTypeId_ENUM, 36, index++, ref Dataset, isParameterReadOnly));   //Write_Prot_Code
-            
+            // The dataset holds the entries fetched, none left empty for the verify to trip on.
+            Array.Resize(ref Dataset, index);
             return value;
         }
 

@@ -11,7 +11,7 @@ namespace DRAVEVIO.DTM500.Library
         MENU_TYPE_OFFLINE_TEST = 2,
         MENU_TYPE_OPERATION_IDENT_PARAM = 3,
         MENU_TYPE_EXPORT_PRINT = 4,
-        UIDependent = MENU_TYPE_CONNECT, Independent = MENU_TYPE_OPERATION_IDENT_PARAM, PositionDependent = MENU_TYPE_OPERATION_IDENT_PARAM,  // JALTAVAN
+        UIDependent = MENU_TYPE_CONNECT, Independent = MENU_TYPE_OPERATION_IDENT_PARAM, PositionDependent = MENU_TYPE_CONNECT,  // JALTAVAN
     }
 
     /// <summary>Values of the &amp;&amp;Menu_State&amp;&amp; items: bit 1 visible, bit 2 active.</summary>
