@@ -43,6 +43,7 @@ namespace DRAVEVIO.DTM500.Library
         DLLLoadFailed = unchecked((int)0x80490006),
         Error = E_FAIL, NotAvailable = CSV_E_NOT_AVAILABLE, // FEX100
         ERR_BAD_PIID = E_FAIL, // FEX300
+        Failure = E_FAIL, // JALTAVAN
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -54,6 +55,7 @@ namespace DRAVEVIO.DTM500.Library
         APPLET_ITEM_REMOVED = 1,
         Successful = OK, Failed = ViewResultError, ERROR_INIT = ViewResultError, // FEX100
         ERR_NO_ERR = OK, ERR_RETRY = ViewResultError, // FEX300
+        OKAY = OK, ERROR = ViewResultError, NotOK = ViewResultError, Cancel = 2, // JALTAVAN
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -100,6 +102,7 @@ namespace DRAVEVIO.DTM500.Library
         ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
         Alarm = UInt, IntegerData = Int, OctetString = Octets, FloatData = Float, Enumerated = DATA_ENUMERATION, AsciiString = DDS_ASCII, PackedAscii = PCA, HARTDate = HartDate, TYPE_BOOLEAN = Boolean, TYPE_FLOAT = Float, DT_STRING = HartDate, DT_UCHAR = Octets, DT_ENUM = DATA_ENUMERATION, DT_FLOAT = Float, DT_ASCII = String, TIME = String, TSTRING = String, TOKEN = UInt, DOUBLE = Double, STRING = String, FLOAT = Float, INT8 = UInt, INT16 = String, DATETIME = String, DEVICE_VALUE = UInt, dtSTR = String, _inst_32_int_ = Int, _float_ = Float, // FEX100
         IntId = Int, SIGNED16 = Int, DATA_INT = Int, DT_UNSIGNED = UInt, DataTypeUint8 = DATA_UNSIGNED8, USINT = DATA_UNSIGNED8, UNSIGNED32 = DATA_UNSIGNED32, FloatId = Float, DataTypeFloat = Float, AOUTPUT_ACTUAL = Float, BOOL = Boolean, StringId = String, DataTypeVisibleString = String, DATA_STRING = String, DataTypeAsciistring = DDS_ASCII, PackedAsciiId = PCA, DT_PACKED_ASCII = PCA, DataTypeEPackedAscii = PCA, DATA_PACKED_ASCII = PCA, DateId = HartDate, DT_DATE = HartDate, DATA_TIME_AND_DATE = HartDate, // FEX300
+        INTEGER = Int, Integer = Int, Integer4 = Int, DoubleInteger = Int, DUA_INTEGER = Int, UNSIGNED_FLOAT = Float, DataTypeId_FLOAT = Float, Single = Float, DataTypeId_DOUBLE = Double, DataTypeId_ENUM = UInt, SINGLE_ENUMERATED = UInt, VISIBLE_STRING = String, DataTypeId_PACKEDASCII = DDS_ASCII, DataTypeId_DATE = HartDate, // JALTAVAN
     }
 
     /// <summary>Display format of a device description object.</summary>
@@ -200,6 +203,7 @@ namespace DRAVEVIO.DTM500.Library
         RUNNING = 0x400,
         CONNECTING = 0x800,
         DISCONNECTING = 0x1000,
+        MalFormedResponse = RESPONSE_ERROR, Accepted = ClearToSend, Resend = Retry, Ignored = Corrupt, InProgress = WRITE_REQUEST_SENT, Finished = IDLE,  // JALTAVAN
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;Connect.</summary>
@@ -264,5 +268,6 @@ namespace DRAVEVIO.DTM500.Library
         Completed = 0x10,
         SEQ_START = 0x20,
         SEQ_ACT_ADJUST = 0x40,
+        Read = Reading, READ = Reading, Complete = SEQ_COMPLETE, IDLE = SEQ_COMPLETE, Write = Executing, Aborted = SEQ_CANCELED, RESET = SEQ_CANCELED, DONE = Completed, Reqstarted = Completed, ReqInit = Completed,  // JALTAVAN
     }
 }

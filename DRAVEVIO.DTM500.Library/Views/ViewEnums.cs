@@ -13,6 +13,7 @@ namespace DRAVEVIO.DTM500.Library
         MENU_TYPE_EXPORT_PRINT = 4,
         MenuConnect = MENU_TYPE_CONNECT, MenuHeader = MENU_TYPE_OFFLINE_TEST, MenuNormal = MENU_TYPE_OPERATION_IDENT_PARAM, // FEX100
         CONNECT = MENU_TYPE_CONNECT, SUBMENU = MENU_TYPE_OFFLINE_TEST, HOMEMENU = MENU_TYPE_OPERATION_IDENT_PARAM, // FEX300
+        UIDependent = MENU_TYPE_CONNECT, Independent = MENU_TYPE_OPERATION_IDENT_PARAM, PositionDependent = MENU_TYPE_CONNECT, // JALTAVAN
     }
 
     /// <summary>Values of the &amp;&amp;Menu_State&amp;&amp; items: bit 1 visible, bit 2 active.</summary>
@@ -32,6 +33,7 @@ namespace DRAVEVIO.DTM500.Library
         CONNECT_STATE_DISCONNECTING = RecordState.DISCONNECTING,
         NONE = CONNECT_STATE_DISCONNECTED, CONNECTED = CONNECT_STATE_CONNECTED, Online = CONNECT_STATE_CONNECTED, // FEX100
         DTMConntectedToDevice = CONNECT_STATE_CONNECTED, // FEX300
+        ConnectState_Ok = CONNECT_STATE_CONNECTED, Disconnected = CONNECT_STATE_DISCONNECTED, ConnectState_NotConnected = CONNECT_STATE_DISCONNECTED, // JALTAVAN
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
