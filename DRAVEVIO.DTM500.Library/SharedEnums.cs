@@ -192,6 +192,7 @@ namespace DRAVEVIO.DTM500.Library
         RUNNING = 0x400,
         CONNECTING = 0x800,
         DISCONNECTING = 0x1000,
+        HandleResponse = ClearToSend, Read = Retry, Resend = Corrupt, HartGeneralCommunicationError = Error, ResponseCodeCheck = Completed, // HART264
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;Connect.</summary>
