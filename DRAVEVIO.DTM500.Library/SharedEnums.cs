@@ -41,6 +41,7 @@ namespace DRAVEVIO.DTM500.Library
         E_SEQUENCERUNNING = unchecked((int)0x80490004),
         APPL_E_ADD_FAILED = unchecked((int)0x80490005),
         DLLLoadFailed = unchecked((int)0x80490006),
+        ERROR = E_FAIL, // GALRENEX
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>

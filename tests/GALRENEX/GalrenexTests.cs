@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using DRAVEVIO.DTM500.Library;
+using FrameStandIn;
+using GALRENEX;
+using Xunit;
+
+namespace Tests.GALRENEXTests
+{
+    /// <summary>The GALRENEX DTM as the frame runs it: GALRENEX.svd with its always view and the device stubs/devices/GALRENEX.xml.</summary>
+    public class GalrenexTests : IDisposable
+    {
+        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "GalrenexTests-" + Guid.NewGuid().ToString("N"));
+        private readonly ClsTkDispatcher objDtm;
+        private readonly FrameChannel objChannel;
+        private readonly IAppletItemManager M;
+        private readonly IAlwaysView objView;
+
+        public GalrenexTests()
+        {
+            Directory.CreateDirectory(strTemp);
+            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "GALRENEX.svd"));
+            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
+            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            objView = (IAlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
+            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "GALRENEX.xml"));
+            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.PollAddress));
+        }
+
+        public void Dispose()
+        {
+            objChannel.Dispose();
+            objDtm.Dispose();
+            Directory.Delete(strTemp, true);
+        }
+
+        private string Value(string strItem)
+        {
+            int intHandle;
+            string strValue = null;
+            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strItem, out intHandle));
+            M.fncGetAsString(intHandle, ref strValue, false);
+            return strValue.Trim('\0');
+        }
+
+        private void Put(string strItem, string strValue)
+        {
+            int intHandle;
+            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strItem, out intHandle));
+            Assert.Equal(GeneralCodes.OK, M.fncPutValueAsString(intHandle, strValue));
+        }
+
+        private void Connect()
+        {
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            Poll.Until(() => objView.IsConnected);
+        }
+
+        [Fact]
+        public void TheViewFollowsConnectionUserLevelAndCulture()
+        {
+            Assert.Equal(GeneralCodes.ERROR, objView.StartSequence("upload", false));
+            Connect();
+            objView.CommunicationActive = true;
+            Assert.Equal("True", Value("&&private&&CommunicationActive"));
+            int intCulture = 0;
+            objView.OnCultureChanged += (s, e) => intCulture = e.Countrycode;
+            Put("&&private&&CountryCode", "1031");
+            Put("&&private&&UserLevel", "2");
+            Assert.Equal(1031, intCulture);
+            Assert.Equal(SV4USER.SV4USER_OEM_USER, objView.UserLevel);
+            Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
+            Poll.Until(() => !objView.IsConnected);
+            Assert.Equal("False", Value("&&private&&CommunicationActive"));
+        }
+
+        [Fact]
+        public void ASequenceRunsOnTheDeviceAndTheHostCallsAnswerFromItsVariables()
+        {
+            Connect();
+            Assert.Equal(GeneralCodes.OK, objView.StartSequence("download", true));
+            Poll.Until(() => !objDtm.IsSequenceRunning && objChannel.Device.GetCommandData(34).All(b => b == 0));
+            Assert.True(objView.StartSequenceInQueue("upload"));
+            Poll.Until(() => !objDtm.IsSequenceRunning && Value("QV") == "100");
+            objView.SetPVlabel("Temperature");
+            DatasetItem[] objArrDataset = null;
+            Assert.True(objDtm.FetchDatasetforDiagnosisComparison(ref objArrDataset));
+            Assert.Equal(new[] { "Temperature=25.5", "SV=20", "TV=0.5", "QV=100" }, objArrDataset.Select(d => d.Parameter + "=" + d.Value));
+        }
+    }
+}
