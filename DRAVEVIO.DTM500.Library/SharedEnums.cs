@@ -44,6 +44,7 @@ namespace DRAVEVIO.DTM500.Library
         Error = E_FAIL, NotAvailable = CSV_E_NOT_AVAILABLE, // FEX100
         ERR_BAD_PIID = E_FAIL, // FEX300
         Failure = E_FAIL, // JALTAVAN
+        ERROR = E_FAIL, // GALRENEX
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -203,7 +204,9 @@ namespace DRAVEVIO.DTM500.Library
         RUNNING = 0x400,
         CONNECTING = 0x800,
         DISCONNECTING = 0x1000,
-        MalFormedResponse = RESPONSE_ERROR, Accepted = ClearToSend, Resend = Retry, Ignored = Corrupt, InProgress = WRITE_REQUEST_SENT, Finished = IDLE,  // JALTAVAN
+        MalFormedResponse = RESPONSE_ERROR, Accepted = ClearToSend, Ignored = Corrupt, InProgress = WRITE_REQUEST_SENT, Finished = IDLE,  // JALTAVAN
+        HandleResponse = ClearToSend, Read = Retry, HartGeneralCommunicationError = Error, ResponseCodeCheck = Completed, // HART264
+        Resend = 0x4000, // JALTAVAN, HART264: a request again, as Retry, but a state of its own for HART264's checks
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;Connect.</summary>
