@@ -157,7 +157,7 @@ namespace Tests.JALTAVAN
             Put("MY_ERROR_HANDLING", "1");
             Connect(s => s.Replace("<Command number=\"207\" data", "<Command number=\"207\" response=\"16\" data"));
             Poll.Until(() => Value("LAST_SEVERE_COM_ERROR_RECORD_STATE_HDL") != "0");
-            Poll.Until(() => Value("&&Sequence_State&&UploadSoftwareVersion") == "0" && !objDtm.IsSequenceRunning);
+            Poll.Until(() => Value("&&Sequence_State&&UploadSoftwareVersion") == ((int)Sequence.SEQ_CANCELED).ToString() && !objDtm.IsSequenceRunning);
         }
 
         [Fact]

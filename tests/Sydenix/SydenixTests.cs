@@ -27,19 +27,20 @@ namespace Tests.Sydenix
         private SYDENIX.IAlwaysView objView;
         private FrameAnswers objAnswers;
 
+        private readonly string strOldTemp = Environment.GetEnvironmentVariable("TEMP");
+
         public SydenixTests()
         {
+            // the DTM's message files go to TEMP
             Directory.CreateDirectory(strTemp);
-            if (Environment.GetEnvironmentVariable("TEMP") == null)
-            {
-                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            }
+            Environment.SetEnvironmentVariable("TEMP", strTemp);
         }
 
         public void Dispose()
         {
             lstOwned.Reverse();
             lstOwned.ForEach(o => o.Dispose());
+            Environment.SetEnvironmentVariable("TEMP", strOldTemp);
             Directory.Delete(strTemp, true);
         }
 
