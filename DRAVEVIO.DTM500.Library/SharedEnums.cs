@@ -96,7 +96,8 @@ namespace DRAVEVIO.DTM500.Library
         PCA = 9, DTG_PCA = PCA,
         BCD = 10, DTG_BCD = BCD,
         DDS_BIT_ENUM = 11, BIT = 12, BITENUM32 = 13,
-        DDS_ASCII = 14, ASCII = DDS_ASCII, DATA_ASCII = DDS_ASCII,
+        DDS_ASCII = 14, ASCII = DDS_ASCII,
+        DATA_ASCII = 28, // text read as its character codes (int[]) through DTGSVItems
         SIINT = 15, SIGNED8 = SIINT,
         DATE = 16,
         DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,

@@ -167,9 +167,6 @@ namespace SYDENIX
 
             svItems.PutItemValue(staticPressureScaleIn_loLim.ItemName, Helper.ChangeUnitValueProfibus(doubleStaticPressure_scaleIn_loLim, (PROFIBUSUnitValue)oldStaticPressureUnit, (PROFIBUSUnitValue)intNewStPressureUnitValue));
 
-            //puts the new unit value in the temperature unit item
-            svItems.PutItemValue(sensorTemperatureUnit.ItemName, intNewStPressureUnitValue);
-
             double MaxWorkingPressure = Helper.ChangeUnitValueProfibus(Convert.ToDouble(svItems.GetItemCurrentValue(maxWorkingPressure_value.ItemName)
                                                                    , objAlwaysView.CurrentFrameCulture),
                                                           (PROFIBUSUnitValue)oldStaticPressureUnit,

@@ -22,6 +22,7 @@ namespace DRAVEVIO.DTM500.Library
         private readonly DTGSVItemType enmItemType;
         private readonly int intGroupHandle;
         private readonly bool blnShadow;
+        internal DataTypeId enmDataType;
         #endregion
 
         #region Constructor
@@ -145,7 +146,12 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         public DTGSVItem Register(DataTypeId enmDataType, string sItemName, bool bShadow, int iGroupHandle, int iUpdateTime, DTGSVItemType enmItemType)
         {
-            return RegisterAs(sItemName, sItemName, bShadow, iGroupHandle, iUpdateTime, enmItemType);
+            DTGSVItem objItem = RegisterAs(sItemName, sItemName, bShadow, iGroupHandle, iUpdateTime, enmItemType);
+            if (objItem != null && objItem.enmDataType == DataTypeId.UNDEFINED)
+            {
+                objItem.enmDataType = enmDataType;
+            }
+            return objItem;
         }
 
         /// <summary>Registers an item built by the caller again (after UnRegister).</summary>
@@ -228,7 +234,8 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// The value (or, with bShadow, the device's value) of an item of this view or of any item by
-        /// name: numbers, text, bool; octet strings as int[]. Null when there is no such item.
+        /// name: numbers, text, bool; octet strings, and texts the view registered as DATA_ASCII, as
+        /// int[]. Null when there is no such item.
         /// </summary>
         public object GetItemCurrentValue(string sItemName, bool bShadow)
         {
@@ -253,6 +260,11 @@ namespace DRAVEVIO.DTM500.Library
                 return null;
             }
             object objValue = Manager.GetValue(intHandle, enmIdx);
+            DTGSVItem objItem = GetItemByName(sItemName);
+            if (objValue is string && objItem != null && objItem.enmDataType == DataTypeId.DATA_ASCII)
+            {
+                return Array.ConvertAll(((string)objValue).ToCharArray(), c => (int)c);
+            }
             byte[] bytArr = objValue as byte[];
             return (bytArr != null) ? DTGHelper.ByteArrToIntArr(bytArr) : objValue;
         }

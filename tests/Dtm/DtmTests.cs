@@ -204,23 +204,6 @@ namespace Tests.Dtm
             Assert.True(objControl.PrepareToRelease());
         }
 
-        [Fact]
-        public void ThePaPressureDeviceTypeConnectsToItsDeviceAndUploadsItsParameters()
-        {
-            // The SVD without its always view, which the tests' build does not hold.
-            string strSvd = Path.Combine(strTemp, "Sydenix.svd");
-            File.WriteAllLines(strSvd, File.ReadAllLines(Path.Combine(strBase, "Data", "DRAVEVIO DTM 266-PA.svd")).Where(l => !l.Contains("<StartAlwaysView>")));
-            CreateConnected(strSvd, "PaPressure.xml");
-            Run(objDtm.Upload);
-            Assert.Equal("PT-266", Value("TAG").TrimEnd());
-            Assert.Equal("142", Value("PT__SENSOR_TYPE"));
-            Assert.Equal("250", Value("PT__SCALE_IN_100"));
-            Assert.Equal("1137", Value("PT__STATIC_P_SEC_VALUE_1_UNIT"));
-            // the index the device lacks: DPV1 error 176 (invalid index), its item keeps the SVD's default
-            Assert.StartsWith("94 128 176 ", Value("&&Record_Response&&Slot6_Index13_Read_Write"));
-            Assert.Equal("10", Value("DT__PILD_BAND_LO"));
-        }
-
         // ---- Faults ----
 
         [Fact]

@@ -196,5 +196,126 @@ namespace Tests.Sydenix
             Assert.Equal(2, objAnswers.Prompts.Count);
             Assert.Equal("100", Value("&&Sequence_Progress&&upload"));
         }
+
+        private double Number(string strName)
+        {
+            return double.Parse(Value(strName), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        private int intUploads;
+
+        /// <summary>Creates and connects the DTM; waits for the view's OnConnect upload and its adjust.</summary>
+        private void CreateConnected()
+        {
+            Create();
+            objView.OnUploadCompleted += (s, e) => Interlocked.Increment(ref intUploads);
+            Connect();
+            Poll.Until(() => intUploads == 1, 10000);
+        }
+
+        /// <summary>The frame's upload, until the view has adjusted it.</summary>
+        private void Upload()
+        {
+            int intBefore = intUploads;
+            Assert.Equal(GeneralCodes.OK, objDtm.Upload());
+            Poll.Until(() => intUploads > intBefore, 10000);
+        }
+
+        [Fact]
+        public void EasySetupCalculatesAndValidatesTheRangeAndAUnitChangeConvertsTheRangeItems()
+        {
+            CreateConnected();
+            Upload();
+            M.fncPutValueAsString(Item("LowerLevel"), "0");
+            M.fncPutValueAsString(Item("UpperLevel"), "2");
+            M.fncPutValueAsString(Item("Height"), "1");
+            M.fncPutValueAsString(Item("Density"), "1000");
+            objView.EasySetupCalculate(SYDENIX.LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER);
+            Assert.Equal(98.0665, Number("LowerRangeTemp"), 2);
+            Assert.Equal(294.1995, Number("UpperRangeTemp"), 2);
+            Assert.Equal("", objView.EasySetupValidate(SYDENIX.LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER));
+
+            M.fncPutValueAsString(Item("UpperLevel"), "4");
+            objView.EasySetupCalculate(SYDENIX.LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER);
+            Assert.Equal("EASYSETUP_MSG_UPPERRANGE_OUTSIDE_SENSORRANGE", objView.EasySetupValidate(SYDENIX.LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER));
+            M.fncPutValueAsString(Item("UpperLevel"), "0.02");
+            objView.EasySetupCalculate(SYDENIX.LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER);
+            Assert.Equal("EASYSETUP_MSG_SPAN_LOW", objView.EasySetupValidate(SYDENIX.LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER));
+
+            // mbar to bar: sensor limits, minimum span, range and its limits follow
+            M.fncPutValueAsString(Item("PT__SECONDARY_VALUE_1_UNIT"), "1137");
+            Assert.Equal(0.25, Number("PT__SCALE_IN_100"), 6);
+            Assert.Equal(0.4, Number("PT__SENSOR_HI_LIM"), 6);
+            Assert.Equal(0.004, Number("PT__CAL_MIN_SPAN"), 6);
+            Assert.Equal(0.42, Number("&&CurrentLimitMax&&PT__SCALE_IN_100"), 6);
+            Assert.Equal("1137", Value("PT__SENSOR_UNIT"));
+        }
+
+        [Fact]
+        public void TagAndDescriptorFollowTheFramesTagAndTheCountryCodeSwitchesTheTexts()
+        {
+            CreateConnected();
+            M.fncPutValueAsString(Item("&&private_PM&&TagName"), "valve-a-17");
+            Poll.Until(() => Value("TAG").TrimEnd() == "VALVE-A-");
+            M.fncPutValueAsString(Item("&&private_PM&&Descriptor"), "level of the tank two");
+            Poll.Until(() => Value("PB__DESCRIPTOR").TrimEnd() == "LEVEL OF THE TAN");
+            M.fncPutValueAsString(Item("TAG"), "PT-300");
+            Assert.Equal("PT-300", Value("&&private_PM&&TagName").Trim());
+
+            int intCultures = 0;
+            objView.CultureChanged += (s, e) => Interlocked.Increment(ref intCultures);
+            Assert.Equal("Absolute pressure", objView.LoadResString("MODULE_ABSOLUTE_PRESSURE"));
+            M.fncPutValueAsString(Item("&&private&&CountryCode"), "1031");
+            Assert.Equal(1, intCultures);
+            Assert.Equal(1031, objView.GetCountryCode);
+            Assert.NotEqual("Absolute pressure", objView.LoadResString("MODULE_ABSOLUTE_PRESSURE"));
+        }
+
+        [Fact]
+        public void TheHostCallsAnswerFromTheDevicesDataSet()
+        {
+            CreateConnected();
+            Upload();
+            DeviceStatusFlag enmStatus = DeviceStatusFlag.NONE;
+            StatusInformation[] objArrStatus = new StatusInformation[32];
+            Assert.True(objDtm.GetOnlineDeviceStatus(ref enmStatus, ref objArrStatus));
+            Assert.Contains(objArrStatus, s => s.name == "Configuration changed");
+
+            DatasetComparisonStatusFlag enmCompare = DatasetComparisonStatusFlag.DATASET_NOT_EQUAL;
+            StatusInformation[] objArrCompare = new StatusInformation[45];
+            Assert.True(objDtm.CompareOnlineDiagnosisDataset(ref enmCompare, ref objArrCompare));
+            Assert.Equal(DatasetComparisonStatusFlag.OFFLINE_ONLINE_PARAMETER_MATCH, enmCompare);
+            M.fncPutValueAsString(Item("PT__SCALE_IN_100"), "200");
+            objDtm.CompareOnlineDiagnosisDataset(ref enmCompare, ref objArrCompare);
+            Assert.Equal(DatasetComparisonStatusFlag.OFFLINE_ONLINE_PARAMETER_MISMATCH, enmCompare);
+            Assert.Contains(objArrCompare, s => s.name == "PT__SCALE_IN_100");
+
+            DatasetItem[] objArrDataset = new DatasetItem[45];
+            Assert.True(objDtm.FetchDatasetforDiagnosisComparison(ref objArrDataset));
+            Assert.Contains(objArrDataset, d => d.Parameter == "TAG" && d.Value.Trim() == "PT-266");
+
+            DatasetItem[] objArrSingle = null;
+            Assert.True(objDtm.FetchDatasetforSingleDataAccess(ref objArrSingle, SingleDataAccessType.SDA_SYSTEM_CONFIG));
+            Assert.Equal(49, objArrSingle.Count(d => d.Parameter != null));
+            Assert.True(objDtm.VerifyDataset());
+            StatusInformation[] objArrInvalid = new StatusInformation[49];
+            Assert.True(objDtm.VerifyDatasetandUpdateforSingleDataAccess(ref objArrSingle, ref objArrInvalid, SingleDataAccessType.SDA_SYSTEM_CONFIG));
+        }
+
+        [Fact]
+        public void ADownloadWritesTheChangedParameterAndTheFrameSeesItsProgress()
+        {
+            CreateConnected();
+            List<int> lstProgress = new List<int>();
+            objDtm.Progress += i => { lock (lstProgress) lstProgress.Add(i); };
+            M.fncPutValueAsString(Item("PT__SCALE_IN_100"), "200");
+            Run(objDtm.Download);
+            Assert.Equal("00000000" + "43480000", BitConverter.ToString(objChannel.Device.Read(4, 34)).Replace("-", ""));
+            lock (lstProgress)
+            {
+                Assert.Contains(lstProgress, i => i > 0 && i < 100);
+                Assert.Equal(100, lstProgress.Last());
+            }
+        }
     }
 }
