@@ -1527,7 +1527,8 @@ namespace DRAVEVIO.DTM500.Library
                     break;
                 case TransactionResponse.Read_Pos:
                 case TransactionResponse.Write_Pos:
-
+                    // The reply is here: no time-out while the client handles it (it may ask the user).
+                    objTimer.Stop();
                     //write the transactions from the low level transaction read response to IO Response
                     TransactionResponseData(objResponseData);
                     objResponseQueue.Remove(objResponseData);
@@ -1535,6 +1536,7 @@ namespace DRAVEVIO.DTM500.Library
 
                 case TransactionResponse.Read_Neg:
                 case TransactionResponse.Write_Neg:
+                    objTimer.Stop();
                     //write transactions from the low level Transaction response to IO Response
                     TransactionResponseData(objResponseData);
                     objResponseQueue.Remove(objResponseData);
