@@ -41,6 +41,7 @@ namespace DRAVEVIO.DTM500.Library
         E_SEQUENCERUNNING = unchecked((int)0x80490004),
         APPL_E_ADD_FAILED = unchecked((int)0x80490005),
         DLLLoadFailed = unchecked((int)0x80490006),
+        GENERAL_FAIL = E_FAIL, MCG_E_SERVICE_FAILED = E_FAIL, // TALRANIX
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -50,6 +51,7 @@ namespace DRAVEVIO.DTM500.Library
         ViewResultError = GeneralCodes.E_FAIL, RESULT_ERROR = ViewResultError, VIEW_RESULT_ERROR = ViewResultError,
         DLLLoadFailed = GeneralCodes.DLLLoadFailed,
         APPLET_ITEM_REMOVED = 1,
+        ERR = ViewResultError, DTG_OK = OK, DTG_E_FATAL = ViewResultError, // TALRANIX
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -63,12 +65,14 @@ namespace DRAVEVIO.DTM500.Library
         DTG_INFO = Information, INFO = Information, BasicTrace = Information, Low = Information, low = Information,
         Debug = 5, debug = Debug, DT_DEBUG = Debug, SEV_DEBUG = Debug, DetailedTrace = Debug,
         Deep = 6, SEV_VERBOSE = Deep,
+        CRITICAL = Critical, DBG_H2 = Debug, // TALRANIX
     }
 
     /// <summary>Levels of Dlg.DTGErrorMsg, ordered and compared with the configured thresholds.</summary>
     public enum SeverityLevel
     {
         Critical = 1, Error = 2, Warning = 3, Notice = 4, Informational = 5, Debug = 6, Main = 7,
+        ERROR = Error, CRITICAL = Critical, SYSTEMERROR = Error, DBG_H1 = Debug, DBG_H2 = Debug, DTG_H1 = Debug, // TALRANIX
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -92,6 +96,7 @@ namespace DRAVEVIO.DTM500.Library
         DATE = 16,
         DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,
         ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
+        Int8u = DATA_UNSIGNED8, // TALRANIX
     }
 
     /// <summary>Display format of a device description object.</summary>

@@ -8,5 +8,6 @@ namespace DRAVEVIO.DTM500.Library
         MENU,	//"MENU" 
         DTG_SEQUENCE = SEQUENCE, DTG_RECORD = RECORD,
         DTG_PARAMETER = OBJECT, UserInterface = OBJECT, dtgsvtDigital = OBJECT, UserDefined = OBJECT
+        , APPCONSTANT = OBJECT // TALRANIX
     };
 }

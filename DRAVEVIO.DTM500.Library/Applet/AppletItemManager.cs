@@ -231,7 +231,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 try
                 {
-                    objView.NotifyChanged(iItemHandle, bShadow, 0, objEntry.iUserlong);
+                    objView.NotifyChanged(iItemHandle, bShadow, (int)NotifyStateFlags.NTFY_CHANGED, objEntry.iUserlong);
                 }
                 catch (Exception ex)
                 {

@@ -28,6 +28,7 @@ namespace DRAVEVIO.DTM500.Library
         CONNECT_STATE_CONNECTED = RecordState.RUNNING,
         CONNECT_STATE_CONNECTING = RecordState.CONNECTING,
         CONNECT_STATE_DISCONNECTING = RecordState.DISCONNECTING,
+        CONNECTED = CONNECT_STATE_CONNECTED, Connect = CONNECT_STATE_CONNECTED, // TALRANIX
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
@@ -36,6 +37,7 @@ namespace DRAVEVIO.DTM500.Library
         SV4USER_USER = 0,
         SV4USER_SERVICE = 1,
         SV4USER_OEM_USER = 2,
+        MAINTENANCE = 3, D2SV_UL_MAINTAINER = MAINTENANCE, OPERATOR = 4, D2SV_UL_INSTRUMENTATION = OPERATOR, // TALRANIX
     }
 
     /// <summary>DPV1 error codes (error code 1 of a negative PROFIBUS answer).</summary>
@@ -61,5 +63,6 @@ namespace DRAVEVIO.DTM500.Library
         Unchanged = 0,
         Modified = 1,
         Invalid = 2,
+        VALID = Unchanged, avsctsStable = Unchanged, MODIFIED = Modified, ANALYZED = Modified, avsctsModified = Modified, INVALID = Invalid, VALIDATIONFAIL = Invalid, // TALRANIX
     }
 }
