@@ -12,3 +12,6 @@ namespace DTGDlg.Library.Interface { }
 namespace DRAVEVIO.DTM500.Library.Interfaces { }
 namespace DTGUserActionMonitorLog { }
 namespace DRAVEVIO.DTM500.Interfaces { }
+namespace DTGCtrlItemHandler { }
+namespace DRAVEVIO.DTM500.Utilities.Debugger { }
+namespace Common.Utilities.Helper { }

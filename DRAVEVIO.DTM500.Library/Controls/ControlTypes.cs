@@ -117,7 +117,7 @@ namespace DRAVEVIO.DTM500.Library
     [Flags]
     public enum NotifyStateFlags
     {
-        NTFY_CHANGED = 4,
+        NTFY_CHANGED = 1,
         NTFY_DLOAD = 8,
         NTFY_ULOAD = 0x20,
     }
