@@ -96,7 +96,7 @@ namespace DRAVEVIO.DTM500.Library
         DATE = 16,
         DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,
         ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
-        Int8u = DATA_UNSIGNED8, // TALRANIX
+        Int8u = DATA_UNSIGNED8, FLOAT = Float, // TALRANIX
     }
 
     /// <summary>Display format of a device description object.</summary>

@@ -603,6 +603,7 @@ namespace TALRANIX
         {
             ViewResult eReturn = ViewResult.ERR;
             objSVItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
+            objAppletItemManager = clsAppletItemManager;
             objDlg = Dlg.GetInstance;
             if (!objSVItems.RegisterFDTItems())
                 return eReturn;

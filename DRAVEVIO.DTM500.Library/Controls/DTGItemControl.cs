@@ -150,7 +150,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (objItem.ItemName == ValueItemName)
             {
-                if (enmDataState == DataState.Unchanged)
+                if (enmDataState != DataState.Modified)
                 {
                     ShowValue();
                 }
@@ -226,18 +226,22 @@ namespace DRAVEVIO.DTM500.Library
                 return enmDataState == DataState.Unchanged;
             }
             bool blnResult = WriteValue();
-            enmDataState = DataState.Unchanged;
-            ValueControl.BackColor = SystemColors.Window;
+            Unchanged();
             ShowValue();
             return blnResult;
         }
 
         public bool DiscardParameterChange()
         {
-            enmDataState = DataState.Unchanged;
-            ValueControl.BackColor = SystemColors.Window;
+            Unchanged();
             ShowValue();
             return true;
+        }
+
+        protected void Unchanged()
+        {
+            enmDataState = DataState.Unchanged;
+            ValueControl.BackColor = SystemColors.Window;
         }
 
         public DataState ControlDataChanged()

@@ -19,6 +19,7 @@ namespace DRAVEVIO.DTM500.Library
         private int intLeftCombo = 120, intComboWidth = 200;
         private bool blnEditable = true;
         private bool blnShowing;
+        private int intEntryCount;
         private ComboParameterIcon enmIcon = ComboParameterIcon.NoIcon;
         #endregion
 
@@ -104,6 +105,7 @@ namespace DRAVEVIO.DTM500.Library
                     cboValue.Items.Add(ResourceText(objEntry.Value));
                 }
             }
+            intEntryCount = lstValues.Count;
             blnShowing = false;
         }
 
@@ -127,15 +129,31 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             }
             object objValue = objView.Items.GetItemCurrentValue(strObjectNameCombo);
+            int intIndex = (objValue == null || objValue is string) ? -1 : lstValues.IndexOf(Convert.ToInt32(objValue, ValueCulture));
             blnShowing = true;
-            cboValue.SelectedIndex = (objValue == null || objValue is string) ? -1 : lstValues.IndexOf(Convert.ToInt32(objValue, ValueCulture));
+            if (intIndex < 0 && objValue != null && !(objValue is string))
+            {
+                // a value the enumeration lacks is shown as it is and held as invalid
+                lstValues.Add(Convert.ToInt32(objValue, ValueCulture));
+                cboValue.Items.Add(Convert.ToString(objValue, ValueCulture));
+                intIndex = lstValues.Count - 1;
+            }
+            cboValue.SelectedIndex = intIndex;
             blnShowing = false;
+            if (intIndex >= intEntryCount)
+            {
+                SetEdited(false);
+            }
+            else
+            {
+                Unchanged();
+            }
             OnSelectedIndexChanged();
         }
 
         protected override bool WriteValue()
         {
-            return ComboValue >= 0 && objView.Items.PutItemValue(strObjectNameCombo, (long)ComboValue) == GeneralCodes.OK;
+            return cboValue.SelectedIndex >= 0 && cboValue.SelectedIndex < intEntryCount && objView.Items.PutItemValue(strObjectNameCombo, (long)ComboValue) == GeneralCodes.OK;
         }
         #endregion
 
@@ -147,7 +165,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             if (RegisterStatusCombo)
             {
-                SetEdited(ComboValue >= 0);
+                SetEdited(cboValue.SelectedIndex >= 0 && cboValue.SelectedIndex < intEntryCount);
             }
             OnSelectedIndexChanged();
         }

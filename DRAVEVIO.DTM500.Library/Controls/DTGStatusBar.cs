@@ -179,8 +179,33 @@ namespace DRAVEVIO.DTM500.Library
             IApplet objApplet = (objManager == null) ? null : objManager.AppletInstance;
             objView = new DTGStatusBarView((objApplet == null) ? null : objApplet.ClsTkDispatcherAccess as IExposed);
             objView.SetControlRef = this;
+            GeneralCodes enmResult = objView.RegisterControlItem(objAppletItemManager);
+            ReadStartValues(objAppletItemManager);
             OnUi(ShowTexts);
-            return objView.RegisterControlItem(objAppletItemManager);
+            return enmResult;
+        }
+
+        /// <summary>The view hears of changes only: connection, data source, FDT lock and user role as they are now.</summary>
+        private void ReadStartValues(IAppletItemManager objManager)
+        {
+            int intHandle, intValue = 0;
+            if (objManager.GetItemHandle("&&private&&Connect", out intHandle) == GeneralCodes.OK && objManager.GetUIntValue(intHandle, ref intValue) == GeneralCodes.OK)
+            {
+                enmConnectionState = (ConnectionState)intValue;
+            }
+            if (objManager.GetItemHandle("&&private&&CurrentSource", out intHandle) == GeneralCodes.OK)
+            {
+                objManager.GetUIntValue(intHandle, ref objView.intDataSet);
+                enmDataSource = (DataSource)objView.intDataSet;
+            }
+            if (objManager.GetItemHandle("&&private_Fdt&&Locked", out intHandle) == GeneralCodes.OK)
+            {
+                objManager.fncGetBooleanValue(intHandle, ref objView.blnFDTLocked);
+            }
+            if (objManager.GetItemHandle("&&private&&UserLevel", out intHandle) == GeneralCodes.OK && objManager.GetUIntValue(intHandle, ref intValue) == GeneralCodes.OK)
+            {
+                strUserRole = DTGConstants.strUserLevel + (GlobalConstants.IsObserver ? 0 : intValue).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
         }
 
         public GeneralCodes UnRegister()

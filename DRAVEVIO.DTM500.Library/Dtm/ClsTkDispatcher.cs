@@ -48,6 +48,9 @@ namespace DRAVEVIO.DTM500.Library
         #region Events
         /// <summary>Raised with the percent of a running sequence while the frame shows the DTM's dialogs.</summary>
         public event ShowProgress Progress;
+
+        /// <summary>Raised when a window asks the frame to open a control (About) or to close one.</summary>
+        public event ActiveXControlRequest ActiveXRequest;
         #endregion
 
         #region Properties
@@ -108,6 +111,7 @@ namespace DRAVEVIO.DTM500.Library
             objManager.GetItemHandle("&&private&&Connect", out intConnectHandle);
             objShowProgress = new ShowProgressInFrame(FrameDialogsEnabled, ReportProgress);
             objManager.fncRegisterView(objShowProgress);
+            objManager.fncRegisterView(new FdtOperationView(OnActiveXRequest));
 
             if (enmAlwaysView == GeneralCodes.OK)
             {
@@ -308,6 +312,15 @@ namespace DRAVEVIO.DTM500.Library
             return objAlwaysView != null && objAlwaysView.VerifyDatasetandUpdateforSingleDataAccess(ref objArrDataset, ref objArrStatusInfo, enmType);
         }
         #endregion
+
+        private void OnActiveXRequest(string sInvokeId, string sViewName, string sOperation)
+        {
+            ActiveXControlRequest objHandler = ActiveXRequest;
+            if (objHandler != null)
+            {
+                objHandler(sInvokeId, sViewName, sOperation);
+            }
+        }
 
         #region IFDTManagerCallback Members
         IAppletItemManager IFDTManagerCallback.FetchAppletItemmanager()

@@ -85,6 +85,11 @@ namespace DRAVEVIO.DTM500.Library
         #region Variables
         private const string strComponentName = "DTM500 - DTGSVItems";
         private const string GENERAL_HELPFILE = "HelpFile";
+        internal const string FDT_INVOKEID = "&&private_FDT&&FDT_InvokeId";
+        internal const string FDT_VIEWNAME = "&&private_FDT&&ActiveX_Viewname";
+        internal const string FDT_OPERATION = "&&private_FDT&&FDT_Operation";
+        internal const string FDT_OPEN_REQUEST = "IFdtActiveX::OpenActiveXControlRequest";
+        internal const string FDT_CLOSE_REQUEST = "IFdtActiveX::CloseActiveXControlRequest";
         internal const char ENUM_ENTRY_SEPARATOR = '\t';
         internal const char ENUM_VALUE_SEPARATOR = '=';
         private readonly IAppletItemManager objAppletItemManager;
@@ -331,6 +336,13 @@ namespace DRAVEVIO.DTM500.Library
             }
             objCallback.OnItemListChanged(ItemListtype.STRUCTURE_Parameters);
             return true;
+        }
+
+        /// <summary>Asks the frame to close the control of that invoke id (private FDT items).</summary>
+        public void CloseActivex(string sInvokeId)
+        {
+            PutItemValue(FDT_INVOKEID, sInvokeId ?? string.Empty);
+            PutItemValue(FDT_OPERATION, FDT_CLOSE_REQUEST);
         }
 
         #endregion

@@ -143,6 +143,7 @@ namespace FrameStandIn
             FrameInstanceData objStore = new FrameInstanceData(Path.Combine(Path.Combine(strRoot, "Instances"), strName + ".dat"));
             objDtm = new ClsTkDispatcher(strSVDFile);
             objDtm.Progress += ShowSequenceProgress;
+            objDtm.ActiveXRequest += OnActiveXRequest;
             GeneralCodes enmResult = objDtm.Initialize(objStore);
             string strDeviceFileUsed = enmResult == GeneralCodes.OK ? FindDeviceFile(objDtm.DeviceProtocol) : null;
             if (strDeviceFileUsed == null)
@@ -235,27 +236,57 @@ namespace FrameStandIn
                 return;
             }
             KeyValuePair<string, string> objFunction = (KeyValuePair<string, string>)lstFunctions.SelectedItem;
-            Type objType = FindType(objFunction.Value);
+            OpenControl(objFunction.Key, objFunction.Value, Guid.NewGuid().ToString());
+        }
+
+        /// <summary>Creates the control of that class in a window of its own and initialises it on the DTM.</summary>
+        private void OpenControl(string strCaption, string strClassName, string strInvokeId)
+        {
+            Type objType = FindType(strClassName);
             Control objControl = objType == null ? null : Activator.CreateInstance(objType) as Control;
             IDtmActiveXControl objAxControl = objControl as IDtmActiveXControl;
             if (objAxControl == null)
             {
-                strLastMessage = "No control " + objFunction.Value;
+                strLastMessage = "No control " + strClassName;
                 return;
             }
             Form frmFunction = new Form();
-            frmFunction.Text = objFunction.Key;
-            frmFunction.Size = new Size(700, 500);
+            frmFunction.Text = strCaption;
+            frmFunction.Tag = strInvokeId;
+            frmFunction.Size = new Size(Math.Max(700, objControl.Width + 20), Math.Max(500, objControl.Height + 40));
             objControl.Dock = DockStyle.Fill;
             frmFunction.Controls.Add(objControl);
             frmFunction.FormClosed += delegate { lstFunctionForms.Remove(frmFunction); objAxControl.PrepareToRelease(); };
             lstFunctionForms.Add(frmFunction);
             frmFunction.Show(this);
-            if (!objAxControl.Init(Guid.NewGuid().ToString(), objFunction.Value, objDtm))
+            if (!objAxControl.Init(strInvokeId, strClassName, objDtm))
             {
-                strLastMessage = objFunction.Value + ": Init failed";
+                strLastMessage = strClassName + ": Init failed";
                 frmFunction.Close();
             }
+        }
+
+        /// <summary>
+        /// A window's request through the DTM: open the control it names (About) with a new invoke id,
+        /// or close the window of its invoke id.
+        /// </summary>
+        private void OnActiveXRequest(string strInvokeId, string strViewName, string strOperation)
+        {
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (strOperation == "IFdtActiveX::OpenActiveXControlRequest")
+                {
+                    OpenControl(strViewName.Substring(strViewName.LastIndexOf('.') + 1), strViewName, Guid.NewGuid().ToString());
+                }
+                else if (strOperation == "IFdtActiveX::CloseActiveXControlRequest")
+                {
+                    Form frmFunction = lstFunctionForms.Find(f => strInvokeId.Equals(f.Tag));
+                    if (frmFunction != null)
+                    {
+                        frmFunction.Close();
+                    }
+                }
+            });
         }
 
         /// <summary>

@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using FrameStandIn;
+using Jigfdt.Fdt100;
+using Xunit;
+
+namespace Tests.TALRANIX
+{
+    /// <summary>
+    /// The PA pressure DTM's windows (WriteProtection, PNO_ID_Settings) opened as the frame opens them:
+    /// the DTM on the SYDENIX SVD, connected through the frame's channel to the PA device, the window
+    /// in a form, initialised on the DTM; the library controls through those windows.
+    /// </summary>
+    public class TalranixWindowTests : IDisposable
+    {
+        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "TalranixTests-" + Guid.NewGuid().ToString("N"));
+        private readonly List<string> lstRequests = new List<string>();
+        private readonly ClsTkDispatcher objDtm;
+        private readonly FrameChannel objChannel;
+        private readonly IAppletItemManager M;
+        private Form frmWindow;
+
+        public TalranixWindowTests()
+        {
+            Directory.CreateDirectory(strTemp);
+            // the always view the SVD names is looked for among the loaded assemblies (the test run copies the library alone)
+            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
+            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "Data", "DRAVEVIO DTM 266-PA.svd"));
+            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
+            objDtm.ActiveXRequest += (id, view, op) => lstRequests.Add(op.Substring(op.IndexOf("::") + 2) + " " + view);
+            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
+            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
+        }
+
+        public void Dispose()
+        {
+            if (frmWindow != null)
+            {
+                frmWindow.Dispose();
+            }
+            objDtm.Dispose();
+            objChannel.Dispose();
+            Directory.Delete(strTemp, true);
+        }
+
+        // ---- helpers ----
+
+        /// <summary>Waits, handling the window's messages meanwhile.</summary>
+        private static void Until(Func<bool> fncDone)
+        {
+            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
+        }
+
+        private T Open<T>() where T : Control, new()
+        {
+            T objWindow = new T();
+            frmWindow = new Form { Size = new System.Drawing.Size(780, 700) };
+            frmWindow.Controls.Add(objWindow);
+            frmWindow.Show();
+            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), typeof(T).FullName, objDtm));
+            Until(() => !objDtm.IsSequenceRunning);
+            return objWindow;
+        }
+
+        private static TC Find<TC>(Control objWindow, string strName) where TC : Control
+        {
+            return (TC)objWindow.Controls.Find(strName, true).Single();
+        }
+
+        private static void Press(Control objParent, string strText)
+        {
+            All(objParent).OfType<Button>().Single(b => b.Visible && b.Text == strText).PerformClick();
+        }
+
+        private static IEnumerable<Control> All(Control objParent)
+        {
+            return objParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        private int Item(string strName)
+        {
+            int intHandle;
+            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
+            return intHandle;
+        }
+
+        private void Put(string strName, int intValue)
+        {
+            Assert.Equal(GeneralCodes.OK, M.fncPutUIntValue(Item(strName), intValue));
+            Until(() => true);
+        }
+
+        /// <summary>Runs fncRun; meanwhile answers the first modal form titled strTitle with the button strButton.</summary>
+        private static void Answered(string strTitle, string strButton, Action actRun)
+        {
+            bool blnAnswered = false;
+            DateTime dtEnd = DateTime.Now.AddSeconds(10);
+            using (Timer objTimer = new Timer { Interval = 50 })
+            {
+                objTimer.Tick += delegate
+                {
+                    foreach (Form objForm in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        if (!blnAnswered && objForm.Text == strTitle)
+                        {
+                            blnAnswered = true;
+                            All(objForm).OfType<Button>().First(b => b.Text.Replace("&", "") == strButton).PerformClick();
+                        }
+                        else if (DateTime.Now > dtEnd)
+                        {
+                            objForm.Close();
+                        }
+                    }
+                };
+                objTimer.Start();
+                actRun();
+            }
+            Assert.True(blnAnswered);
+        }
+
+        private static int Word(byte[] bytData)
+        {
+            return (bytData[0] << 8) | bytData[1];
+        }
+
+        // ---- jobs ----
+
+        [Fact]
+        public void WriteProtectionReadsTheLockAndWritesTheChangedOne()
+        {
+            Control objWindow = Open<global::TALRANIX.WriteProtection>();
+            DTGLblCmbUnit cboLock = Find<DTGLblCmbUnit>(objWindow, "cboWriteLock");
+            Until(() => cboLock.ComboValue == 2457);
+            Assert.Equal("Unlocked", cboLock.Text);
+            Assert.Equal("Write protection", cboLock.Controls.OfType<Label>().First().Text);
+            cboLock.SelectedIndex = 0;
+            Assert.Equal(DataState.Modified, cboLock.ControlDataChanged());
+            Press(objWindow, "Apply");
+            Until(() => Word(objChannel.Device.Read(0, 18)) == 0);
+            Assert.Equal(DataState.Unchanged, cboLock.ControlDataChanged());
+        }
+
+        [Fact]
+        public void AnInvalidLockAsksToDiscardAndOkThenClosesTheWindow()
+        {
+            Control objWindow = Open<global::TALRANIX.WriteProtection>();
+            DTGLblCmbUnit cboLock = Find<DTGLblCmbUnit>(objWindow, "cboWriteLock");
+            Put("PB__WRITE_LOCKING", 1);
+            Assert.Equal(DataState.Invalid, cboLock.ControlDataChanged());
+            Answered("Invalid data", "Yes", () => Press(objWindow, "OK"));
+            Until(() => lstRequests.Any(r => r.StartsWith("CloseActiveXControlRequest")));
+            Assert.Equal(2457, Word(objChannel.Device.Read(0, 18)));
+        }
+
+        [Fact]
+        public void PnoIdSettingsWritesTheChangedIdentNumberSelector()
+        {
+            Control objWindow = Open<global::TALRANIX.PNO_ID_Settings>();
+            DTGLblCmbUnit cboSelector = Find<DTGLblCmbUnit>(objWindow, "cboIdentNumberSelector");
+            Until(() => cboSelector.ComboValue == 1);
+            Assert.Equal("Manufacturer specific", cboSelector.Text);
+            cboSelector.SelectedIndex = 3;
+            Press(objWindow, "Apply");
+            Until(() => Word(objChannel.Device.Read(0, 24)) == 127);
+        }
+
+        [Fact]
+        public void TheStatusBarShowsTheConnectionAndCancelsTheRunningSequence()
+        {
+            Control objWindow = Open<global::TALRANIX.PNO_ID_Settings>();
+            DTGStatusBar objStatusBar = Find<DTGStatusBar>(objWindow, "dtgStatusBar1");
+            Until(() => objStatusBar.ConnectionState == ConnectionState.Connected);
+            Put("&&private&&UserLevel", 3);
+            Assert.Equal("Maintenance", All(objStatusBar).OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().ElementAt(2).Text);
+            Assert.True(((IFDTManagerCallback)objDtm).NormalSequenceRequest("", "download"));
+            Until(() => objStatusBar.ProgressBarValue > 0);
+            objStatusBar.CancelSequence();
+            Until(() => !objDtm.IsSequenceRunning);
+            Assert.NotEqual(100, objStatusBar.ProgressBarValue);
+            objDtm.Disconnect();
+            Until(() => objStatusBar.ConnectionState != ConnectionState.Connected && !objWindow.Enabled);
+        }
+
+        [Fact]
+        public void TheHeaderBarPrintsAsksForAboutAndTheFdtLockLeavesOnlyClose()
+        {
+            Control objWindow = Open<global::TALRANIX.PNO_ID_Settings>();
+            DTGHeaderBar objHeaderBar = Find<DTGHeaderBar>(objWindow, "dtgHeaderBar1");
+            objHeaderBar.PrintToolStripMenuItem.PerformClick();
+            PrintPreviewDialog objPreview = Application.OpenForms.OfType<PrintPreviewDialog>().Single();
+            Assert.Contains(((DTMPrintDocument)objPreview.Document).Lines, l => l.StartsWith("PB__WRITE_LOCKING") && l.EndsWith("ENM_WRITE_UNLOCKED"));
+            objPreview.Close();
+            objHeaderBar.AboutToolStripMenuItem.PerformClick();
+            Until(() => lstRequests.Count > 0);
+            Assert.Equal("OpenActiveXControlRequest DRAVEVIO.DTM500.Library.DTGAbout", lstRequests[0]);
+            Answered("Help", "OK", () => objHeaderBar.HelpDTMToolStripMenuItem.PerformClick());
+            Assert.Equal(GeneralCodes.OK, M.fncPutBooleanValue(Item("&&private_Fdt&&Locked"), true));
+            Until(() => !All(objWindow).OfType<Button>().Any(b => b.Visible && b.Text == "OK"));
+            lstRequests.Clear();
+            Press(objWindow, "Close");
+            Until(() => lstRequests.Count > 0);
+            Assert.StartsWith("CloseActiveXControlRequest", lstRequests[0]);
+        }
+
+        [Fact]
+        public void ACountryCodeChangeReloadsTheWindowsTexts()
+        {
+            Control objWindow = Open<global::TALRANIX.WriteProtection>();
+            DTGLblCmbUnit cboLock = Find<DTGLblCmbUnit>(objWindow, "cboWriteLock");
+            Until(() => cboLock.ComboValue == 2457);
+            Put("&&private&&CountryCode", 1031);
+            Until(() => cboLock.Text == "Freigegeben");
+            Assert.Equal("Schreibschutz", cboLock.Controls.OfType<Label>().First().Text);
+            Assert.Single(All(objWindow).OfType<Button>(), b => b.Text == "Abbrechen");
+        }
+
+        // ---- rules of the item-bound controls ----
+
+        [Fact]
+        public void AnEditIsHeldUntilCommittedOrDiscardedAndOutOfRangeIsInvalid()
+        {
+            Control objWindow = Open<global::TALRANIX.WriteProtection>();
+            DTGLabelTextUnit txtValue = new DTGLabelTextUnit { ObjectNameText = "PT__SCALE_IN_100", SetPrecision = 1, MinLimt = "0", MaxLimt = "500" };
+            DTGCtrlItemHandler objHandler = new DTGCtrlItemHandler();
+            Panel pnlPage = new Panel();
+            pnlPage.Controls.Add(txtValue);
+            pnlPage.Controls.Add(objHandler);
+            objWindow.Controls.Add(pnlPage);
+            Assert.Equal(GeneralCodes.OK, objHandler.Register(M, (IResource)objWindow));
+            string strShown = txtValue.Text;
+            txtValue.Text = "600";
+            Assert.Equal(DataState.Invalid, objHandler.ControlDataModifiedStatus());
+            txtValue.Text = (250.5).ToString(System.Globalization.CultureInfo.CurrentCulture);
+            Assert.Equal(DataState.Modified, objHandler.ControlDataModifiedStatus());
+            objHandler.DiscardDataChanges();
+            Assert.Equal(strShown, txtValue.Text);
+            txtValue.Text = (250.5).ToString(System.Globalization.CultureInfo.CurrentCulture);
+            objHandler.CommitDataChanges();
+            Assert.Equal(DataState.Unchanged, objHandler.ControlDataModifiedStatus());
+            float fltValue = 0;
+            M.fncGetFloatValue(Item("PT__SCALE_IN_100"), ref fltValue);
+            Assert.Equal(250.5f, fltValue);
+            objHandler.UnRegister();
+        }
+    }
+}
