@@ -68,6 +68,16 @@ namespace DRAVEVIO.DTM500.Library
             get { return strIdentifier; }
         }
 
+        /// <summary>The handle of the record's state item (the view's DTGSVItem of the record).</summary>
+        public int HandleState
+        {
+            get
+            {
+                DTGSVItem objState = objItems.GetItemByName(strIdentifier);
+                return (objState == null) ? 0 : objState.ItemHandle;
+            }
+        }
+
         /// <summary>The record's request telegram (PROFIBUS: function, slot, index, length).</summary>
         public int[] WriteRequest1
         {
@@ -122,14 +132,14 @@ namespace DRAVEVIO.DTM500.Library
             return iArrCode;
         }
 
-        /// <summary>Decides for a record that waits: go on (ClearToSend), read again (Retry) or drop the answer (Corrupt).</summary>
+        /// <summary>Decides for a record that waits: go on (ClearToSend), request again (Retry, Resend) or drop the answer (Corrupt).</summary>
         public GeneralCodes DoAction(RecordState enmAction)
         {
             if ((((RecordState)State()) & WAITING) == 0 || objResponseControl == null)
             {
                 return GeneralCodes.OK;
             }
-            return objItems.PutItemValue(objResponseControl.ItemName, (int)enmAction);
+            return objItems.PutItemValue(objResponseControl.ItemName, (int)((enmAction == RecordState.Resend) ? RecordState.Retry : enmAction));
         }
 
         internal void UnRegister()

@@ -11,6 +11,9 @@ namespace DRAVEVIO.DTM500.Library
         MENU_TYPE_OFFLINE_TEST = 2,
         MENU_TYPE_OPERATION_IDENT_PARAM = 3,
         MENU_TYPE_EXPORT_PRINT = 4,
+        MenuConnect = MENU_TYPE_CONNECT, MenuHeader = MENU_TYPE_OFFLINE_TEST, MenuNormal = MENU_TYPE_OPERATION_IDENT_PARAM, // FEX100
+        CONNECT = MENU_TYPE_CONNECT, SUBMENU = MENU_TYPE_OFFLINE_TEST, HOMEMENU = MENU_TYPE_OPERATION_IDENT_PARAM, // FEX300
+        UIDependent = MENU_TYPE_CONNECT, Independent = MENU_TYPE_OPERATION_IDENT_PARAM, PositionDependent = MENU_TYPE_CONNECT, // JALTAVAN
     }
 
     /// <summary>Values of the &amp;&amp;Menu_State&amp;&amp; items: bit 1 visible, bit 2 active.</summary>
@@ -28,7 +31,10 @@ namespace DRAVEVIO.DTM500.Library
         CONNECT_STATE_CONNECTED = RecordState.RUNNING,
         CONNECT_STATE_CONNECTING = RecordState.CONNECTING,
         CONNECT_STATE_DISCONNECTING = RecordState.DISCONNECTING,
-        CONNECTED = CONNECT_STATE_CONNECTED, Connect = CONNECT_STATE_CONNECTED, // TALRANIX
+        NONE = CONNECT_STATE_DISCONNECTED, CONNECTED = CONNECT_STATE_CONNECTED, Online = CONNECT_STATE_CONNECTED, // FEX100
+        DTMConntectedToDevice = CONNECT_STATE_CONNECTED, // FEX300
+        ConnectState_Ok = CONNECT_STATE_CONNECTED, Disconnected = CONNECT_STATE_DISCONNECTED, ConnectState_NotConnected = CONNECT_STATE_DISCONNECTED, // JALTAVAN
+        Connect = CONNECT_STATE_CONNECTED, // TALRANIX
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
@@ -64,5 +70,24 @@ namespace DRAVEVIO.DTM500.Library
         Modified = 1,
         Invalid = 2,
         VALID = Unchanged, avsctsStable = Unchanged, MODIFIED = Modified, ANALYZED = Modified, avsctsModified = Modified, INVALID = Invalid, VALIDATIONFAIL = Invalid, // TALRANIX
+    }
+}
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>Bits of the state information NotifyChanged passes to a view (the applet passes none).</summary>
+    [System.Flags]
+    public enum StateInfo
+    {
+        STATE_INFO_NONE = 0,
+        STATE_INFO_UPLOAD_OP = 0x8, // FEX100
+        STATE_INFO_START_NOTIFY_CHANGE = 0x10, // FEX100
+        UNINITIALIZED = 0x1, INITFAILED = 0x2, OBJECTCHANGED = 0x4, // FEX300
+    }
+
+    /// <summary>Groups a view puts its items in (DTGSVItem.GroupHandle).</summary>
+    public enum DatabaseItemGroupId
+    {
+        DD_CONSTTAB_USER = 36, // FEX300: the single-data-access list
     }
 }

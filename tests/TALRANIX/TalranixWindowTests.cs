@@ -30,7 +30,7 @@ namespace Tests.TALRANIX
             Directory.CreateDirectory(strTemp);
             // the always view the SVD names is looked for among the loaded assemblies (the test run copies the library alone)
             GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "Data", "DRAVEVIO DTM 266-PA.svd"));
+            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
             Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
             objDtm.ActiveXRequest += (id, view, op) => lstRequests.Add(op.Substring(op.IndexOf("::") + 2) + " " + view);
             M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
