@@ -45,6 +45,7 @@ namespace DRAVEVIO.DTM500.Library
         ERR_BAD_PIID = E_FAIL, // FEX300
         Failure = E_FAIL, // JALTAVAN
         ERROR = E_FAIL, // GALRENEX
+        GENERAL_FAIL = E_FAIL, MCG_E_SERVICE_FAILED = E_FAIL, // TALRANIX
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -57,6 +58,7 @@ namespace DRAVEVIO.DTM500.Library
         Successful = OK, Failed = ViewResultError, ERROR_INIT = ViewResultError, // FEX100
         ERR_NO_ERR = OK, ERR_RETRY = ViewResultError, // FEX300
         OKAY = OK, ERROR = ViewResultError, NotOK = ViewResultError, Cancel = 2, // JALTAVAN
+        ERR = ViewResultError, DTG_OK = OK, DTG_E_FATAL = ViewResultError, // TALRANIX
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -70,6 +72,7 @@ namespace DRAVEVIO.DTM500.Library
         DTG_INFO = Information, INFO = Information, BasicTrace = Information, Low = Information, low = Information,
         Debug = 5, debug = Debug, DT_DEBUG = Debug, SEV_DEBUG = Debug, DetailedTrace = Debug,
         Deep = 6, SEV_VERBOSE = Deep,
+        CRITICAL = Critical, DBG_H2 = Debug, // TALRANIX
     }
 
     /// <summary>Levels of Dlg.DTGErrorMsg, ordered and compared with the configured thresholds.</summary>
@@ -78,6 +81,7 @@ namespace DRAVEVIO.DTM500.Library
         Critical = 1, Error = 2, Warning = 3, Notice = 4, Informational = 5, Debug = 6, Main = 7,
         ERROR = Error, SEVERITY_ERROR = Error, WARNING = Warning, Information = Informational, Info = Informational, SEVERITY_INFO = Informational, // FEX100
         sevFatal = Critical, ALERT = Critical, CRITICAL = Critical, eERROR = Error, SeverityLevelPreciseError = Error, DTG_CAT_ERROR = Error, eWARNING = Warning, MINOR = Warning, eINFO = Informational, // FEX300
+        SYSTEMERROR = Error, DBG_H1 = Debug, DBG_H2 = Debug, DTG_H1 = Debug, // TALRANIX
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -105,6 +109,7 @@ namespace DRAVEVIO.DTM500.Library
         Alarm = UInt, IntegerData = Int, OctetString = Octets, FloatData = Float, Enumerated = DATA_ENUMERATION, AsciiString = DDS_ASCII, PackedAscii = PCA, HARTDate = HartDate, TYPE_BOOLEAN = Boolean, TYPE_FLOAT = Float, DT_STRING = HartDate, DT_UCHAR = Octets, DT_ENUM = DATA_ENUMERATION, DT_FLOAT = Float, DT_ASCII = String, TIME = String, TSTRING = String, TOKEN = UInt, DOUBLE = Double, STRING = String, FLOAT = Float, INT8 = UInt, INT16 = String, DATETIME = String, DEVICE_VALUE = UInt, dtSTR = String, _inst_32_int_ = Int, _float_ = Float, // FEX100
         IntId = Int, SIGNED16 = Int, DATA_INT = Int, DT_UNSIGNED = UInt, DataTypeUint8 = DATA_UNSIGNED8, USINT = DATA_UNSIGNED8, UNSIGNED32 = DATA_UNSIGNED32, FloatId = Float, DataTypeFloat = Float, AOUTPUT_ACTUAL = Float, BOOL = Boolean, StringId = String, DataTypeVisibleString = String, DATA_STRING = String, DataTypeAsciistring = DDS_ASCII, PackedAsciiId = PCA, DT_PACKED_ASCII = PCA, DataTypeEPackedAscii = PCA, DATA_PACKED_ASCII = PCA, DateId = HartDate, DT_DATE = HartDate, DATA_TIME_AND_DATE = HartDate, // FEX300
         INTEGER = Int, Integer = Int, Integer4 = Int, DoubleInteger = Int, DUA_INTEGER = Int, UNSIGNED_FLOAT = Float, DataTypeId_FLOAT = Float, Single = Float, DataTypeId_DOUBLE = Double, DataTypeId_ENUM = UInt, SINGLE_ENUMERATED = UInt, VISIBLE_STRING = String, DataTypeId_PACKEDASCII = DDS_ASCII, DataTypeId_DATE = HartDate, // JALTAVAN
+        Int8u = DATA_UNSIGNED8, // TALRANIX
     }
 
     /// <summary>Display format of a device description object.</summary>

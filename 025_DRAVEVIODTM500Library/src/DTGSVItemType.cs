@@ -11,5 +11,6 @@ namespace DRAVEVIO.DTM500.Library
         Visible = OBJECT, Invisible = OBJECT, DTG_DEVICE = OBJECT, REAL = OBJECT, itmUInt32Id = OBJECT, // FEX300
         DTG_PARAMETER = OBJECT, UserInterface = OBJECT, dtgsvtDigital = OBJECT, UserDefined = OBJECT,
         ReadWrite = OBJECT, Dynamic = OBJECT, RangeCheck = OBJECT, Process = OBJECT, DataAccess = OBJECT, DTGSVItemType_Read = OBJECT, DTG_SUB_VARIABLE = OBJECT, DTG_SUBVARIABLE_OF_RECORD = RECORD, DTG_SUBVARIABLE_OF_SEQUENCE = SEQUENCE, // JALTAVAN
+        APPCONSTANT = OBJECT, // TALRANIX
     };
 }

@@ -34,6 +34,7 @@ namespace DRAVEVIO.DTM500.Library
         NONE = CONNECT_STATE_DISCONNECTED, CONNECTED = CONNECT_STATE_CONNECTED, Online = CONNECT_STATE_CONNECTED, // FEX100
         DTMConntectedToDevice = CONNECT_STATE_CONNECTED, // FEX300
         ConnectState_Ok = CONNECT_STATE_CONNECTED, Disconnected = CONNECT_STATE_DISCONNECTED, ConnectState_NotConnected = CONNECT_STATE_DISCONNECTED, // JALTAVAN
+        Connect = CONNECT_STATE_CONNECTED, // TALRANIX
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
@@ -42,6 +43,7 @@ namespace DRAVEVIO.DTM500.Library
         SV4USER_USER = 0,
         SV4USER_SERVICE = 1,
         SV4USER_OEM_USER = 2,
+        MAINTENANCE = 3, D2SV_UL_MAINTAINER = MAINTENANCE, OPERATOR = 4, D2SV_UL_INSTRUMENTATION = OPERATOR, // TALRANIX
     }
 
     /// <summary>DPV1 error codes (error code 1 of a negative PROFIBUS answer).</summary>
@@ -67,6 +69,7 @@ namespace DRAVEVIO.DTM500.Library
         Unchanged = 0,
         Modified = 1,
         Invalid = 2,
+        VALID = Unchanged, avsctsStable = Unchanged, MODIFIED = Modified, ANALYZED = Modified, avsctsModified = Modified, INVALID = Invalid, VALIDATIONFAIL = Invalid, // TALRANIX
     }
 }
 
