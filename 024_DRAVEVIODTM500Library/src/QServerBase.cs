@@ -221,10 +221,10 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         private System.Timers.Timer objTimer;
         /// <summary>
-        /// Static, so it is shared by every instance. FlushCServerQueue sets it to 1 around its
-        /// empty, and StartQueue on any instance returns at once while it is 1.
+        /// FlushCServerQueue sets it to 1 around its empty, and StartQueue of this server returns at
+        /// once while it is 1.
         /// </summary>
-        static private int intFlusingOn = 0;//Flag to specify whether the queue is being flushed
+        private int intFlusingOn = 0;//Flag to specify whether the queue is being flushed
         /// <summary>
         /// TimeOut acts only while this is true. It is set when a request is dispatched or a frame
         /// call succeeds, and cleared when a reply is handled, on abort, on timeout and whenever
@@ -635,7 +635,7 @@ namespace DRAVEVIO.DTM500.Library
          **************************************************************************/
         public GeneralCodes FlushCServerQueue()
         {
-            // While the flag is 1, any StartQueue call returns at once, so nothing is dispatched
+            // While the flag is 1, this server's StartQueue returns at once, so nothing is dispatched
             // during the empty. Interlocked.Exchange makes the flag write atomic.
             Interlocked.Exchange(ref intFlusingOn, 1);
             // Limit 2 keeps the entries at indexes 0 and 1. For example, with five queued entries,
@@ -1002,7 +1002,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             objDebugger.DTGTraceMessage(strComponenetName, Severity.informational, "Queue State:Inside start queue");
             objDebugger.DTGTraceMessage(strComponenetName, Severity.informational, "Queue State:StartQueue entry queue count is" + objReqQueue.Count.ToString());
-            // A flush in progress on any instance suspends dispatching.
+            // A flush of this server's queue suspends its dispatching.
             if (Equals(intFlusingOn, 1))
             {
                 return;

@@ -13,6 +13,8 @@ namespace Tests.Communication
     {
         private readonly List<string> lstEvents = new List<string>();
         public readonly List<object[]> Calls = new List<object[]>();
+        /// <summary>Called with each answer's name after it is recorded, on the answering thread.</summary>
+        public Action<string> Then;
 
         private GeneralCodes Record(string strName, params object[] objArgs)
         {
@@ -25,6 +27,7 @@ namespace Tests.Communication
                 Calls.Add(objCall);
                 Monitor.PulseAll(lstEvents);
             }
+            if (Then != null) Then(strName);
             return GeneralCodes.S_OK;
         }
 
@@ -258,6 +261,35 @@ namespace Tests.Communication
             objServer.ReadIORequest(ref intRead, ref intNumber);
             Assert.Equal((byte)2, objClient.WaitFor("DisConnectIndication", 1, 3000)[2]);
             Assert.True(DateTime.Now - dtSent >= TimeSpan.FromMilliseconds(250));
+        }
+
+        [Fact]
+        public void AFlushOfOneServersQueueDoesNotHoldBackAnotherServersRequests()
+        {
+            // Server A's device is mute, so its reads stay queued and its flush fails the third one;
+            // that answer makes the client read through server B while A's flush is still going on.
+            ConnectHart();
+            QServerBase objServerA = objServer;
+            objChannel.Device.Answers = false;
+            Start(Protocol.Hart, "HartTransmitter.xml");
+            Assert.Equal(GeneralCodes.OK, objServer.ConnectRequest("0", new[] { "0x1A", "0x0A" }));
+            Assert.Equal(0, (int)objClient.WaitFor("Connect", 2)[4]);
+            int intOnB = 0, intOnA = 0;
+            objClient.Then = strName =>
+            {
+                int[] intCmd1 = { 1, 0 };
+                if (strName == "Read" && intOnB == 0) objServer.ReadIORequest(ref intCmd1, ref intOnB);
+            };
+            for (int i = 0; i < 3; i++)
+            {
+                int[] intCmd1 = { 1, 0 };
+                objServerA.ReadIORequest(ref intCmd1, ref intOnA);
+            }
+            Assert.Equal(GeneralCodes.S_OK, objServerA.FlushCServerQueue());
+
+            Assert.Equal(intOnA, (int)objClient.WaitFor("Read", 1)[1]);
+            object[] objOnB = objClient.WaitFor("Read", 2);
+            Assert.Equal(new object[] { intOnB, 0 }, new[] { objOnB[1], objOnB[2] });
         }
 
         // ---- Faults on these paths ----

@@ -12,10 +12,12 @@ using Xunit;
 
 namespace Tests.Dlg
 {
-    /// <summary>Runs the Dlg tests alone: Mono raises Application.Idle on every thread's message loop,
-    /// so another test's Idle hook would act on its forms from within these tests' modal boxes.</summary>
-    [CollectionDefinition("Dlg", DisableParallelization = true)]
-    public class DlgCollection
+    /// <summary>Runs alone, after the parallel tests, the tests that change process-wide state: the TEMP
+    /// variable (Dlg's message files, the setup helper's DTMInfo.ini; DtmTests set it when missing) and
+    /// Application.Idle, which Mono raises on every thread's message loop, so one test's Idle hook would
+    /// act on another's forms.</summary>
+    [CollectionDefinition("ProcessWide", DisableParallelization = true)]
+    public class ProcessWideCollection
     {
     }
 
@@ -24,7 +26,7 @@ namespace Tests.Dlg
     /// message answering (FrameMessages) on a frame window, and Dlg.GetInstance given the DTM's item
     /// manager as the always views do. Modal boxes are answered by a timer clicking their buttons.
     /// </summary>
-    [Collection("Dlg")]
+    [Collection("ProcessWide")]
     public class DlgTests : IDisposable
     {
         private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Tests.SetupHelper
 {
+    [Collection("ProcessWide")]
     public class SetupHelperTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "setuphelper" + Guid.NewGuid().ToString("N"));
