@@ -34,6 +34,8 @@ namespace Tests.Sydenix
             // the DTM's message files go to TEMP
             Directory.CreateDirectory(strTemp);
             Environment.SetEnvironmentVariable("TEMP", strTemp);
+            // Dlg answers for the first DTM that hands it its items; start as a frame process does
+            DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
         }
 
         public void Dispose()
