@@ -46,6 +46,7 @@ namespace DRAVEVIO.DTM500.Library
         Failure = E_FAIL, // JALTAVAN
         ERROR = E_FAIL, // GALRENEX
         GENERAL_FAIL = E_FAIL, MCG_E_SERVICE_FAILED = E_FAIL, // TALRANIX
+        DR_FAILURE = E_FAIL, Unspecified = E_FAIL, OM_E_SEL_ITEM_NOT_REGISTERED = E_FAIL, GC_OS_NOT_SUCCESSFUL = E_FAIL, FlexNotReady = E_FAIL, // TALRANIX Parameterize
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -59,6 +60,7 @@ namespace DRAVEVIO.DTM500.Library
         ERR_NO_ERR = OK, ERR_RETRY = ViewResultError, // FEX300
         OKAY = OK, ERROR = ViewResultError, NotOK = ViewResultError, Cancel = 2, // JALTAVAN
         ERR = ViewResultError, DTG_OK = OK, DTG_E_FATAL = ViewResultError, // TALRANIX
+        Succeed = OK, ViewSucceeded = OK, Fail = ViewResultError, NG = ViewResultError, // TALRANIX Parameterize
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -73,6 +75,7 @@ namespace DRAVEVIO.DTM500.Library
         Debug = 5, debug = Debug, DT_DEBUG = Debug, SEV_DEBUG = Debug, DetailedTrace = Debug,
         Deep = 6, SEV_VERBOSE = Deep,
         CRITICAL = Critical, DBG_H2 = Debug, // TALRANIX
+        Notify = Information, Informational = Information, Fatal = Critical, ERROR_MESSAGE = Error, // TALRANIX Parameterize
     }
 
     /// <summary>Levels of Dlg.DTGErrorMsg, ordered and compared with the configured thresholds.</summary>
@@ -82,6 +85,7 @@ namespace DRAVEVIO.DTM500.Library
         ERROR = Error, SEVERITY_ERROR = Error, WARNING = Warning, Information = Informational, Info = Informational, SEVERITY_INFO = Informational, // FEX100
         sevFatal = Critical, ALERT = Critical, CRITICAL = Critical, eERROR = Error, SeverityLevelPreciseError = Error, DTG_CAT_ERROR = Error, eWARNING = Warning, MINOR = Warning, eINFO = Informational, // FEX300
         SYSTEMERROR = Error, DBG_H1 = Debug, DBG_H2 = Debug, DTG_H1 = Debug, // TALRANIX
+        DTG_CRITICAL = Critical, DTG_NORMAL = Error, DTG_MINOR = Warning, DTG_INFORMATION = Informational, FatalError = Critical, // TALRANIX Parameterize
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -110,6 +114,7 @@ namespace DRAVEVIO.DTM500.Library
         IntId = Int, SIGNED16 = Int, DATA_INT = Int, DT_UNSIGNED = UInt, DataTypeUint8 = DATA_UNSIGNED8, USINT = DATA_UNSIGNED8, UNSIGNED32 = DATA_UNSIGNED32, FloatId = Float, DataTypeFloat = Float, AOUTPUT_ACTUAL = Float, BOOL = Boolean, StringId = String, DataTypeVisibleString = String, DATA_STRING = String, DataTypeAsciistring = DDS_ASCII, PackedAsciiId = PCA, DT_PACKED_ASCII = PCA, DataTypeEPackedAscii = PCA, DATA_PACKED_ASCII = PCA, DateId = HartDate, DT_DATE = HartDate, DATA_TIME_AND_DATE = HartDate, // FEX300
         INTEGER = Int, Integer = Int, Integer4 = Int, DoubleInteger = Int, DUA_INTEGER = Int, UNSIGNED_FLOAT = Float, DataTypeId_FLOAT = Float, Single = Float, DataTypeId_DOUBLE = Double, DataTypeId_ENUM = UInt, SINGLE_ENUMERATED = UInt, VISIBLE_STRING = String, DataTypeId_PACKEDASCII = DDS_ASCII, DataTypeId_DATE = HartDate, // JALTAVAN
         Int8u = DATA_UNSIGNED8, // TALRANIX
+        VT_I2 = Int, Float32 = Float, Int16 = Int, Long = Int, DT_BYTE = DATA_UNSIGNED8, VT_BSTR = String, DT_UINT16 = DATA_UNSIGNED16, VisibleString = String, ReadOnlyBitEnumeratedString = DDS_BIT_ENUM, // TALRANIX Parameterize
     }
 
     /// <summary>Display format of a device description object.</summary>
@@ -278,5 +283,7 @@ namespace DRAVEVIO.DTM500.Library
         SEQ_START = 0x20,
         SEQ_ACT_ADJUST = 0x40,
         Read = Reading, READ = Reading, Complete = SEQ_COMPLETE, IDLE = SEQ_COMPLETE, Write = Executing, Aborted = SEQ_CANCELED, RESET = SEQ_CANCELED, DONE = Completed, Reqstarted = Completed, ReqInit = Completed,  // JALTAVAN
+        Initial = Completed, Writing = Executing, Finished = SEQ_COMPLETE, Start = SEQ_CANCELED, Run = Completed, Stalled = Reading, Suspended = Executing, // TALRANIX Parameterize (its pages: the state, or the acknowledging action, of each role)
+        NoOperation = SEQ_CANCELED, OperationFailed = Executing, OperationCompleted = SEQ_COMPLETE, Online = SEQ_CANCELED, Offline = Reading, Done = SEQ_COMPLETE, Error = Completed, NotExecutableAck = Reading, NotPossible = Executing, NotRegistered = Adjusting, // TALRANIX Parameterize pages
     }
 }

@@ -31,5 +31,11 @@ namespace TALRANIX.Properties
         {
             get { return (Image)ResourceManager.GetObject("TreeView", Culture); }
         }
+
+        /// <summary>The display of the transmitter (Parameterize's Display page).</summary>
+        internal static Image display_266
+        {
+            get { return (Image)ResourceManager.GetObject("display_266", Culture); }
+        }
     }
 }

@@ -15,7 +15,8 @@ namespace SYDENIX
         Marcol_82 = 10,
         Glycerin_Water = 11,
         Mineral_Oil = 12,
-        Silicon_Oil_DC704 = 13
+        Silicon_Oil_DC704 = 13,
+        Silicon = Silicon_Oil_DC_200, Halocarbon = Inert_Halocarbon, Galden = Inert_Galden, Neobee = Neobee_M20, Fluorolube = 14, MethylPhenyl = 15, NeobeeNormal = 16, PetrosilNormal = 17, Neolube = 18, Petrosil = 19, Dowthem = 20, Therminol = 21, Diala = 22, // TALRANIX
     }
 
     public enum ModuleSensorType
@@ -27,6 +28,7 @@ namespace SYDENIX
         GAUGE_DIFFERENTIAL_PRESSURE = 4,
         DIFFERENTIAL_LENNO = 5,
         DIFFERENTIAL_MINDEN = 6,
+        DifferentialPressure = DIFFERENTIAL_MINDEN, Differential = DIFFERENTIAL_MINDEN, DifferentialHighStatic = DIFFERENTIAL_LENNO, GagePressure = GAUGE_DIFFERENTIAL_PRESSURE, AbsolutePressure = ABSOLUTE_DIFFERENTIAL_PRESSURE, Absolute = ABSOLUT_PRESSURE, LRV_GT_Zero = GAUGE_PRESSURE, DTM266CU = 10, DTM266PL = 11, DTM266TA = 12, DTM266FX = 13, PRESSURE_ILC = 14, FLOW_TDC = 15, FLOW_POS_ILC = 16, FLOW_ILC = 17, // TALRANIX Parameterize
     }
 
     public enum SensorGroup
@@ -132,7 +134,8 @@ namespace SYDENIX
         KG_PER_LITER = 1103,
         GRAM_PER_LITER = 1105,
         POUND_PER_INCH3 = 1106,
-        SHORT_TONS_PER_YARD3 = 1109
+        SHORT_TONS_PER_YARD3 = 1109,
+        TEMPERATURE_DEGREE_CELSIUS = CELCIUS, // TALRANIX
     }
 
     internal enum MenuStatusMasks
@@ -157,12 +160,20 @@ namespace SYDENIX
         LEVELWITHONEREMOTESEALOPENTANK = 2,
         LEVELWITHTWOREMOTESEALOPENTANK = 3,
         STEAMDRUMLEVELMEASUREMENT = 4,
-        OTHERS = 5
+        OTHERS = 5,
+        FlowMeasurement = OTHERS, TwoRmtClosedTank = LEVELWITHTWOREMOTESEALOPENTANK, // TALRANIX (flow: validated on the scale items)
     }
 
     public enum DeviceStatusType
     {
         Expanded = 0,
         Condensed = 1
+    }
+
+    /// <summary>Easy setup: the level GUI of a measuring task (Helper.EasySetupCurrentLevelGui) and step indices (TALRANIX).</summary>
+    public enum EasySetupSteps
+    {
+        EasySetup_LevelTwoRmtClosedTank_Tank = 5,
+        EasySetup_LevelRmtClosedTank_MeasSpan = 10,
     }
 }

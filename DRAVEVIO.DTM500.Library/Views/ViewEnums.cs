@@ -35,6 +35,7 @@ namespace DRAVEVIO.DTM500.Library
         DTMConntectedToDevice = CONNECT_STATE_CONNECTED, // FEX300
         ConnectState_Ok = CONNECT_STATE_CONNECTED, Disconnected = CONNECT_STATE_DISCONNECTED, ConnectState_NotConnected = CONNECT_STATE_DISCONNECTED, // JALTAVAN
         Connect = CONNECT_STATE_CONNECTED, // TALRANIX
+        OFFLINE = CONNECT_STATE_DISCONNECTED, INDIRECT_ONLINE = CONNECT_STATE_CONNECTED, DT_DISCONNECTED = CONNECT_STATE_DISCONNECTED, DT_ONLINE = CONNECT_STATE_CONNECTED, // TALRANIX Parameterize
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
@@ -44,6 +45,7 @@ namespace DRAVEVIO.DTM500.Library
         SV4USER_SERVICE = 1,
         SV4USER_OEM_USER = 2,
         MAINTENANCE = 3, D2SV_UL_MAINTAINER = MAINTENANCE, OPERATOR = 4, D2SV_UL_INSTRUMENTATION = OPERATOR, // TALRANIX
+        SV4USER_DEVELOPER = SV4USER_OEM_USER, SV4USER_ENGINEER = MAINTENANCE, SV4USER_OPERATOR = OPERATOR, SV4USER_READONLYOPERATOR = 5, Guest = SV4USER_READONLYOPERATOR, Operator = OPERATOR, SV_USER_OPERATOR = OPERATOR, SV_USER_MAINTAINER = MAINTENANCE, // TALRANIX Parameterize (5 = observer)
     }
 
     /// <summary>DPV1 error codes (error code 1 of a negative PROFIBUS answer).</summary>
@@ -83,11 +85,18 @@ namespace DRAVEVIO.DTM500.Library
         STATE_INFO_UPLOAD_OP = 0x8, // FEX100
         STATE_INFO_START_NOTIFY_CHANGE = 0x10, // FEX100
         UNINITIALIZED = 0x1, INITFAILED = 0x2, OBJECTCHANGED = 0x4, // FEX300
+        ReadOnly = 0x100, Visible = 0x200, // TALRANIX Parameterize (bits the applet does not set)
     }
 
     /// <summary>Groups a view puts its items in (DTGSVItem.GroupHandle).</summary>
     public enum DatabaseItemGroupId
     {
         DD_CONSTTAB_USER = 36, // FEX300: the single-data-access list
+    }
+
+    /// <summary>State bits of a notification about an item (TALRANIX Display).</summary>
+    public enum ItemState
+    {
+        Pending = 0x400,
     }
 }
