@@ -109,7 +109,7 @@ namespace Tests.TALRANIX
             Control objWindow = Open();
             RadTreeView objTree = Find<RadTreeView>(objWindow, "tvwParameterizeTree");
             Assert.Equal("Parameterize", objTree.Nodes[0].Text);
-            Assert.Equal(new[] { "Overview", "General", "Sensor setup", "Differential pressure", "Static pressure", "Auxiliary variable", "Display", "Sensor material" },
+            Assert.Equal(new[] { "Overview", "General", "Sensor setup", "Remote seals", "Differential pressure", "Static pressure", "Auxiliary variable", "Display", "Sensor material" },
                 objTree.Nodes[0].Nodes.Select(n => n.Text));
             Assert.Equal("objOverview", Page(objWindow).Name);
             Click(objWindow, "Differential pressure", "Process variable");
@@ -118,6 +118,9 @@ namespace Tests.TALRANIX
             Assert.Equal("objStaticPressure_Output", Page(objWindow).Name);
             Click(objWindow, "Sensor material");
             Assert.Equal("objSensorMaterial", Page(objWindow).Name);
+            Click(objWindow, "Remote seals");
+            Assert.Equal("objRemoteSeals", Page(objWindow).Name);
+            Assert.True(Find<DTGLblCmbUnit>(objWindow, "cboFillingFluid").Visible);
         }
     }
 }
