@@ -46,6 +46,7 @@ namespace DRAVEVIO.DTM500.Library
         Failure = E_FAIL, // JALTAVAN
         ERROR = E_FAIL, // GALRENEX
         GENERAL_FAIL = E_FAIL, MCG_E_SERVICE_FAILED = E_FAIL, // TALRANIX
+        OPC_STATUS_SUCCESS = OK, OPC_STATUS_FAIL = E_FAIL, // TALRANIX 18
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -59,6 +60,7 @@ namespace DRAVEVIO.DTM500.Library
         ERR_NO_ERR = OK, ERR_RETRY = ViewResultError, // FEX300
         OKAY = OK, ERROR = ViewResultError, NotOK = ViewResultError, Cancel = 2, // JALTAVAN
         ERR = ViewResultError, DTG_OK = OK, DTG_E_FATAL = ViewResultError, // TALRANIX
+        NOERROR = OK, VS_RESULT_OK = OK, VS_RESULT_ERROR = ViewResultError, // TALRANIX 18
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -73,6 +75,7 @@ namespace DRAVEVIO.DTM500.Library
         Debug = 5, debug = Debug, DT_DEBUG = Debug, SEV_DEBUG = Debug, DetailedTrace = Debug,
         Deep = 6, SEV_VERBOSE = Deep,
         CRITICAL = Critical, DBG_H2 = Debug, // TALRANIX
+        svrtWarning = Warning, // TALRANIX 18
     }
 
     /// <summary>Levels of Dlg.DTGErrorMsg, ordered and compared with the configured thresholds.</summary>
@@ -110,6 +113,7 @@ namespace DRAVEVIO.DTM500.Library
         IntId = Int, SIGNED16 = Int, DATA_INT = Int, DT_UNSIGNED = UInt, DataTypeUint8 = DATA_UNSIGNED8, USINT = DATA_UNSIGNED8, UNSIGNED32 = DATA_UNSIGNED32, FloatId = Float, DataTypeFloat = Float, AOUTPUT_ACTUAL = Float, BOOL = Boolean, StringId = String, DataTypeVisibleString = String, DATA_STRING = String, DataTypeAsciistring = DDS_ASCII, PackedAsciiId = PCA, DT_PACKED_ASCII = PCA, DataTypeEPackedAscii = PCA, DATA_PACKED_ASCII = PCA, DateId = HartDate, DT_DATE = HartDate, DATA_TIME_AND_DATE = HartDate, // FEX300
         INTEGER = Int, Integer = Int, Integer4 = Int, DoubleInteger = Int, DUA_INTEGER = Int, UNSIGNED_FLOAT = Float, DataTypeId_FLOAT = Float, Single = Float, DataTypeId_DOUBLE = Double, DataTypeId_ENUM = UInt, SINGLE_ENUMERATED = UInt, VISIBLE_STRING = String, DataTypeId_PACKEDASCII = DDS_ASCII, DataTypeId_DATE = HartDate, // JALTAVAN
         Int8u = DATA_UNSIGNED8, // TALRANIX
+        enumBIT_CFG = Boolean, enumBYT_ARR_CFG = Octets, enumBOOL_CFG = Boolean, DATA_LONG = Int, VT_UI1 = DATA_UNSIGNED8, // TALRANIX 18
     }
 
     /// <summary>Display format of a device description object.</summary>

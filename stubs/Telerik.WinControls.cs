@@ -23,6 +23,7 @@ namespace Telerik.WinControls.UI
     public class RadTreeView : TreeView, ISupportInitialize
     {
         public delegate void TreeViewMouseEventHandler(object sender, RadTreeViewMouseEventArgs e);
+        public delegate void TreeViewEventHandler(object sender, RadTreeViewEventArgs e);
 
         private readonly RadTreeNodeCollection objNodes;
 
@@ -39,6 +40,36 @@ namespace Telerik.WinControls.UI
         public new RadTreeNodeCollection Nodes
         {
             get { return objNodes; }
+        }
+
+        /// <summary>Raised when a node's check box changes.</summary>
+        public event TreeViewEventHandler NodeCheckedChanged;
+
+        /// <summary>With tri-state, a node checked or unchecked by the user takes its child nodes along.</summary>
+        public bool TriStateMode { get; set; }
+        public bool ShowItemToolTips { get { return ShowNodeToolTips; } set { ShowNodeToolTips = value; } }
+        public bool ShowExpandCollapse { get { return ShowPlusMinus; } set { ShowPlusMinus = value; } }
+
+        public new RadTreeNode GetNodeAt(int x, int y)
+        {
+            return base.GetNodeAt(x, y) as RadTreeNode;
+        }
+
+        protected override void OnAfterCheck(TreeViewEventArgs e)
+        {
+            base.OnAfterCheck(e);
+            if (TriStateMode && e.Action != TreeViewAction.Unknown)
+            {
+                foreach (TreeNode objChild in e.Node.Nodes)
+                {
+                    objChild.Checked = e.Node.Checked;
+                }
+            }
+            TreeViewEventHandler objHandler = NodeCheckedChanged;
+            if (objHandler != null)
+            {
+                objHandler(this, new RadTreeViewEventArgs(e.Node as RadTreeNode));
+            }
         }
 
         public string ThemeName { get; set; }
@@ -196,6 +227,14 @@ namespace Telerik.WinControls.UI
             objNodes.Add(objNode);
         }
 
+        /// <summary>Adds a node named and captioned strText.</summary>
+        public RadTreeNode Add(string strText)
+        {
+            RadTreeNode objNode = new RadTreeNode(strText) { Name = strText };
+            objNodes.Add(objNode);
+            return objNode;
+        }
+
         public void Clear()
         {
             objNodes.Clear();
@@ -226,6 +265,17 @@ namespace Telerik.WinControls.UI
     {
         public RadTreeViewMouseEventArgs(RadTreeNode objNode, MouseEventArgs e)
             : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
+        {
+            Node = objNode;
+        }
+
+        public RadTreeNode Node { get; private set; }
+    }
+
+    /// <summary>An event about a node.</summary>
+    public class RadTreeViewEventArgs : EventArgs
+    {
+        public RadTreeViewEventArgs(RadTreeNode objNode)
         {
             Node = objNode;
         }

@@ -1,18 +1,10 @@
 using System;
-using DTGLabel;
-using DTGObserve;
 using System.Windows.Forms;
-using DTGCtrlItemHandler;
-using DTGSVItemManager;
 using Jigfdt.fdt100;
-using DTGIntermediateTextBox;
 using SYDENIX;
 using TALRANIX;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
-using DTGButtonControl;
-using DTGUserCurveNew;
-using DTGDlg;
 
 namespace TALRANIX
 {

@@ -109,7 +109,7 @@ namespace TALRANIX
             }
 
             funcStatus = objDtgItems.PutItemValue("PB__DIAGNOSIS_MASK_EXT_CONFIG", intarrDiagMaskExtConfig);
-            if (funcStatus == DRAVEVIO.DTM500.Library.GeneralCodes.OPC_STATUS_FAIL)
+            if (funcStatus != DRAVEVIO.DTM500.Library.GeneralCodes.OPC_STATUS_FAIL)
             {
                 funcStatus = objAlwaysView.ForceSequence("WRITE_DIAG_CONFIG");
             }

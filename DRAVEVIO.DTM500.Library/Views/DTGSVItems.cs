@@ -18,8 +18,8 @@ namespace DRAVEVIO.DTM500.Library
     {
         #region Variables
         private readonly string strItemName;
-        private readonly int intItemHandle;
-        private readonly DTGSVItemType enmItemType;
+        internal int intItemHandle;
+        private DTGSVItemType enmItemType;
         private readonly int intGroupHandle;
         private readonly bool blnShadow;
         internal DataTypeId enmDataType;
@@ -33,6 +33,13 @@ namespace DRAVEVIO.DTM500.Library
             enmItemType = enmType;
             intGroupHandle = iGroupHandle;
             blnShadow = bShadow;
+        }
+
+        /// <summary>An item built by a view, registered with DTGSVItems.Register(DTGSVItem).</summary>
+        public DTGSVItem(string sItemName, DataTypeId enmType, int iGroupHandle, bool bShadow)
+            : this(sItemName, AppletHelper.INVALID_HANDLE, DTGSVItemType.OBJECT, iGroupHandle, bShadow)
+        {
+            enmDataType = enmType;
         }
         #endregion
 
@@ -51,6 +58,7 @@ namespace DRAVEVIO.DTM500.Library
         public DTGSVItemType ItemType
         {
             get { return enmItemType; }
+            set { enmItemType = value; }
         }
 
         /// <summary>The group the view put the item in (36: the single-data-access list).</summary>
@@ -162,7 +170,22 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Registers an item built by the caller again (after UnRegister).</summary>
         public bool Register(DTGSVItem objItem)
         {
-            return objItem != null && RegisterAs(objItem.ItemName, objItem.ItemName, objItem.Shadow, objItem.GroupHandle, 0, objItem.ItemType) != null;
+            if (objItem == null || GetItemByName(objItem.ItemName) != null)
+            {
+                return objItem != null;
+            }
+            DTGSVItem objRegistered = RegisterAs(objItem.ItemName, objItem.ItemName, objItem.Shadow, objItem.GroupHandle, 0, objItem.ItemType);
+            if (objRegistered == null)
+            {
+                return false;
+            }
+            // the view's own item stands in the list, so that its ValueChanged subscribers get the changes
+            objItem.intItemHandle = objRegistered.ItemHandle;
+            lock (objLock)
+            {
+                lstItems[lstItems.IndexOf(objRegistered)] = objItem;
+            }
+            return true;
         }
 
         /// <summary>Registers the applet item sAppletItemName and keeps it under the name sItemName.</summary>

@@ -44,6 +44,7 @@ namespace DRAVEVIO.DTM500.Library
         SV4USER_SERVICE = 1,
         SV4USER_OEM_USER = 2,
         MAINTENANCE = 3, D2SV_UL_MAINTAINER = MAINTENANCE, OPERATOR = 4, D2SV_UL_INSTRUMENTATION = OPERATOR, // TALRANIX
+        ReadOnly = 5, OperatorUser = OPERATOR, // TALRANIX 18
     }
 
     /// <summary>DPV1 error codes (error code 1 of a negative PROFIBUS answer).</summary>

@@ -157,6 +157,13 @@ namespace FrameStandIn
             enmResult = objDtm.SetCommunication(objChannel, objDevice.Tag, objDevice.Protocol == Device.HART ? objDevice.PollAddress : objDevice.BusAddress);
             objMessages = new FrameMessages(((IFDTManagerCallback)objDtm).FetchAppletItemmanager(), this);
             objMessages.ErrorMessage += delegate (string strText) { strLastMessage = strText; };
+            // the frame's language (FDT SetLanguage), English, in the country code item the views read
+            int intCountryCodeHdl;
+            IAppletItemManager objItems = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            if (objItems.GetItemHandle("&&private&&CountryCode", out intCountryCodeHdl) == GeneralCodes.OK)
+            {
+                objItems.fncPutUIntValue(intCountryCodeHdl, 1033);
+            }
             objDtm.PrivateDialogEnabled(chkPrivateDialogs.Checked);
             if (objStore.HasData)
             {
