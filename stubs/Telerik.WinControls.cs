@@ -173,16 +173,24 @@ namespace Telerik.WinControls.UI
                     objHiddenParent = Parent;
                     objHiddenTree = (Parent == null) ? TreeView : null;
                     intHiddenIndex = Index;
+                    HiddenIn.Add(this);
                     Remove();
                 }
                 else if (value && !Visible)
                 {
                     TreeNodeCollection objCollection = (objHiddenParent != null) ? objHiddenParent.Nodes : objHiddenTree.Nodes;
+                    HiddenIn.Remove(this);
                     objCollection.Insert(Math.Min(intHiddenIndex, objCollection.Count), this);
                     objHiddenParent = null;
                     objHiddenTree = null;
                 }
             }
+        }
+
+        /// <summary>The hidden nodes of the collection this node was taken out of.</summary>
+        private List<RadTreeNode> HiddenIn
+        {
+            get { return (objHiddenParent != null) ? ((RadTreeNode)objHiddenParent).Nodes.lstHidden : ((RadTreeView)objHiddenTree).Nodes.lstHidden; }
         }
 
         /// <summary>The ancestor (or the node itself) at the given level.</summary>
@@ -201,6 +209,8 @@ namespace Telerik.WinControls.UI
     public class RadTreeNodeCollection : IEnumerable<RadTreeNode>
     {
         private readonly TreeNodeCollection objNodes;
+        /// <summary>Hidden nodes stay among the nodes enumerated, as in a Telerik tree.</summary>
+        internal readonly List<RadTreeNode> lstHidden = new List<RadTreeNode>();
 
         internal RadTreeNodeCollection(TreeNodeCollection objCollection)
         {
@@ -251,6 +261,10 @@ namespace Telerik.WinControls.UI
             foreach (TreeNode objNode in objNodes)
             {
                 yield return (RadTreeNode)objNode;
+            }
+            foreach (RadTreeNode objNode in lstHidden.ToArray())
+            {
+                yield return objNode;
             }
         }
 
