@@ -47,6 +47,7 @@ namespace DRAVEVIO.DTM500.Library
         ERROR = E_FAIL, // GALRENEX
         GENERAL_FAIL = E_FAIL, MCG_E_SERVICE_FAILED = E_FAIL, // TALRANIX
         DR_FAILURE = E_FAIL, Unspecified = E_FAIL, OM_E_SEL_ITEM_NOT_REGISTERED = E_FAIL, GC_OS_NOT_SUCCESSFUL = E_FAIL, FlexNotReady = E_FAIL, // TALRANIX Parameterize
+        OPC_STATUS_SUCCESS = OK, OPC_STATUS_FAIL = E_FAIL, // TALRANIX 18
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -61,6 +62,7 @@ namespace DRAVEVIO.DTM500.Library
         OKAY = OK, ERROR = ViewResultError, NotOK = ViewResultError, Cancel = 2, // JALTAVAN
         ERR = ViewResultError, DTG_OK = OK, DTG_E_FATAL = ViewResultError, // TALRANIX
         Succeed = OK, ViewSucceeded = OK, Fail = ViewResultError, NG = ViewResultError, // TALRANIX Parameterize
+        NOERROR = OK, VS_RESULT_OK = OK, VS_RESULT_ERROR = ViewResultError, // TALRANIX 18
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -76,6 +78,7 @@ namespace DRAVEVIO.DTM500.Library
         Deep = 6, SEV_VERBOSE = Deep,
         CRITICAL = Critical, DBG_H2 = Debug, // TALRANIX
         Notify = Information, Informational = Information, Fatal = Critical, ERROR_MESSAGE = Error, // TALRANIX Parameterize
+        svrtWarning = Warning, // TALRANIX 18
     }
 
     /// <summary>Levels of Dlg.DTGErrorMsg, ordered and compared with the configured thresholds.</summary>
@@ -115,6 +118,7 @@ namespace DRAVEVIO.DTM500.Library
         INTEGER = Int, Integer = Int, Integer4 = Int, DoubleInteger = Int, DUA_INTEGER = Int, UNSIGNED_FLOAT = Float, DataTypeId_FLOAT = Float, Single = Float, DataTypeId_DOUBLE = Double, DataTypeId_ENUM = UInt, SINGLE_ENUMERATED = UInt, VISIBLE_STRING = String, DataTypeId_PACKEDASCII = DDS_ASCII, DataTypeId_DATE = HartDate, // JALTAVAN
         Int8u = DATA_UNSIGNED8, // TALRANIX
         VT_I2 = Int, Float32 = Float, Int16 = Int, Long = Int, DT_BYTE = DATA_UNSIGNED8, VT_BSTR = String, DT_UINT16 = DATA_UNSIGNED16, VisibleString = String, ReadOnlyBitEnumeratedString = DDS_BIT_ENUM, // TALRANIX Parameterize
+        enumBIT_CFG = Boolean, enumBYT_ARR_CFG = Octets, enumBOOL_CFG = Boolean, DATA_LONG = Int, VT_UI1 = DATA_UNSIGNED8, // TALRANIX 18
     }
 
     /// <summary>Display format of a device description object.</summary>
