@@ -41,6 +41,10 @@ namespace DRAVEVIO.DTM500.Library
         E_SEQUENCERUNNING = unchecked((int)0x80490004),
         APPL_E_ADD_FAILED = unchecked((int)0x80490005),
         DLLLoadFailed = unchecked((int)0x80490006),
+        Error = E_FAIL, NotAvailable = CSV_E_NOT_AVAILABLE, // FEX100
+        ERR_BAD_PIID = E_FAIL, // FEX300
+        Failure = E_FAIL, // JALTAVAN
+        ERROR = E_FAIL, // GALRENEX
         GENERAL_FAIL = E_FAIL, MCG_E_SERVICE_FAILED = E_FAIL, // TALRANIX
     }
 
@@ -51,6 +55,9 @@ namespace DRAVEVIO.DTM500.Library
         ViewResultError = GeneralCodes.E_FAIL, RESULT_ERROR = ViewResultError, VIEW_RESULT_ERROR = ViewResultError,
         DLLLoadFailed = GeneralCodes.DLLLoadFailed,
         APPLET_ITEM_REMOVED = 1,
+        Successful = OK, Failed = ViewResultError, ERROR_INIT = ViewResultError, // FEX100
+        ERR_NO_ERR = OK, ERR_RETRY = ViewResultError, // FEX300
+        OKAY = OK, ERROR = ViewResultError, NotOK = ViewResultError, Cancel = 2, // JALTAVAN
         ERR = ViewResultError, DTG_OK = OK, DTG_E_FATAL = ViewResultError, // TALRANIX
     }
 
@@ -72,7 +79,9 @@ namespace DRAVEVIO.DTM500.Library
     public enum SeverityLevel
     {
         Critical = 1, Error = 2, Warning = 3, Notice = 4, Informational = 5, Debug = 6, Main = 7,
-        ERROR = Error, CRITICAL = Critical, SYSTEMERROR = Error, DBG_H1 = Debug, DBG_H2 = Debug, DTG_H1 = Debug, // TALRANIX
+        ERROR = Error, SEVERITY_ERROR = Error, WARNING = Warning, Information = Informational, Info = Informational, SEVERITY_INFO = Informational, // FEX100
+        sevFatal = Critical, ALERT = Critical, CRITICAL = Critical, eERROR = Error, SeverityLevelPreciseError = Error, DTG_CAT_ERROR = Error, eWARNING = Warning, MINOR = Warning, eINFO = Informational, // FEX300
+        SYSTEMERROR = Error, DBG_H1 = Debug, DBG_H2 = Debug, DTG_H1 = Debug, // TALRANIX
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -96,6 +105,9 @@ namespace DRAVEVIO.DTM500.Library
         DATE = 16,
         DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,
         ENUMUNSIGNED = 20, ENUMSIGNED = 21, ENUMFLOAT = 22, EXPENUMFLOAT = 23, ENUMBIT = 24, ENUMASCII = 25, ENUMTIME = 26,
+        Alarm = UInt, IntegerData = Int, OctetString = Octets, FloatData = Float, Enumerated = DATA_ENUMERATION, AsciiString = DDS_ASCII, PackedAscii = PCA, HARTDate = HartDate, TYPE_BOOLEAN = Boolean, TYPE_FLOAT = Float, DT_STRING = HartDate, DT_UCHAR = Octets, DT_ENUM = DATA_ENUMERATION, DT_FLOAT = Float, DT_ASCII = String, TIME = String, TSTRING = String, TOKEN = UInt, DOUBLE = Double, STRING = String, FLOAT = Float, INT8 = UInt, INT16 = String, DATETIME = String, DEVICE_VALUE = UInt, dtSTR = String, _inst_32_int_ = Int, _float_ = Float, // FEX100
+        IntId = Int, SIGNED16 = Int, DATA_INT = Int, DT_UNSIGNED = UInt, DataTypeUint8 = DATA_UNSIGNED8, USINT = DATA_UNSIGNED8, UNSIGNED32 = DATA_UNSIGNED32, FloatId = Float, DataTypeFloat = Float, AOUTPUT_ACTUAL = Float, BOOL = Boolean, StringId = String, DataTypeVisibleString = String, DATA_STRING = String, DataTypeAsciistring = DDS_ASCII, PackedAsciiId = PCA, DT_PACKED_ASCII = PCA, DataTypeEPackedAscii = PCA, DATA_PACKED_ASCII = PCA, DateId = HartDate, DT_DATE = HartDate, DATA_TIME_AND_DATE = HartDate, // FEX300
+        INTEGER = Int, Integer = Int, Integer4 = Int, DoubleInteger = Int, DUA_INTEGER = Int, UNSIGNED_FLOAT = Float, DataTypeId_FLOAT = Float, Single = Float, DataTypeId_DOUBLE = Double, DataTypeId_ENUM = UInt, SINGLE_ENUMERATED = UInt, VISIBLE_STRING = String, DataTypeId_PACKEDASCII = DDS_ASCII, DataTypeId_DATE = HartDate, // JALTAVAN
         Int8u = DATA_UNSIGNED8, // TALRANIX
     }
 
@@ -197,6 +209,9 @@ namespace DRAVEVIO.DTM500.Library
         RUNNING = 0x400,
         CONNECTING = 0x800,
         DISCONNECTING = 0x1000,
+        MalFormedResponse = RESPONSE_ERROR, Accepted = ClearToSend, Ignored = Corrupt, InProgress = WRITE_REQUEST_SENT, Finished = IDLE,  // JALTAVAN
+        HandleResponse = ClearToSend, Read = Retry, HartGeneralCommunicationError = Error, ResponseCodeCheck = Completed, // HART264
+        Resend = 0x4000, // JALTAVAN, HART264: a request again, as Retry, but a state of its own for HART264's checks
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;Connect.</summary>
@@ -261,5 +276,6 @@ namespace DRAVEVIO.DTM500.Library
         Completed = 0x10,
         SEQ_START = 0x20,
         SEQ_ACT_ADJUST = 0x40,
+        Read = Reading, READ = Reading, Complete = SEQ_COMPLETE, IDLE = SEQ_COMPLETE, Write = Executing, Aborted = SEQ_CANCELED, RESET = SEQ_CANCELED, DONE = Completed, Reqstarted = Completed, ReqInit = Completed,  // JALTAVAN
     }
 }

@@ -154,7 +154,7 @@ namespace HART264
                             objAlwaysView.SeqAborted = true;
                             }
 
-                        currentRecord.DoAction(rState);
+                        currentRecord.DoAction(RecordState.HandleResponse);
                         DTGSequence objDtgSequence = null;
                         if (Helper.CurrentSequenceName == Constants.SEQ_DOWNLOAD)
                         {
