@@ -254,6 +254,21 @@ namespace DRAVEVIO.DTM500.Library
             return CultureInfo.InstalledUICulture;
         }
 
+        /// <summary>
+        /// A number typed in the culture or invariantly, written in the culture's format (021: a user-curve
+        /// point before it goes to its item); text that is no number comes back as it is.
+        /// </summary>
+        public static string ConvertToCultureSpecificNumericValue(CultureInfo objCulture, string strValue, int intMode)
+        {
+            double dblValue;
+            if (double.TryParse(strValue, NumberStyles.Float, objCulture, out dblValue)
+                || double.TryParse(strValue, NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue))
+            {
+                return dblValue.ToString("R", objCulture);
+            }
+            return strValue;
+        }
+
         #endregion
 
         #region Enumerations

@@ -15,3 +15,12 @@ namespace DRAVEVIO.DTM500.Interfaces { }
 namespace DTGCtrlItemHandler { }
 namespace DRAVEVIO.DTM500.Utilities.Debugger { }
 namespace Common.Utilities.Helper { }
+namespace DTGDlg { }
+namespace DTGLblTextUnit { }
+namespace DTGStatus { }
+namespace DTGResourceServer { }
+namespace DTGIntermediateTextBox { }
+namespace DRAVEVIO.DTM500.Resources { }
+namespace DRAVEVIO.DTM500.Lib { }
+namespace DRAVEVIO.DTM500.Library.PlotControl { }
+namespace DRAVEVIO.DTM500.UserControls { }

@@ -217,7 +217,8 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>Values of &amp;&amp;private&amp;&amp;Connect.</summary>
     public enum ConnectStates
     {
-        DISCONNECT = 0, OFFLINE = 1, Offline = OFFLINE, ONLINE = 2, Online = ONLINE, SCANNING = 3,
+        DISCONNECT = 0, OFFLINE = 1, ONLINE = 2, SCANNING = 3,
+        Offline = DISCONNECT, Online = ConnectState.CONNECT_STATE_CONNECTED, // 017, 021: values of &&private&&Connect
     }
 
     /// <summary>Values of &amp;&amp;OEMServiceState&amp;&amp;.</summary>

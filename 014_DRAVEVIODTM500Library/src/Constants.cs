@@ -5,7 +5,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// This class is used to store the constants
     /// </summary>
-    internal sealed class Constants
+    internal static partial class Constants
     {
         #region Constants
 

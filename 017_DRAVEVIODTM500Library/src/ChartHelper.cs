@@ -23,12 +23,12 @@ namespace DRAVEVIO.DTM500.Library
         internal void SetScalingForPollingTime(double lInSeconds)
         {
             DateTime time = System.DateTime.Now;
-            if (lInSeconds > 1 && lInSeconds < 15)
+            if (lInSeconds >= 1 && lInSeconds < 15)
             {
                 objTrend.chartControl1.PrimaryXAxis.DateTimeFormat = "HH:mm:ss";
                 objTrend.chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(time.AddSeconds(-15), time, 5, ChartDateTimeIntervalType.Seconds);
             }
-            else if (lInSeconds > 15 && lInSeconds < 60)
+            else if (lInSeconds >= 15 && lInSeconds < 60)
             {
                 objTrend.chartControl1.PrimaryXAxis.DateTimeFormat = "HH:mm:ss";
                 objTrend.chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(time.AddSeconds(-60), time, 12, ChartDateTimeIntervalType.Seconds);

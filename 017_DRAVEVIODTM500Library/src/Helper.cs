@@ -22,7 +22,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Helper class to raise errors
     /// </summary>
-    internal class Helper
+    internal partial class Helper
     {
         #region variable declaration
 

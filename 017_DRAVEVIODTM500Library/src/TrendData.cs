@@ -198,6 +198,22 @@ namespace DRAVEVIO.DTM500.Library
         } // End GetObjectValues
 
         /// <summary>
+        /// Retreives the cycle time from the object strings array.
+        /// </summary>
+        internal int GetCycleTime(int index)
+        {
+            return this.arrStValueStorage[index].intCycleTime;
+        } // End GetCycleTime
+
+        /// <summary>
+        /// Retreives the precision from the object strings array.
+        /// </summary>
+        internal int GetPrecision(int index)
+        {
+            return this.arrStValueStorage[index].intPrecision;
+        } // End GetPrecision
+
+        /// <summary>
         /// Retreives the object unit from the object strings array.
         /// </summary>
         /// <param name="index">Index position of the array for retreiving the value</param>

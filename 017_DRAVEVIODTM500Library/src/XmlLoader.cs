@@ -329,7 +329,7 @@ namespace DRAVEVIO.DTM500.Library
 
 namespace DRAVEVIO.DTM500.Library
 {
-    internal static class Constants
+    internal static partial class Constants
     {
         internal const string M_DEF_OBJECTNAME_VALUE = "";
         internal const string M_DEF_OBJECTNAME_UNIT = "";

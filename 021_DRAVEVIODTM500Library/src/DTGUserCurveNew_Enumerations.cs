@@ -9,17 +9,20 @@ namespace DRAVEVIO.DTM500.Library
         MonotonicIncreasing = 1,
         MonotonicStrictlyDecreasing = 2,
         MonotonicDecreasing = 3,
+        Follow_Linearly = MonotonicIncreasing, // TALRANIX
     }
 
     public enum EnumCurveMode
     {
         FreeCurveMode = 0,
         FixedCurveMode = 1,
+        FixedCurvesOnly = FixedCurveMode, // TALRANIX
     }
 
     public enum EnumFreeCurveStartupMode
     {
         ManualInput = 0,
         Linear = 1,
+        Fixed_Curve_Only = 2, // TALRANIX: no free curve to start with
     }
 }
