@@ -193,7 +193,7 @@ namespace DRAVEVIO.DTM500.Library
             String[] stringSeparators = objTrend.objTrendData.strObjectData.Split(charChar, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < stringSeparators.Length; i++)
             {
-                if (stringSeparators[i].StartsWith("\0\0"))
+                if (stringSeparators[i].StartsWith("\0\0", StringComparison.Ordinal))
                 {
                     stringSeparators[i] = String.Empty;
                 }

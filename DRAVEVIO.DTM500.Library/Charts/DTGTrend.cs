@@ -404,6 +404,7 @@ namespace DRAVEVIO.DTM500.Library
             grpTrendConfig.Text = "Configuration";
             chkLogToFile.SetBounds(355, 20, 200, 22);
             chkLogToFile.Text = "Log to file";
+            chkLogToFile.Name = "chkLogToFile";
             chkLogToFile.CheckedChanged += chkLogToFile_CheckedChanged;
             txtPath.SetBounds(355, 46, 200, 20);
             txtPath.Name = "txtPath";
