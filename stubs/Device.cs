@@ -15,6 +15,8 @@
 //
 //   <Device protocol="PROFIBUS" busAddress="5" answers="true">
 //     <Slot slot="0" index="26" data="001A"/>                    DPV1 data of a slot and index
+//     <Slot slot="4" index="41" selectedBy="4/40"/>              a table: its elements are chosen by
+//     <Slot slot="4" index="41" element="1" data="..."/>         the number stored under 4/40
 //   </Device>
 //
 // HART: command 0 answers the identity in the command 0 layout (254, manufacturer id, device type,
@@ -27,7 +29,8 @@
 // response code 64 (not implemented). Writes do not reach other commands: a write command's bytes
 // are read back with the same command.
 // PROFIBUS: a read returns the bytes stored under slot and index (unknown ones answer the DPV1
-// error 80 B0 00, invalid index); a write stores its bytes under slot and index.
+// error 80 B0 00, invalid index); a write stores its bytes under slot and index. For a table slot and
+// index both go to the element that the selecting slot and index's stored number (big-endian) chooses.
 // answers="false" (or Answers = false) makes the device mute: its data requests get no answer.
 // pollAddress / busAddress, when given, must match the address a connect asks for.
 using System;
@@ -59,6 +62,7 @@ namespace FrameStandIn
         private readonly Dictionary<string, byte[]> dictData = new Dictionary<string, byte[]>();
         private readonly Dictionary<string, byte> dictResponse = new Dictionary<string, byte>();
         private readonly HashSet<int> setReadOnly = new HashSet<int>();
+        private readonly Dictionary<string, string> dictSelectedBy = new Dictionary<string, string>();
         private readonly XmlElement objIdentity;
         private string strFileName;
         #endregion
@@ -81,6 +85,11 @@ namespace FrameStandIn
             foreach (XmlElement objEntry in objRoot.SelectNodes("Command|Slot"))
             {
                 string strKey = KeyOf(objEntry);
+                if (objEntry.HasAttribute("selectedBy"))
+                {
+                    dictSelectedBy[strKey] = objEntry.GetAttribute("selectedBy");
+                    continue;
+                }
                 dictData[strKey] = ParseHex(objEntry.GetAttribute("data"));
                 dictResponse[strKey] = (byte)Number(objEntry.GetAttribute("response"), 0);
                 if (objEntry.GetAttribute("readOnly") == "true")
@@ -207,7 +216,7 @@ namespace FrameStandIn
         /// <summary>DPV1 read: the stored bytes, or null for an unknown slot and index.</summary>
         public byte[] Read(int intSlot, int intIndex)
         {
-            return Get(intSlot.ToString(CultureInfo.InvariantCulture) + "/" + intIndex.ToString(CultureInfo.InvariantCulture));
+            return Get(SlotKey(intSlot, intIndex));
         }
 
         /// <summary>DPV1 write: stores the bytes under slot and index.</summary>
@@ -215,8 +224,25 @@ namespace FrameStandIn
         {
             lock (objLock)
             {
-                dictData[intSlot.ToString(CultureInfo.InvariantCulture) + "/" + intIndex.ToString(CultureInfo.InvariantCulture)] = (byte[])bytData.Clone();
+                dictData[SlotKey(intSlot, intIndex)] = (byte[])bytData.Clone();
             }
+        }
+
+        /// <summary>"slot/index", or "slot/index#element" for a table (the selecting entry's number).</summary>
+        private string SlotKey(int intSlot, int intIndex)
+        {
+            string strKey = intSlot.ToString(CultureInfo.InvariantCulture) + "/" + intIndex.ToString(CultureInfo.InvariantCulture);
+            string strSelector;
+            if (!dictSelectedBy.TryGetValue(strKey, out strSelector))
+            {
+                return strKey;
+            }
+            long lngElement = 0;
+            foreach (byte bytValue in Get(strSelector) ?? new byte[0])
+            {
+                lngElement = (lngElement << 8) | bytValue;
+            }
+            return strKey + "#" + lngElement.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -237,7 +263,7 @@ namespace FrameStandIn
                     XmlElement objEntry;
                     if (!dictElements.TryGetValue(objPair.Key, out objEntry))
                     {
-                        string[] strParts = objPair.Key.Split('/');
+                        string[] strParts = objPair.Key.Split('/', '#');
                         objEntry = objDocument.CreateElement(Protocol == HART ? "Command" : "Slot");
                         if (Protocol == HART)
                         {
@@ -247,6 +273,10 @@ namespace FrameStandIn
                         {
                             objEntry.SetAttribute("slot", strParts[0]);
                             objEntry.SetAttribute("index", strParts[1]);
+                            if (strParts.Length > 2)
+                            {
+                                objEntry.SetAttribute("element", strParts[2]);
+                            }
                         }
                         objRoot.AppendChild(objEntry);
                     }
@@ -278,8 +308,9 @@ namespace FrameStandIn
         {
             if (objEntry.Name == "Slot")
             {
-                return Number(objEntry.GetAttribute("slot"), 0).ToString(CultureInfo.InvariantCulture) + "/" +
+                string strSlot = Number(objEntry.GetAttribute("slot"), 0).ToString(CultureInfo.InvariantCulture) + "/" +
                        Number(objEntry.GetAttribute("index"), 0).ToString(CultureInfo.InvariantCulture);
+                return objEntry.HasAttribute("element") ? strSlot + "#" + Number(objEntry.GetAttribute("element"), 0).ToString(CultureInfo.InvariantCulture) : strSlot;
             }
             string strKey = Number(objEntry.GetAttribute("number"), -1).ToString(CultureInfo.InvariantCulture);
             string strRequest = ToHex(ParseHex(objEntry.GetAttribute("request")));

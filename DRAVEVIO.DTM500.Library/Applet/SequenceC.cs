@@ -135,7 +135,13 @@ namespace DRAVEVIO.DTM500.Library
                 Record objRecord = (intRecordIdx > 0) ? (Record)objRecordManager[intRecordIdx] : null;
                 bool blnNeeded = objRecord != null;
                 bool blnWrite = (enmDirection == DirectionTypeId.Download);
-                if (blnNeeded && blnWrite)
+                if (blnNeeded && blnWrite && !objRecord.IsWriteRecord && objRecord.IsReadRecord)
+                {
+                    // A record without a write request in a write sequence is read there, after the
+                    // writes before it (e.g. the table element that a written entry number selects).
+                    blnWrite = false;
+                }
+                else if (blnNeeded && blnWrite)
                 {
                     string[] strArrReRead = new string[0];
                     bool blnIsWriteRecord = false;
