@@ -153,6 +153,7 @@ namespace Tests.TALRANIX
         {
             Control objWindow = Open<global::TALRANIX.WriteProtection>();
             DTGLblCmbUnit cboLock = Find<DTGLblCmbUnit>(objWindow, "cboWriteLock");
+            Until(() => cboLock.ComboValue == 2457);
             Put("PB__WRITE_LOCKING", 1);
             Assert.Equal(DataState.Invalid, cboLock.ControlDataChanged());
             Answered("Invalid data", "Yes", () => Press(objWindow, "OK"));
