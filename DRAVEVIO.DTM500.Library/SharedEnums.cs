@@ -48,6 +48,7 @@ namespace DRAVEVIO.DTM500.Library
         GENERAL_FAIL = E_FAIL, MCG_E_SERVICE_FAILED = E_FAIL, // TALRANIX
         DR_FAILURE = E_FAIL, Unspecified = E_FAIL, OM_E_SEL_ITEM_NOT_REGISTERED = E_FAIL, GC_OS_NOT_SUCCESSFUL = E_FAIL, FlexNotReady = E_FAIL, // TALRANIX Parameterize
         OPC_STATUS_SUCCESS = OK, OPC_STATUS_FAIL = E_FAIL, // TALRANIX 18
+        GENERAL_ERROR = E_FAIL, DgFailure = E_FAIL, notok = E_FAIL, OBJECT_NOT_FOUND = E_FAIL, MSG_NOT_HANDLED = E_FAIL, ObjAlreadyRegistered = E_FAIL, // TALRANIX 17
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -63,6 +64,7 @@ namespace DRAVEVIO.DTM500.Library
         ERR = ViewResultError, DTG_OK = OK, DTG_E_FATAL = ViewResultError, // TALRANIX
         Succeed = OK, ViewSucceeded = OK, Fail = ViewResultError, NG = ViewResultError, // TALRANIX Parameterize
         NOERROR = OK, VS_RESULT_OK = OK, VS_RESULT_ERROR = ViewResultError, // TALRANIX 18
+        VIEW_OK = OK, VIEW_ERROR = ViewResultError, vrOK = OK, vrFail = ViewResultError, Error = ViewResultError, Failure = ViewResultError, // TALRANIX 17
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -79,6 +81,7 @@ namespace DRAVEVIO.DTM500.Library
         CRITICAL = Critical, DBG_H2 = Debug, // TALRANIX
         Notify = Information, Informational = Information, Fatal = Critical, ERROR_MESSAGE = Error, // TALRANIX Parameterize
         svrtWarning = Warning, // TALRANIX 18
+        Application = Error, DTGSERVERITY_ERROR = Error, DTGSERVERITY_EXCEPTION = Error, // TALRANIX 17
     }
 
     /// <summary>Levels of Dlg.DTGErrorMsg, ordered and compared with the configured thresholds.</summary>
@@ -89,6 +92,7 @@ namespace DRAVEVIO.DTM500.Library
         sevFatal = Critical, ALERT = Critical, CRITICAL = Critical, eERROR = Error, SeverityLevelPreciseError = Error, DTG_CAT_ERROR = Error, eWARNING = Warning, MINOR = Warning, eINFO = Informational, // FEX300
         SYSTEMERROR = Error, DBG_H1 = Debug, DBG_H2 = Debug, DTG_H1 = Debug, // TALRANIX
         DTG_CRITICAL = Critical, DTG_NORMAL = Error, DTG_MINOR = Warning, DTG_INFORMATION = Informational, FatalError = Critical, // TALRANIX Parameterize
+        Exception = Error, Minor = Warning, Fatal = Critical, // TALRANIX 17
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -119,6 +123,7 @@ namespace DRAVEVIO.DTM500.Library
         Int8u = DATA_UNSIGNED8, // TALRANIX
         VT_I2 = Int, Float32 = Float, Int16 = Int, Long = Int, DT_BYTE = DATA_UNSIGNED8, VT_BSTR = String, DT_UINT16 = DATA_UNSIGNED16, VisibleString = String, ReadOnlyBitEnumeratedString = DDS_BIT_ENUM, // TALRANIX Parameterize
         enumBIT_CFG = Boolean, enumBYT_ARR_CFG = Octets, enumBOOL_CFG = Boolean, DATA_LONG = Int, VT_UI1 = DATA_UNSIGNED8, // TALRANIX 18
+        INTEGER1 = Int, DTG_CHARCODE_UNSIGNED8 = DATA_UNSIGNED8, dtInteger = Int, dtBoolean = Boolean, FloatingPoint = Float, DataDouble = Double, Unsigned8 = DATA_UNSIGNED8, DataInt16 = Int, // TALRANIX 17
     }
 
     /// <summary>Display format of a device description object.</summary>
@@ -222,6 +227,7 @@ namespace DRAVEVIO.DTM500.Library
         MalFormedResponse = RESPONSE_ERROR, Accepted = ClearToSend, Ignored = Corrupt, InProgress = WRITE_REQUEST_SENT, Finished = IDLE,  // JALTAVAN
         HandleResponse = ClearToSend, Read = Retry, HartGeneralCommunicationError = Error, ResponseCodeCheck = Completed, // HART264
         Resend = 0x4000, // JALTAVAN, HART264: a request again, as Retry, but a state of its own for HART264's checks
+        xRIR0CompleteProcessOk = ClearToSend, xRIR0CompleteProcessError = Corrupt, Do_One_Task = ClearToSend, Finish = Corrupt, // TALRANIX 17 (go on / drop the answer)
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;Connect.</summary>
@@ -290,5 +296,6 @@ namespace DRAVEVIO.DTM500.Library
         Read = Reading, READ = Reading, Complete = SEQ_COMPLETE, IDLE = SEQ_COMPLETE, Write = Executing, Aborted = SEQ_CANCELED, RESET = SEQ_CANCELED, DONE = Completed, Reqstarted = Completed, ReqInit = Completed,  // JALTAVAN
         Initial = Completed, Writing = Executing, Finished = SEQ_COMPLETE, Start = SEQ_CANCELED, Run = Completed, Stalled = Reading, Suspended = Executing, // TALRANIX Parameterize (its pages: the state, or the acknowledging action, of each role)
         NoOperation = SEQ_CANCELED, OperationFailed = Executing, OperationCompleted = SEQ_COMPLETE, Online = SEQ_CANCELED, Offline = Reading, Done = SEQ_COMPLETE, Error = Completed, NotExecutableAck = Reading, NotPossible = Executing, NotRegistered = Adjusting, // TALRANIX Parameterize pages
+        SEQ_FINISHED = SEQ_COMPLETE, SEQ_IDLE = SEQ_COMPLETE, RIR0CompleteProcessOk = SEQ_COMPLETE, Finish = SEQ_COMPLETE, SEQ_STEP_RUNNING = Reading, SEQ_RUNNING = Executing, SEQ_WRITE = Executing, xExecutingProcessWrite = Executing, CommitAvailable = Executing, SEQ_NOT_STARTED_OR_FINISHED = Completed, SEQ_APPLET_CHECK = Completed, SEQ_NEXT_STEP = SEQ_START, SEQ_GET_RSP_AND_PROCESS = SEQ_START, RIR0SubmitRequest = SEQ_START, Do_One_Task = SEQ_START, FauxComplete = SEQ_CANCELED, Unregister = SEQ_CANCELED, // TALRANIX 17 (states; go on while running; cancel)
     }
 }

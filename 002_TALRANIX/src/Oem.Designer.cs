@@ -49,7 +49,7 @@ namespace TALRANIX
             this.dtgButtonControl1 = new DRAVEVIO.DTM500.Library.DTGButtonControl();
             this.pnlControls = new System.Windows.Forms.Panel();
             this.objHistoric_Info_Extras1 = new HistoricInfoExtras();
-            this.objSensor_Material1 = new SensorMaterialExtras();
+            this.objSensor_Material1 = new SensorMaterial();
             this.panel2 = new System.Windows.Forms.Panel();
             this.lblWindowName = new System.Windows.Forms.Label();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -359,7 +359,7 @@ namespace TALRANIX
         private DRAVEVIO.DTM500.Library.DTGStatusBar dtgStatusBar1;
         private DRAVEVIO.DTM500.Library.DTGButtonControl dtgButtonControl1;
         private System.Windows.Forms.Label lblWindowName;
-        private SensorMaterialExtras objSensor_Material1;
+        private SensorMaterial objSensor_Material1;
         private HistoricInfoExtras objHistoric_Info_Extras1;
         private Telerik.WinControls.UI.RadTreeView objOEMTree;
 

@@ -44,6 +44,13 @@ namespace TALRANIX
             }
         }
 
+        /// <summary>The page in the OEM window: the always view it is handed serves its texts and rules.</summary>
+        internal void ApplyResources(SYDENIX.IAlwaysView objAlwaysView)
+        {
+            ParamCommonObjects.AlwaysView = objAlwaysView;
+            ApplyResources();
+        }
+
         /// <summary>
         /// Unlike ApplyResources, this reads AlwaysView.ModuleType without a null check, so
         /// AlwaysView must already be set.

@@ -23,7 +23,7 @@ namespace DRAVEVIO.DTM500.Library
             dictEquations.Remove(intCode);
         }
 
-        public bool AddEquationPart(int intCode, string strEquation, float sngStartPoint, float sngEndPoint, float sngStep)
+        public bool AddEquationPart(int intCode, string strEquation, double sngStartPoint, double sngEndPoint, double sngStep)
         {
             ClsEquationNew objEquation;
             return dictEquations.TryGetValue(intCode, out objEquation) && objEquation.AddEquationPart(strEquation, sngStartPoint, sngEndPoint, sngStep);

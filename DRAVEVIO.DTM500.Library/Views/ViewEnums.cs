@@ -36,6 +36,7 @@ namespace DRAVEVIO.DTM500.Library
         ConnectState_Ok = CONNECT_STATE_CONNECTED, Disconnected = CONNECT_STATE_DISCONNECTED, ConnectState_NotConnected = CONNECT_STATE_DISCONNECTED, // JALTAVAN
         Connect = CONNECT_STATE_CONNECTED, // TALRANIX
         OFFLINE = CONNECT_STATE_DISCONNECTED, INDIRECT_ONLINE = CONNECT_STATE_CONNECTED, DT_DISCONNECTED = CONNECT_STATE_DISCONNECTED, DT_ONLINE = CONNECT_STATE_CONNECTED, // TALRANIX Parameterize
+        cstOnline = CONNECT_STATE_CONNECTED, // TALRANIX 17
     }
 
     /// <summary>Values of &amp;&amp;private&amp;&amp;UserLevel.</summary>
@@ -47,6 +48,7 @@ namespace DRAVEVIO.DTM500.Library
         MAINTENANCE = 3, D2SV_UL_MAINTAINER = MAINTENANCE, OPERATOR = 4, D2SV_UL_INSTRUMENTATION = OPERATOR, // TALRANIX
         SV4USER_DEVELOPER = SV4USER_OEM_USER, SV4USER_ENGINEER = MAINTENANCE, SV4USER_OPERATOR = OPERATOR, SV4USER_READONLYOPERATOR = 5, Guest = SV4USER_READONLYOPERATOR, Operator = OPERATOR, SV_USER_OPERATOR = OPERATOR, SV_USER_MAINTAINER = MAINTENANCE, // TALRANIX Parameterize (5 = observer)
         ReadOnly = 5, OperatorUser = OPERATOR, // TALRANIX 18
+        ABBSERVICE = SV4USER_SERVICE, ENDUSER = SV4USER_USER, eOperator = OPERATOR, eMaintainance = MAINTENANCE, Monitor = SV4USER_READONLYOPERATOR, Observer = SV4USER_READONLYOPERATOR, // TALRANIX 17
     }
 
     /// <summary>DPV1 error codes (error code 1 of a negative PROFIBUS answer).</summary>
@@ -87,6 +89,7 @@ namespace DRAVEVIO.DTM500.Library
         STATE_INFO_START_NOTIFY_CHANGE = 0x10, // FEX100
         UNINITIALIZED = 0x1, INITFAILED = 0x2, OBJECTCHANGED = 0x4, // FEX300
         ReadOnly = 0x100, Visible = 0x200, // TALRANIX Parameterize (bits the applet does not set)
+        STATE_INFO_SVHIDDEN = 0x400, STATE_INFO_MINIMIZED = 0x800, // TALRANIX 17 (bits the applet does not set)
     }
 
     /// <summary>Groups a view puts its items in (DTGSVItem.GroupHandle).</summary>
