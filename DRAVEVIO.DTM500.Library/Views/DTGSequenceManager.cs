@@ -103,6 +103,8 @@ namespace DRAVEVIO.DTM500.Library
                     return Start();
                 case Sequence.SEQ_ACT_ADJUST:
                     return Adjust();
+                case Sequence.SEQ_NEXT_STEP:
+                    return GeneralCodes.OK;
                 default:
                     if (!IsRunning)
                     {
