@@ -48,6 +48,7 @@ namespace DRAVEVIO.DTM500.Library
         GENERAL_FAIL = E_FAIL, MCG_E_SERVICE_FAILED = E_FAIL, // TALRANIX
         DR_FAILURE = E_FAIL, Unspecified = E_FAIL, OM_E_SEL_ITEM_NOT_REGISTERED = E_FAIL, GC_OS_NOT_SUCCESSFUL = E_FAIL, FlexNotReady = E_FAIL, // TALRANIX Parameterize
         OPC_STATUS_SUCCESS = OK, OPC_STATUS_FAIL = E_FAIL, // TALRANIX 18
+        ERR = E_FAIL, // TALRANIX 18 DeviceReset
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -119,6 +120,7 @@ namespace DRAVEVIO.DTM500.Library
         Int8u = DATA_UNSIGNED8, // TALRANIX
         VT_I2 = Int, Float32 = Float, Int16 = Int, Long = Int, DT_BYTE = DATA_UNSIGNED8, VT_BSTR = String, DT_UINT16 = DATA_UNSIGNED16, VisibleString = String, ReadOnlyBitEnumeratedString = DDS_BIT_ENUM, // TALRANIX Parameterize
         enumBIT_CFG = Boolean, enumBYT_ARR_CFG = Octets, enumBOOL_CFG = Boolean, DATA_LONG = Int, VT_UI1 = DATA_UNSIGNED8, // TALRANIX 18
+        UNSIGNED_4 = DATA_UNSIGNED32, // TALRANIX 18 DeviceReset
     }
 
     /// <summary>Display format of a device description object.</summary>
@@ -290,5 +292,6 @@ namespace DRAVEVIO.DTM500.Library
         Read = Reading, READ = Reading, Complete = SEQ_COMPLETE, IDLE = SEQ_COMPLETE, Write = Executing, Aborted = SEQ_CANCELED, RESET = SEQ_CANCELED, DONE = Completed, Reqstarted = Completed, ReqInit = Completed,  // JALTAVAN
         Initial = Completed, Writing = Executing, Finished = SEQ_COMPLETE, Start = SEQ_CANCELED, Run = Completed, Stalled = Reading, Suspended = Executing, // TALRANIX Parameterize (its pages: the state, or the acknowledging action, of each role)
         NoOperation = SEQ_CANCELED, OperationFailed = Executing, OperationCompleted = SEQ_COMPLETE, Online = SEQ_CANCELED, Offline = Reading, Done = SEQ_COMPLETE, Error = Completed, NotExecutableAck = Reading, NotPossible = Executing, NotRegistered = Adjusting, // TALRANIX Parameterize pages
+        NOT_ACTIVE = SEQ_COMPLETE, WRITING = Executing, COMPLETE = Reading, CONNECTED = Completed, EXECUTE = Completed, // TALRANIX 18 DeviceReset (a read or write ends in NOT_ACTIVE; the acknowledgement is not asked for)
     }
 }
