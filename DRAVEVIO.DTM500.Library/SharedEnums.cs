@@ -49,6 +49,7 @@ namespace DRAVEVIO.DTM500.Library
         DR_FAILURE = E_FAIL, Unspecified = E_FAIL, OM_E_SEL_ITEM_NOT_REGISTERED = E_FAIL, GC_OS_NOT_SUCCESSFUL = E_FAIL, FlexNotReady = E_FAIL, // TALRANIX Parameterize
         OPC_STATUS_SUCCESS = OK, OPC_STATUS_FAIL = E_FAIL, // TALRANIX 18
         GENERAL_ERROR = E_FAIL, DgFailure = E_FAIL, notok = E_FAIL, OBJECT_NOT_FOUND = E_FAIL, MSG_NOT_HANDLED = E_FAIL, ObjAlreadyRegistered = E_FAIL, // TALRANIX 17
+        ERR = E_FAIL, // TALRANIX 18 DeviceReset
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -124,6 +125,7 @@ namespace DRAVEVIO.DTM500.Library
         VT_I2 = Int, Float32 = Float, Int16 = Int, Long = Int, DT_BYTE = DATA_UNSIGNED8, VT_BSTR = String, DT_UINT16 = DATA_UNSIGNED16, VisibleString = String, ReadOnlyBitEnumeratedString = DDS_BIT_ENUM, // TALRANIX Parameterize
         enumBIT_CFG = Boolean, enumBYT_ARR_CFG = Octets, enumBOOL_CFG = Boolean, DATA_LONG = Int, VT_UI1 = DATA_UNSIGNED8, // TALRANIX 18
         INTEGER1 = Int, DTG_CHARCODE_UNSIGNED8 = DATA_UNSIGNED8, dtInteger = Int, dtBoolean = Boolean, FloatingPoint = Float, DataDouble = Double, Unsigned8 = DATA_UNSIGNED8, DataInt16 = Int, // TALRANIX 17
+        UNSIGNED_4 = DATA_UNSIGNED32, // TALRANIX 18 DeviceReset
     }
 
     /// <summary>Display format of a device description object.</summary>
@@ -297,5 +299,6 @@ namespace DRAVEVIO.DTM500.Library
         Initial = Completed, Writing = Executing, Finished = SEQ_COMPLETE, Start = SEQ_CANCELED, Run = Completed, Stalled = Reading, Suspended = Executing, // TALRANIX Parameterize (its pages: the state, or the acknowledging action, of each role)
         NoOperation = SEQ_CANCELED, OperationFailed = Executing, OperationCompleted = SEQ_COMPLETE, Online = SEQ_CANCELED, Offline = Reading, Done = SEQ_COMPLETE, Error = Completed, NotExecutableAck = Reading, NotPossible = Executing, NotRegistered = Adjusting, // TALRANIX Parameterize pages
         SEQ_FINISHED = SEQ_COMPLETE, SEQ_IDLE = SEQ_COMPLETE, RIR0CompleteProcessOk = SEQ_COMPLETE, Finish = SEQ_COMPLETE, SEQ_STEP_RUNNING = Reading, SEQ_RUNNING = Executing, SEQ_WRITE = Executing, xExecutingProcessWrite = Executing, CommitAvailable = Executing, SEQ_NOT_STARTED_OR_FINISHED = Completed, SEQ_APPLET_CHECK = Completed, SEQ_NEXT_STEP = 0x80, SEQ_GET_RSP_AND_PROCESS = SEQ_NEXT_STEP, RIR0SubmitRequest = SEQ_NEXT_STEP, Do_One_Task = SEQ_NEXT_STEP, FauxComplete = SEQ_CANCELED, Unregister = SEQ_CANCELED, // TALRANIX 17 (states; go on: the sequence runs on by itself, DOAction does nothing; cancel)
+        NOT_ACTIVE = SEQ_COMPLETE, WRITING = Executing, COMPLETE = Reading, CONNECTED = Completed, EXECUTE = Completed, // TALRANIX 18 DeviceReset (a read or write ends in NOT_ACTIVE; the acknowledgement is not asked for)
     }
 }
