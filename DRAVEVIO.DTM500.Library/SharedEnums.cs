@@ -49,6 +49,7 @@ namespace DRAVEVIO.DTM500.Library
         DR_FAILURE = E_FAIL, Unspecified = E_FAIL, OM_E_SEL_ITEM_NOT_REGISTERED = E_FAIL, GC_OS_NOT_SUCCESSFUL = E_FAIL, FlexNotReady = E_FAIL, // TALRANIX Parameterize
         OPC_STATUS_SUCCESS = OK, OPC_STATUS_FAIL = E_FAIL, // TALRANIX 18
         ERR = E_FAIL, // TALRANIX 18 DeviceReset
+        FAIL = E_FAIL, ObjectNotAvailable = E_FAIL, // TALRANIX 18 easy setup
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -64,6 +65,7 @@ namespace DRAVEVIO.DTM500.Library
         ERR = ViewResultError, DTG_OK = OK, DTG_E_FATAL = ViewResultError, // TALRANIX
         Succeed = OK, ViewSucceeded = OK, Fail = ViewResultError, NG = ViewResultError, // TALRANIX Parameterize
         NOERROR = OK, VS_RESULT_OK = OK, VS_RESULT_ERROR = ViewResultError, // TALRANIX 18
+        SV_APPLET_RESULT_OK = OK, SV_APPLET_RESULT_FAIL = ViewResultError, Error = ViewResultError, SetFailure = ViewResultError, // TALRANIX 18 easy setup
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -90,6 +92,7 @@ namespace DRAVEVIO.DTM500.Library
         sevFatal = Critical, ALERT = Critical, CRITICAL = Critical, eERROR = Error, SeverityLevelPreciseError = Error, DTG_CAT_ERROR = Error, eWARNING = Warning, MINOR = Warning, eINFO = Informational, // FEX300
         SYSTEMERROR = Error, DBG_H1 = Debug, DBG_H2 = Debug, DTG_H1 = Debug, // TALRANIX
         DTG_CRITICAL = Critical, DTG_NORMAL = Error, DTG_MINOR = Warning, DTG_INFORMATION = Informational, FatalError = Critical, // TALRANIX Parameterize
+        Fatal_Error = Critical, Fatal = Critical, Serious_Error = Error, // TALRANIX 18 easy setup
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -121,6 +124,7 @@ namespace DRAVEVIO.DTM500.Library
         VT_I2 = Int, Float32 = Float, Int16 = Int, Long = Int, DT_BYTE = DATA_UNSIGNED8, VT_BSTR = String, DT_UINT16 = DATA_UNSIGNED16, VisibleString = String, ReadOnlyBitEnumeratedString = DDS_BIT_ENUM, // TALRANIX Parameterize
         enumBIT_CFG = Boolean, enumBYT_ARR_CFG = Octets, enumBOOL_CFG = Boolean, DATA_LONG = Int, VT_UI1 = DATA_UNSIGNED8, // TALRANIX 18
         UNSIGNED_4 = DATA_UNSIGNED32, // TALRANIX 18 DeviceReset
+        DTMBool = Boolean, DTMEnueration = UInt, DTMIntArray = Octets, TYPE_BOOL = Boolean, // TALRANIX 18 easy setup
     }
 
     /// <summary>Display format of a device description object.</summary>

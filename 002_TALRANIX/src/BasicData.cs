@@ -181,17 +181,18 @@ namespace TALRANIX
             // list stays empty or partly filled.
             try
             {
-                measuringTaskImages.Images.Add(objAlwaysView.LoadResImage("DiffPress"));
-                measuringTaskImages.Images.Add(objAlwaysView.LoadResImage("FlowMeas"));
-                measuringTaskImages.Images.Add(objAlwaysView.LoadResImage("LevelMeasWCalc"));
-                measuringTaskImages.Images.Add(objAlwaysView.LoadResImage("LevelOpenWoRSeal"));
-                measuringTaskImages.Images.Add(objAlwaysView.LoadResImage("LevelWoRSeal"));
-                measuringTaskImages.Images.Add(objAlwaysView.LoadResImage("LevelW1RSeal"));
-                measuringTaskImages.Images.Add(objAlwaysView.LoadResImage("LevelW2RSeal"));
-                measuringTaskImages.Images.Add(objAlwaysView.LoadResImage("StrDrmLevelMeas"));
+                measuringTaskImages.Images.Add((Image)objAlwaysView.LoadResImage("DiffPress"));
+                measuringTaskImages.Images.Add((Image)objAlwaysView.LoadResImage("FlowMeas"));
+                measuringTaskImages.Images.Add((Image)objAlwaysView.LoadResImage("LevelMeasWCalc"));
+                measuringTaskImages.Images.Add((Image)objAlwaysView.LoadResImage("LevelOpenWoRSeal"));
+                measuringTaskImages.Images.Add((Image)objAlwaysView.LoadResImage("LevelWoRSeal"));
+                measuringTaskImages.Images.Add((Image)objAlwaysView.LoadResImage("LevelW1RSeal"));
+                measuringTaskImages.Images.Add((Image)objAlwaysView.LoadResImage("LevelW2RSeal"));
+                measuringTaskImages.Images.Add((Image)objAlwaysView.LoadResImage("StrDrmLevelMeas"));
                 // Sizes the list to the picture box, 252 by 230 from the designer, so each image
-                // fills the frame instead of the designer default of 16 by 16.
-                measuringTaskImages.ImageSize = new Size(measuringTask.Width, measuringTask.Height);
+                // fills the frame instead of the designer default of 16 by 16 (an image list holds at most
+                // 256 by 256, which a box scaled to a larger font exceeds).
+                measuringTaskImages.ImageSize = new Size(Math.Min(measuringTask.Width, 256), Math.Min(measuringTask.Height, 256));
             }
             catch (NullReferenceException ex)
             {
@@ -405,7 +406,7 @@ namespace TALRANIX
             {
                 return null;
             }
-            return objAlwaysView.LoadResIcon(ResourceId);
+            return (Icon)objAlwaysView.LoadResIcon(ResourceId);
         }
 
         /// <summary>
@@ -419,7 +420,7 @@ namespace TALRANIX
             {
                 return null;
             }
-            return objAlwaysView.LoadResImage(ResourceId);
+            return (Image)objAlwaysView.LoadResImage(ResourceId);
         }
 
         /// <summary>

@@ -29,6 +29,7 @@ namespace SYDENIX
         DIFFERENTIAL_LENNO = 5,
         DIFFERENTIAL_MINDEN = 6,
         DifferentialPressure = DIFFERENTIAL_MINDEN, Differential = DIFFERENTIAL_MINDEN, DifferentialHighStatic = DIFFERENTIAL_LENNO, GagePressure = GAUGE_DIFFERENTIAL_PRESSURE, AbsolutePressure = ABSOLUTE_DIFFERENTIAL_PRESSURE, Absolute = ABSOLUT_PRESSURE, LRV_GT_Zero = GAUGE_PRESSURE, DTM266CU = 10, DTM266PL = 11, DTM266TA = 12, DTM266FX = 13, PRESSURE_ILC = 14, FLOW_TDC = 15, FLOW_POS_ILC = 16, FLOW_ILC = 17, // TALRANIX Parameterize
+        Flow = DIFFERENTIAL_MINDEN, Gas_Flow = DIFFERENTIAL_LENNO, // TALRANIX 18 easy setup (the differential modules measure flow)
     }
 
     public enum SensorGroup

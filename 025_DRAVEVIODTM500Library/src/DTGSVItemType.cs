@@ -15,5 +15,6 @@ namespace DRAVEVIO.DTM500.Library
         Parameter = OBJECT, Ui = OBJECT, ONLINE_NORMAL_ITEM = OBJECT, Client = OBJECT, RTDXData = OBJECT, SV_CONSOLE_APPLETITEM = OBJECT, MethodItem = OBJECT, DD = OBJECT, Sequence = SEQUENCE, SV_AI_SEQUENCE = SEQUENCE, // TALRANIX Parameterize
         ITEM_CFG = OBJECT, svitSVTag = OBJECT, MEM_SIMULATION = OBJECT, // TALRANIX 18
         EDDITEM = OBJECT, // TALRANIX 18 DeviceReset
+        DecType = OBJECT, Variable = OBJECT, FunctionBlock = RECORD, // TALRANIX 18 easy setup
     };
 }
