@@ -50,6 +50,7 @@ namespace DRAVEVIO.DTM500.Library
         OPC_STATUS_SUCCESS = OK, OPC_STATUS_FAIL = E_FAIL, // TALRANIX 18
         GENERAL_ERROR = E_FAIL, DgFailure = E_FAIL, notok = E_FAIL, OBJECT_NOT_FOUND = E_FAIL, MSG_NOT_HANDLED = E_FAIL, ObjAlreadyRegistered = E_FAIL, // TALRANIX 17
         ERR = E_FAIL, // TALRANIX 18 DeviceReset
+        FAIL = E_FAIL, ObjectNotAvailable = E_FAIL, // TALRANIX 18 easy setup
     }
 
     /// <summary>Result of the view protocol (IView); casts from GeneralCodes keep their meaning.</summary>
@@ -66,6 +67,7 @@ namespace DRAVEVIO.DTM500.Library
         Succeed = OK, ViewSucceeded = OK, Fail = ViewResultError, NG = ViewResultError, // TALRANIX Parameterize
         NOERROR = OK, VS_RESULT_OK = OK, VS_RESULT_ERROR = ViewResultError, // TALRANIX 18
         VIEW_OK = OK, VIEW_ERROR = ViewResultError, vrOK = OK, vrFail = ViewResultError, Error = ViewResultError, Failure = ViewResultError, // TALRANIX 17
+        SV_APPLET_RESULT_OK = OK, SV_APPLET_RESULT_FAIL = ViewResultError, SetFailure = ViewResultError, // TALRANIX 18 easy setup
     }
 
     /// <summary>Trace levels of DTGDebuggerHelper.DTGTraceMessage.</summary>
@@ -94,6 +96,7 @@ namespace DRAVEVIO.DTM500.Library
         SYSTEMERROR = Error, DBG_H1 = Debug, DBG_H2 = Debug, DTG_H1 = Debug, // TALRANIX
         DTG_CRITICAL = Critical, DTG_NORMAL = Error, DTG_MINOR = Warning, DTG_INFORMATION = Informational, FatalError = Critical, // TALRANIX Parameterize
         Exception = Error, Minor = Warning, Fatal = Critical, // TALRANIX 17
+        Fatal_Error = Critical, Serious_Error = Error, // TALRANIX 18 easy setup
     }
 
     /// <summary>Data type of a device description object.</summary>
@@ -126,6 +129,7 @@ namespace DRAVEVIO.DTM500.Library
         enumBIT_CFG = Boolean, enumBYT_ARR_CFG = Octets, enumBOOL_CFG = Boolean, DATA_LONG = Int, VT_UI1 = DATA_UNSIGNED8, // TALRANIX 18
         INTEGER1 = Int, DTG_CHARCODE_UNSIGNED8 = DATA_UNSIGNED8, dtInteger = Int, dtBoolean = Boolean, FloatingPoint = Float, DataDouble = Double, Unsigned8 = DATA_UNSIGNED8, DataInt16 = Int, // TALRANIX 17
         UNSIGNED_4 = DATA_UNSIGNED32, // TALRANIX 18 DeviceReset
+        DTMBool = Boolean, DTMEnueration = UInt, DTMIntArray = Octets, TYPE_BOOL = Boolean, // TALRANIX 18 easy setup
     }
 
     /// <summary>Display format of a device description object.</summary>

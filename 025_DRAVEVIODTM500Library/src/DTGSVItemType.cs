@@ -16,5 +16,6 @@ namespace DRAVEVIO.DTM500.Library
         ITEM_CFG = OBJECT, svitSVTag = OBJECT, MEM_SIMULATION = OBJECT, // TALRANIX 18
         APPLICATION_ITEM = OBJECT, DTG_FIXED = OBJECT, Normal = OBJECT, Scalar = OBJECT, Record = RECORD, RecordEntry = RECORD, // TALRANIX 17
         EDDITEM = OBJECT, // TALRANIX 18 DeviceReset
+        DecType = OBJECT, Variable = OBJECT, FunctionBlock = RECORD, // TALRANIX 18 easy setup
     };
 }
