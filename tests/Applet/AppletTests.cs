@@ -263,7 +263,9 @@ namespace Tests.Applet
         {
             Connect();
             int intPv = Subscribe("PV", 5, 1);
-            Poll.Until(() => objView.Values(intPv).Count >= 2, 6000);
+            // PV is read once a second, so its second value comes after about two seconds; on a
+            // heavily loaded machine (the suite's classes run in parallel) it was seen to take over six.
+            Poll.Until(() => objView.Values(intPv).Count >= 2, 15000);
             M.fncUnRegisterViewAtAppletItem(objView.Handle, intPv, false);
             int intRecordState = Subscribe("&&Record_State&&REC_PV", 6);
             Thread.Sleep(1500);
