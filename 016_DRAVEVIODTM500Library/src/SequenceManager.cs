@@ -683,16 +683,17 @@ namespace DRAVEVIO.DTM500.Library
                         // Also send direct response to the previous sequence
                         AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(this.strComponentName, Severity.DetailedTrace, "Queue State: send reorcd state to sequence");
                         {
-                            // Record-state changes go only to the cached active sequence; with no
-                            // active sequence they are dropped.
-                            if (this.intActiveSequenceIdx > 0)
+                            // Record-state changes go only to the active sequence, searched rather
+                            // than taken from the cache: the reset below, on the thread of a sequence
+                            // that just finished, may clear the cache after another thread started the
+                            // next one. With no active sequence they are dropped.
+                            int i = this.SearchActiveSequenceHandle(false);
+                            if (i > 0)
                             {
                                 AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(this.strComponentName, Severity.DetailedTrace, "Queue State: send reorcd state to sequence call notify");
                                 // i keeps the notified index for the state check after Notify, and
                                 // a return to SEQUENCE_STATE_READY triggers a fresh search.
-                                int i = intActiveSequenceIdx;
-
-                                iReturn = this.lstSequenceItems[intActiveSequenceIdx].Notify(
+                                iReturn = this.lstSequenceItems[i].Notify(
                                  this.objAppletReference, lAppletItemHandle, lUserlong);
 
                                 if (iReturn != GeneralCodes.E_NOERROR)

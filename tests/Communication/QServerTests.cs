@@ -378,11 +378,13 @@ namespace Tests.Communication
             objChannel.Device.Answers = true;
             objServer.ConnectRequest("0", new[] { "0x1A", "0x0A" });
             Assert.Equal(0, (int)objClient.WaitFor("Connect", 2)[4]);
-            objChannel.ResponseDelay = 100;
+            // The device is mute until the Abort, so the read cannot be answered before it.
+            objChannel.Device.Answers = false;
             int intAborted = 0, intLate = 0;
             int[] intWrite = { 12, 2, 0x55, 0x66 };
             objServer.ReadIORequest(ref intCmd1, ref intAborted);
             objServer.Abort();
+            objChannel.Device.Answers = true;
             objServer.WriteIORequest(ref intWrite, ref intLate);
             object[] objAborted = objClient.WaitFor("Read", 3);
             Assert.Equal(new object[] { intAborted, 1 }, new[] { objAborted[1], objAborted[2] });
