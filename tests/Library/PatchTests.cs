@@ -10,7 +10,7 @@ namespace Tests.Library
     /// The patch run in a package folder of its own. It sets the process's Windows folders and current
     /// directory, so it runs in the non-parallel collection.
     /// </summary>
-    [Collection("Dlg")]
+    [Collection("ProcessWide")]
     public class PatchTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "patch" + Guid.NewGuid().ToString("N"));

@@ -15,7 +15,7 @@ namespace Tests.Sydenix
     /// on the frame's route: ClsTkDispatcher with the frame's channel and instance-data store. The
     /// test answers the DTM's message boxes as the frame does (message file, answer file).
     /// </summary>
-    [Collection("Dlg")]
+    [Collection("ProcessWide")]
     public class SydenixTests : IDisposable
     {
         private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
