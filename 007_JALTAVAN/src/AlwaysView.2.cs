@@ -15,6 +15,7 @@ namespace JALTAVAN
 				 this.appletItemManag = clsAppletItemManager;
 				dtgItems = new DRAVEVIO.DTM500.Library.DTGSVItems(clsAppletItemManager, lViewHandle);
 				objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
+				objDlg.AppletItemMngRef = clsAppletItemManager;
 				if ((dtgItems == null)) {
 					DRAVEVIO.DTM500.Library.DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "Failed to retrieve any items using                    DTGSVItems ");
 				} else {

@@ -364,7 +364,7 @@ namespace JALTAVAN
 
                     for (int intRes = 0; intRes < mueeResponseCode.Length; intRes++)
                     {
-                        string strFrame = Convert.ToString(iFrame[2]);
+                        string strFrame = Convert.ToString(iFrame[1]);
                         int intFrameToDecimal = Convert.ToInt32(strFrame, 16);
 
                         // Changed as per CORR-012

@@ -125,6 +125,7 @@ namespace JALTAVAN
                     objFDTManagerCallback = null;
 
                     dtgItems.Dispose();
+                    objDlg.CleanUp();
 
                     objRecordManager = null;
                     objResourseServer = null;

@@ -26,7 +26,7 @@ namespace Tests.HART264Tests
         private readonly ClsTkDispatcher objDtm;
         private readonly FrameChannel objChannel;
         private readonly IAppletItemManager M;
-        private readonly MessageAnswer objMessages;
+        private readonly FrameAnswers objMessages;
         private readonly IAlwaysView objView;
 
         public Hart264Tests()
@@ -38,7 +38,7 @@ namespace Tests.HART264Tests
             Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
             objDtm.PrivateDialogEnabled(false);
             M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            objMessages = new MessageAnswer(M);
+            objMessages = new FrameAnswers(M);
             objView = (IAlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
             objChannel = new FrameChannel(Path.Combine(strBase, "devices", "HART264.xml"));
             Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.PollAddress));
@@ -91,50 +91,6 @@ namespace Tests.HART264Tests
             Poll.Until(() => strEnd != null);
             Assert.Equal("complete Write_PV_ZERO_Value", strEnd);
             Assert.Equal(new[] { "DTM-500 HART 264|OK|Response code 9\nCommand:43\nResponse:Applied process too high" }, objMessages.Messages);
-        }
-
-        /// <summary>Answers the DTM's messages as the frame does (stubs/Frame/FrameMessages.cs), without a box.</summary>
-        private sealed class MessageAnswer : IView
-        {
-            private const string USER_MESSAGE = "&&private_Fdt&&UserMessage";
-            private readonly IAppletItemManager objManager;
-            private int intHandle = -1;
-            public readonly List<string> Messages = new List<string>();
-            public string Answer = "Ignore";
-
-            public MessageAnswer(IAppletItemManager manager)
-            {
-                objManager = manager;
-                objManager.fncRegisterView(this);
-            }
-
-            public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-            {
-                objManager.fncRegisterViewAtAppletItem(USER_MESSAGE, false, lViewHandle, ref intHandle, 0, 0);
-                return ViewResult.OK;
-            }
-
-            public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-            {
-                string strFile = string.Empty;
-                objManager.fncGetStringValue(intHandle, ref strFile);
-                strFile = strFile.Trim('\0');
-                if (lAppletItemHandle != intHandle || strFile.Length == 0 || strFile.EndsWith("_RES", StringComparison.Ordinal))
-                {
-                    return ViewResult.OK;
-                }
-                XmlDocument objMessage = new XmlDocument();
-                objMessage.Load(strFile);
-                XmlElement objRoot = objMessage.DocumentElement;
-                Messages.Add(objRoot["Title"].InnerText + "|" + objRoot["Buttons"].InnerText + "|" + objRoot["Prompt"].InnerText);
-                File.WriteAllText(strFile + "_RES", "<UserMessageResponse><Result>" + Answer + "</Result><Title/></UserMessageResponse>");
-                objManager.fncPutStringValue(intHandle, strFile + "_RES");
-                return ViewResult.OK;
-            }
-
-            public ViewResult Show() { return ViewResult.OK; }
-            public ViewResult Hide() { return ViewResult.OK; }
-            public ViewResult Destroy() { return ViewResult.OK; }
         }
     }
 }

@@ -161,6 +161,16 @@ namespace Tests.JALTAVAN
         }
 
         [Fact]
+        public void AnErrorAnswerAsksTheUserWhenTheErrorHandlingSaysSo()
+        {
+            Create();
+            FrameAnswers objAnswers = new FrameAnswers(M);
+            Connect(s => s.Replace("<Command number=\"207\" data", "<Command number=\"207\" response=\"7\" data"));
+            Poll.Until(() => objAnswers.Messages.Count == 1 && Value("&&Sequence_State&&UploadSoftwareVersion") == "0" && !objDtm.IsSequenceRunning);
+            Assert.StartsWith("Device error|AbortRetryIgnore|Device error: In write protect mode\n", objAnswers.Messages[0]);
+        }
+
+        [Fact]
         public void TheViewFollowsTheFramesCultureUserLevelAndTag()
         {
             Create();

@@ -46,50 +46,6 @@ namespace Tests.Sydenix
             Directory.Delete(strTemp, true);
         }
 
-        /// <summary>Answers the DTM's messages as the frame does, with the given answer, and keeps the prompts.</summary>
-        private sealed class FrameAnswers : IView
-        {
-            private readonly IAppletItemManager objManager;
-            private int intHandle = -1;
-            internal readonly List<string> Prompts = new List<string>();
-            internal string Answer = "Ignore";
-
-            internal FrameAnswers(IAppletItemManager manager)
-            {
-                objManager = manager;
-                objManager.fncRegisterView(this);
-            }
-
-            public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-            {
-                return (ViewResult)objManager.fncRegisterViewAtAppletItem("&&private_Fdt&&UserMessage", false, lViewHandle, ref intHandle, 0, 0);
-            }
-
-            public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-            {
-                string strFile = string.Empty;
-                objManager.fncGetStringValue(intHandle, ref strFile);
-                strFile = strFile.Trim('\0');
-                if (lAppletItemHandle != intHandle || strFile.Length == 0 || strFile.EndsWith("_RES", StringComparison.Ordinal))
-                {
-                    return ViewResult.OK;
-                }
-                XmlDocument objMessage = new XmlDocument();
-                objMessage.Load(strFile);
-                lock (Prompts)
-                {
-                    Prompts.Add(objMessage.DocumentElement["Prompt"].InnerText);
-                }
-                File.WriteAllText(strFile + "_RES", "<UserMessageResponse><Result>" + Answer + "</Result><Title/></UserMessageResponse>");
-                ThreadPool.QueueUserWorkItem(o => objManager.fncPutStringValue(intHandle, strFile + "_RES"));
-                return ViewResult.OK;
-            }
-
-            public ViewResult Show() { return ViewResult.OK; }
-            public ViewResult Hide() { return ViewResult.OK; }
-            public ViewResult Destroy() { return ViewResult.OK; }
-        }
-
         private void Create()
         {
             objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
