@@ -10,51 +10,13 @@ using Xunit;
 namespace Tests.TALRANIX
 {
     /// <summary>The Reset window (device reset page) opened as the frame opens it, on the DTM connected to the PA device.</summary>
-    public class ExtrasTests : IDisposable
+    public class ExtrasTests : PaWindowTests
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "ExtrasTests-" + Guid.NewGuid().ToString("N"));
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly IAppletItemManager M;
-        private readonly Form frmWindow = new Form { Size = new System.Drawing.Size(600, 320) };
-        private readonly Control objWindow = new global::TALRANIX.Extras();
+        private readonly Control objWindow;
 
         public ExtrasTests()
         {
-            Directory.CreateDirectory(strTemp);
-            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            Put("&&private&&CountryCode", 1033);
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
-            frmWindow.Controls.Add(objWindow);
-            frmWindow.Show();
-            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), "TALRANIX.Extras", objDtm));
-        }
-
-        public void Dispose()
-        {
-            frmWindow.Dispose();
-            objDtm.Dispose();
-            objChannel.Dispose();
-            Directory.Delete(strTemp, true);
-        }
-
-        private static void Until(Func<bool> fncDone)
-        {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
-        }
-
-        private void Put(string strName, int intValue)
-        {
-            int intHandle;
-            M.GetItemHandle(strName, out intHandle);
-            M.fncPutUIntValue(intHandle, intValue);
+            objWindow = Open<global::TALRANIX.Extras>();
         }
 
         private Button Button(string strName)

@@ -12,41 +12,8 @@ using Xunit;
 namespace Tests.TALRANIX
 {
     /// <summary>The PA pressure DTM's OEM window (issue 17) opened on the frame's route: OEM login, upload, sensor material write, historic info resets.</summary>
-    public class OemTests : IDisposable
+    public class OemTests : PaWindowTests
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "OemTests-" + Guid.NewGuid().ToString("N"));
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly IAppletItemManager M;
-        private readonly Form frmWindow = new Form { Size = new System.Drawing.Size(780, 700) };
-
-        public OemTests()
-        {
-            Directory.CreateDirectory(strTemp);
-            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
-        }
-
-        public void Dispose()
-        {
-            frmWindow.Dispose();
-            objDtm.Dispose();
-            objChannel.Dispose();
-            Directory.Delete(strTemp, true);
-        }
-
-        private static void Until(Func<bool> fncDone)
-        {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
-        }
-
         /// <summary>The password Dlg accepts for a generic user: the first two bytes of the name's SHA-1, in decimal.</summary>
         private static string Password(string strUser)
         {

@@ -15,87 +15,11 @@ namespace Tests.TALRANIX
     /// the DTM on the SYDENIX SVD, connected through the frame's channel to the PA device, the window
     /// in a form, initialised on the DTM; the library controls through those windows.
     /// </summary>
-    public class TalranixWindowTests : IDisposable
+    public class TalranixWindowTests : PaWindowTests
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "TalranixTests-" + Guid.NewGuid().ToString("N"));
-        private readonly List<string> lstRequests = new List<string>();
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly IAppletItemManager M;
-        private Form frmWindow;
-
-        public TalranixWindowTests()
-        {
-            Directory.CreateDirectory(strTemp);
-            // the always view the SVD names is looked for among the loaded assemblies (the test run copies the library alone)
-            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            objDtm.ActiveXRequest += (id, view, op) => lstRequests.Add(op.Substring(op.IndexOf("::") + 2) + " " + view);
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
-        }
-
-        public void Dispose()
-        {
-            if (frmWindow != null)
-            {
-                frmWindow.Dispose();
-            }
-            objDtm.Dispose();
-            objChannel.Dispose();
-            Directory.Delete(strTemp, true);
-        }
-
-        // ---- helpers ----
-
-        /// <summary>Waits, handling the window's messages meanwhile.</summary>
-        private static void Until(Func<bool> fncDone)
-        {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
-        }
-
-        private T Open<T>() where T : Control, new()
-        {
-            T objWindow = new T();
-            frmWindow = new Form { Size = new System.Drawing.Size(780, 700) };
-            frmWindow.Controls.Add(objWindow);
-            frmWindow.Show();
-            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), typeof(T).FullName, objDtm));
-            Until(() => !objDtm.IsSequenceRunning);
-            return objWindow;
-        }
-
-        private static TC Find<TC>(Control objWindow, string strName) where TC : Control
-        {
-            return (TC)objWindow.Controls.Find(strName, true).Single();
-        }
-
         private static void Press(Control objParent, string strText)
         {
             All(objParent).OfType<Button>().Single(b => b.Visible && b.Text == strText).PerformClick();
-        }
-
-        private static IEnumerable<Control> All(Control objParent)
-        {
-            return objParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private int Item(string strName)
-        {
-            int intHandle;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
-            return intHandle;
-        }
-
-        private void Put(string strName, int intValue)
-        {
-            Assert.Equal(GeneralCodes.OK, M.fncPutUIntValue(Item(strName), intValue));
-            Until(() => true);
         }
 
         /// <summary>Runs fncRun; meanwhile answers the first modal form titled strTitle with the button strButton.</summary>

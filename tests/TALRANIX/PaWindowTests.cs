@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using FrameStandIn;
+using Jigfdt.Fdt100;
+using Xunit;
+
+namespace Tests.TALRANIX
+{
+    /// <summary>
+    /// The PA pressure DTM as the frame runs it for a TALRANIX window: created on the SYDENIX SVD and
+    /// connected through the frame's channel to the PA device; the window in a form, initialised on the DTM.
+    /// </summary>
+    public abstract class PaWindowTests : IDisposable
+    {
+        protected static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
+        protected readonly string strTemp = Path.Combine(Path.GetTempPath(), "PaWindowTests-" + Guid.NewGuid().ToString("N"));
+        protected readonly List<string> lstRequests = new List<string>();
+        protected readonly ClsTkDispatcher objDtm;
+        protected readonly FrameChannel objChannel;
+        protected readonly IAppletItemManager M;
+        protected readonly Form frmWindow = new Form { Size = new System.Drawing.Size(800, 700) };
+
+        protected PaWindowTests()
+        {
+            Directory.CreateDirectory(strTemp);
+            // the always view the SVD names is looked for among the loaded assemblies (the test run copies the library alone)
+            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
+            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
+            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
+            objDtm.ActiveXRequest += (id, view, op) => lstRequests.Add(op.Substring(op.IndexOf("::") + 2) + " " + view);
+            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            Put("&&private&&CountryCode", 1033);
+            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
+            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
+        }
+
+        public void Dispose()
+        {
+            frmWindow.Dispose();
+            objDtm.Dispose();
+            objChannel.Dispose();
+            Directory.Delete(strTemp, true);
+        }
+
+        /// <summary>Waits, handling the window's messages meanwhile.</summary>
+        protected static void Until(Func<bool> fncDone)
+        {
+            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
+        }
+
+        /// <summary>Shows the window in the form and initialises it on the DTM as the frame does.</summary>
+        protected T Open<T>() where T : Control, new()
+        {
+            T objWindow = new T();
+            frmWindow.Controls.Add(objWindow);
+            frmWindow.Show();
+            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), typeof(T).FullName, objDtm));
+            Until(() => !objDtm.IsSequenceRunning);
+            return objWindow;
+        }
+
+        protected static TC Find<TC>(Control objWindow, string strName) where TC : Control
+        {
+            return (TC)objWindow.Controls.Find(strName, true).Single();
+        }
+
+        protected static IEnumerable<Control> All(Control objParent)
+        {
+            return objParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        protected int Item(string strName)
+        {
+            int intHandle;
+            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
+            return intHandle;
+        }
+
+        protected void Put(string strName, int intValue)
+        {
+            Assert.Equal(GeneralCodes.OK, M.fncPutUIntValue(Item(strName), intValue));
+            Until(() => true);
+        }
+    }
+}
