@@ -122,5 +122,75 @@ namespace Tests.TALRANIX
             Assert.Equal("objRemoteSeals", Page(objWindow).Name);
             Assert.True(Find<DTGLblCmbUnit>(objWindow, "cboFillingFluid").Visible);
         }
+
+        // ---- job 2: the pages' rules ----
+
+        private int Handle(string strName)
+        {
+            int intHandle;
+            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
+            return intHandle;
+        }
+
+        private int UInt(string strName)
+        {
+            int intValue = 0;
+            M.GetUIntValue(Handle(strName), ref intValue);
+            return intValue;
+        }
+
+        private float Float(string strName)
+        {
+            float fltValue = 0;
+            M.fncGetFloatValue(Handle(strName), ref fltValue);
+            return fltValue;
+        }
+
+        private static ToolStripItem Command(Control objCurve, string strName)
+        {
+            return objCurve.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == strName);
+        }
+
+        private static double[] Column(Control objCurve, int intColumn)
+        {
+            return objCurve.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                .Select(r => double.Parse(r.Cells[intColumn].Value.ToString(), System.Globalization.CultureInfo.CurrentCulture)).ToArray();
+        }
+
+        [Fact]
+        public void TheUserCurveIsReadPointByPointFromTheDeviceTableAndWrittenBack()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Differential pressure", "Transfer function");
+            DTGUserCurveNew objCurve = Find<DTGUserCurveNew>(objWindow, "userCurve");
+            Command(objCurve, "Read").PerformClick();
+            Until(() => objCurve.Controls.OfType<DataGridView>().Single().Rows.Count == 21 && !objDtm.IsSequenceRunning);
+            double[] dblX = Column(objCurve, 0), dblY = Column(objCurve, 1);
+            Assert.Equal(Enumerable.Range(0, 21).Select(i => i * 5.0), dblX.Select(x => Math.Round(x, 3)));
+            Assert.Equal(dblX.Select(x => Math.Round(x * x / 100, 2)), dblY.Select(y => Math.Round(y, 2)));
+
+            // a changed point goes to its table element; the table is opened (code 1) and closed (code 3)
+            objCurve.Controls.OfType<DataGridView>().Single().Rows[4].Cells[1].Value = "50";
+            Command(objCurve, "Write").PerformClick();
+            Until(() => UInt("PT__TAB_OP_CODE") == 3 && !objDtm.IsSequenceRunning);
+            objChannel.Device.Write(4, 40, new byte[] { 5 });
+            byte[] bytElement = objChannel.Device.Read(4, 41);
+            Assert.Equal(0.5f, BitConverter.ToSingle(bytElement.Skip(4).Take(4).Reverse().ToArray(), 0));
+            Assert.Equal(new byte[] { 3 }, objChannel.Device.Read(4, 42));
+        }
+
+        [Fact]
+        public void TheOutputPageMirrorsTheScalingShowsTheFailSafeValueForTypeZeroAndTakesTheCustomUnitText()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Differential pressure", "Output");
+            Control objPage = Page(objWindow);
+            Assert.False(Find<Control>(objPage, "txtFailSafeValue").Visible);
+            M.fncPutUIntValue(Handle("AI1__FSAFE_TYPE"), 0);
+            Until(() => Find<Control>(objPage, "txtFailSafeValue").Visible);
+            M.fncPutFloatValue(Handle("AI1__OUT_SCALE__EU_at_100"), 80f);
+            Until(() => Float("PT__SCALE_OUT_100") == 80f);
+            Assert.Equal(80f, Float("AI1__PV_SCALE_1"));
+        }
     }
 }
