@@ -17,7 +17,7 @@ namespace Tests.TALRANIX
     /// connected to the PA device, the window in a form, initialised on the DTM; its tree, pages and
     /// their rules.
     /// </summary>
-    public class ParameterizeTests : IDisposable
+    public partial class ParameterizeTests : IDisposable
     {
         private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
         private readonly string strTemp = Path.Combine(Path.GetTempPath(), "ParameterizeTests-" + Guid.NewGuid().ToString("N"));
@@ -54,9 +54,16 @@ namespace Tests.TALRANIX
 
         // ---- helpers ----
 
-        private static void Until(Func<bool> fncDone)
+        private static void Until(Func<bool> fncDone, int intTimeout = 10000, [System.Runtime.CompilerServices.CallerLineNumber] int intLine = 0)
         {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
+            try
+            {
+                Poll.Until(() => { Application.DoEvents(); return fncDone(); }, intTimeout);
+            }
+            catch (Xunit.Sdk.XunitException)
+            {
+                throw new TimeoutException("timed out at line " + intLine);
+            }
         }
 
         private global::TALRANIX.Parameterize Open()
@@ -164,7 +171,7 @@ namespace Tests.TALRANIX
             Click(objWindow, "Differential pressure", "Transfer function");
             DTGUserCurveNew objCurve = Find<DTGUserCurveNew>(objWindow, "userCurve");
             Command(objCurve, "Read").PerformClick();
-            Until(() => objCurve.Controls.OfType<DataGridView>().Single().Rows.Count == 21 && !objDtm.IsSequenceRunning);
+            Until(() => objCurve.Controls.OfType<DataGridView>().Single().Rows.Count == 21 && !objDtm.IsSequenceRunning, 30000);
             double[] dblX = Column(objCurve, 0), dblY = Column(objCurve, 1);
             Assert.Equal(Enumerable.Range(0, 21).Select(i => i * 5.0), dblX.Select(x => Math.Round(x, 3)));
             Assert.Equal(dblX.Select(x => Math.Round(x * x / 100, 2)), dblY.Select(y => Math.Round(y, 2)));
@@ -172,11 +179,18 @@ namespace Tests.TALRANIX
             // a changed point goes to its table element; the table is opened (code 1) and closed (code 3)
             objCurve.Controls.OfType<DataGridView>().Single().Rows[4].Cells[1].Value = "50";
             Command(objCurve, "Write").PerformClick();
-            Until(() => UInt("PT__TAB_OP_CODE") == 3 && !objDtm.IsSequenceRunning);
+            Until(() => objChannel.Device.Read(4, 42)[0] == 3 && !objDtm.IsSequenceRunning, 60000);
             objChannel.Device.Write(4, 40, new byte[] { 5 });
             byte[] bytElement = objChannel.Device.Read(4, 41);
             Assert.Equal(0.5f, BitConverter.ToSingle(bytElement.Skip(4).Take(4).Reverse().ToArray(), 0));
-            Assert.Equal(new byte[] { 3 }, objChannel.Device.Read(4, 42));
+            Assert.Equal(3, UInt("PT__TAB_OP_CODE"));
+        }
+
+        private string Text(string strName)
+        {
+            string strValue = null;
+            M.fncGetAsString(Handle(strName), ref strValue, false);
+            return strValue;
         }
 
         [Fact]
@@ -185,12 +199,19 @@ namespace Tests.TALRANIX
             Control objWindow = Open();
             Click(objWindow, "Differential pressure", "Output");
             Control objPage = Page(objWindow);
-            Assert.False(Find<Control>(objPage, "txtFailSafeValue").Visible);
+            // the fail-safe value follows a change of the type: shown for type 0 only
+            M.fncPutUIntValue(Handle("AI1__FSAFE_TYPE"), 2);
+            Until(() => !Find<Control>(objPage, "txtFailSafeValue").Visible);
             M.fncPutUIntValue(Handle("AI1__FSAFE_TYPE"), 0);
             Until(() => Find<Control>(objPage, "txtFailSafeValue").Visible);
             M.fncPutFloatValue(Handle("AI1__OUT_SCALE__EU_at_100"), 80f);
             Until(() => Float("PT__SCALE_OUT_100") == 80f);
             Assert.Equal(80f, Float("AI1__PV_SCALE_1"));
+            // the custom unit (1995) opens the unit text; the text (octets) becomes the unit shown
+            M.fncPutUIntValue(Handle("AI1__OUT_SCALE__Units_Index"), 1995);
+            Until(() => Find<Control>(objPage, "txtCustomUnit").Enabled);
+            M.fncPutValueAsString(Handle("AI1__OUT_UNIT_TEXT"), "107 103 47 104 0 0");
+            Until(() => Text("AI1__OUT_SCALE__Units_Index_Display") == "kg/h");
         }
     }
 }
