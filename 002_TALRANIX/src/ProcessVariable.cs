@@ -2,7 +2,8 @@
  * Parameterize page "Process variable" of the differential pressure (PDP; issue 16): the counterpart
  * of StaticPressure_ProcessVariable for the primary value. Scaling by value input (LRV/URV typed in,
  * written with the window) or by process pressure transfer (Set LRV / Set URV take the present
- * pressure: sequences SetLowerRangeValue / SetUpperRangeValue, then Seq_Read_ParallelShift reads the
+ * pressure PT__SECONDARY_VALUE_1_Value, as the static pressure page takes its own: sequences
+ * SetLowerRangeValue / SetUpperRangeValue, then Seq_Read_ParallelShift reads the
  * range back); PV bias (desired value, zero or reset: Write_PV_Bias_Value / Write_PV_Bias_Reset, then
  * Read_PV_Bias_Value); parallel shift (Seq_Write_ParallelShift, then Seq_Read_ParallelShift). Each
  * read-back ends with an adjust of the values read.
@@ -127,11 +128,13 @@ namespace TALRANIX
 
         private void btnSetLowerRangeValue_Click(object sender, EventArgs e)
         {
+            this.objSvItems.PutItemValue("PT__SCALE_IN_0", this.objSvItems.GetItemCurrentValue("PT__SECONDARY_VALUE_1_Value"));
             ForceSequence("SetLowerRangeValue");
         }
 
         private void btnSetUpperRangeValue_Click(object sender, EventArgs e)
         {
+            this.objSvItems.PutItemValue("PT__SCALE_IN_100", this.objSvItems.GetItemCurrentValue("PT__SECONDARY_VALUE_1_Value"));
             ForceSequence("SetUpperRangeValue");
         }
 

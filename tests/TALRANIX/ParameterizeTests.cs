@@ -213,5 +213,62 @@ namespace Tests.TALRANIX
             M.fncPutValueAsString(Handle("AI1__OUT_UNIT_TEXT"), "107 103 47 104 0 0");
             Until(() => Text("AI1__OUT_SCALE__Units_Index_Display") == "kg/h");
         }
+
+        private float DeviceFloat(int intSlot, int intIndex, int intOffset = 0)
+        {
+            return BitConverter.ToSingle(objChannel.Device.Read(intSlot, intIndex).Skip(intOffset).Take(4).Reverse().ToArray(), 0);
+        }
+
+        private void DeviceFloat(int intSlot, int intIndex, float fltValue)
+        {
+            objChannel.Device.Write(intSlot, intIndex, BitConverter.GetBytes(fltValue).Reverse().ToArray());
+        }
+
+        private void Press(Control objPage, string strButton, string strRadio = null)
+        {
+            if (strRadio != null)
+            {
+                Find<RadioButton>(objPage, strRadio).Checked = true;
+            }
+            Find<Button>(objPage, strButton).PerformClick();
+            Until(() => !objDtm.IsSequenceRunning);
+        }
+
+        [Fact]
+        public void TheProcessVariablePagesTakeTheRangeFromThePressureZeroTheBiasAndShiftInParallel()
+        {
+            // a gauge module (sensor type 162) has the static pressure pages
+            Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
+            Until(() => !objDtm.IsConnected);
+            objChannel.Device.Write(4, 16, new byte[] { 0, 162 });
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
+            DeviceFloat(4, 77, 3f);
+            DeviceFloat(4, 105, 3f);
+            DeviceFloat(4, 92, 0.5f);
+            Control objWindow = Open();
+
+            Click(objWindow, "Differential pressure", "Process variable");
+            Control objPage = Page(objWindow);
+            M.fncPutFloatValue(Handle("PT__SECONDARY_VALUE_1_Value"), 20f);
+            Press(objPage, "btnSetUpperRangeValue", "radioProcessPressureTransfer");
+            Until(() => DeviceFloat(4, 34, 4) == 20f && Float("PT__SCALE_IN_100") == 20f);
+            Press(objPage, "btnExecute_1", "radioSetPVBiasZero");
+            Until(() => DeviceFloat(4, 77) == 0f && Float("PT__BIAS_VALUE") == 0.25f);
+            M.fncPutFloatValue(Handle("PT__PARALLEL_SHIFT_PV"), 1.5f);
+            Press(objPage, "btnExecute_2");
+            Until(() => DeviceFloat(4, 108) == 1.5f);
+
+            Click(objWindow, "Static pressure", "Process variable");
+            objPage = Page(objWindow);
+            M.fncPutFloatValue(Handle("PT__STATIC_P_SEC_VALUE_1_Value"), 12f);
+            Press(objPage, "btnSetLowerRangeValue", "radioProcessPressureTransfer");
+            Until(() => DeviceFloat(4, 85) == 12f && Float("PT__STATIC_P_SCALE_IN_0") == 12f);
+            Press(objPage, "btnExecute_1", "radioSetPVBiasZero");
+            Until(() => DeviceFloat(4, 105) == 0f && Float("PT__STATIC_P_BIAS_VALUE") == 0.5f);
+            M.fncPutFloatValue(Handle("PT__PARALLEL_SHIFT_STATIC"), -2f);
+            Press(objPage, "btnExecute_2");
+            Until(() => DeviceFloat(4, 107) == -2f);
+        }
     }
 }
