@@ -270,5 +270,21 @@ namespace Tests.TALRANIX
             Press(objPage, "btnExecute_2");
             Until(() => DeviceFloat(4, 107) == -2f);
         }
+
+        [Fact]
+        public void TheLinearisationTypeShowsTheSquareRootSettingsOrTheUserCurveCommands()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Differential pressure", "Transfer function");
+            Control objPage = Page(objWindow);
+            ToolStrip objCommands = Find<DTGUserCurveNew>(objPage, "userCurve").Controls.OfType<ToolStrip>().Single();
+            M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 242);
+            Until(() => Find<Control>(objPage, "grpsqrtSetting").Visible && !objCommands.Visible);
+            Assert.Equal("5", Text("&&CurrentLimitMin&&PT__FLOW_LINEAR_SQRT_POINT"));
+            M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 10);
+            Until(() => Text("&&CurrentLimitMin&&PT__FLOW_LINEAR_SQRT_POINT") == "0");
+            M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 1);
+            Until(() => !Find<Control>(objPage, "grpsqrtSetting").Visible && objCommands.Visible);
+        }
     }
 }
