@@ -286,5 +286,21 @@ namespace Tests.TALRANIX
             M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 1);
             Until(() => !Find<Control>(objPage, "grpsqrtSetting").Visible && objCommands.Visible);
         }
+
+        [Fact]
+        public void TheDisplayPageHidesTheDisplayGroupsWithoutAnHmiAndOpensTheScalingForAnHmiVariableOfNine()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Display");
+            Control objPage = Page(objWindow);
+            M.fncPutUIntValue(Handle("HT__HMI_SW_REV"), 0);
+            Until(() => !Find<Control>(objPage, "grpDispSetting").Visible && !Find<Control>(objPage, "grpDisplayScaling").Visible);
+            M.fncPutUIntValue(Handle("HT__HMI_SW_REV"), 0x102);
+            Until(() => Find<Control>(objPage, "grpDispSetting").Visible && Find<Control>(objPage, "grpDisplayScaling").Visible);
+            M.fncPutUIntValue(Handle("HT__HMI_VARIABLE_3"), 9);
+            Until(() => Find<Control>(objPage, "grpDisplayScaling").Enabled);
+            M.fncPutUIntValue(Handle("HT__HMI_VARIABLE_3"), 1);
+            Until(() => !Find<Control>(objPage, "grpDisplayScaling").Enabled);
+        }
     }
 }
