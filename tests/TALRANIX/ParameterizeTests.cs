@@ -224,6 +224,16 @@ namespace Tests.TALRANIX
             objChannel.Device.Write(intSlot, intIndex, BitConverter.GetBytes(fltValue).Reverse().ToArray());
         }
 
+        /// <summary>Connects again to the device with another sensor type (module).</summary>
+        private void Module(byte bytSensorType)
+        {
+            Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
+            Until(() => !objDtm.IsConnected);
+            objChannel.Device.Write(4, 16, new byte[] { 0, bytSensorType });
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
+        }
+
         private void Press(Control objPage, string strButton, string strRadio = null)
         {
             if (strRadio != null)
@@ -237,12 +247,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void TheProcessVariablePagesTakeTheRangeFromThePressureZeroTheBiasAndShiftInParallel()
         {
-            // a gauge module (sensor type 162) has the static pressure pages
-            Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
-            Until(() => !objDtm.IsConnected);
-            objChannel.Device.Write(4, 16, new byte[] { 0, 162 });
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
+            Module(162); // a gauge module has the static pressure pages
             DeviceFloat(4, 77, 3f);
             DeviceFloat(4, 105, 3f);
             DeviceFloat(4, 92, 0.5f);
@@ -301,6 +306,21 @@ namespace Tests.TALRANIX
             Until(() => Find<Control>(objPage, "grpDisplayScaling").Enabled);
             M.fncPutUIntValue(Handle("HT__HMI_VARIABLE_3"), 1);
             Until(() => !Find<Control>(objPage, "grpDisplayScaling").Enabled);
+        }
+
+        [Fact]
+        public void TheSensorMaterialPageShowsTheGroupsOfTheModule()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Sensor material");
+            Control objPage = Page(objWindow);
+            Assert.False(Find<Control>(objPage, "grpGaugeSensor").Visible);
+            Assert.True(Find<Control>(objPage, "grpProcessConnHighSide").Visible && Find<Control>(objPage, "grpProcessConnLowSide").Visible);
+            Module(151); // absolute pressure
+            Click(objWindow, "General");
+            Click(objWindow, "Sensor material");
+            Assert.True(Find<Control>(objPage, "grpGaugeSensor").Visible);
+            Assert.False(Find<Control>(objPage, "grpProcessConnHighSide").Visible || Find<Control>(objPage, "grpProcessConnLowSide").Visible);
         }
     }
 }
