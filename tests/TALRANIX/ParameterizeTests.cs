@@ -322,5 +322,19 @@ namespace Tests.TALRANIX
             Assert.True(Find<Control>(objPage, "grpGaugeSensor").Visible);
             Assert.False(Find<Control>(objPage, "grpProcessConnHighSide").Visible || Find<Control>(objPage, "grpProcessConnLowSide").Visible);
         }
+
+        [Fact]
+        public void TheAuxiliaryVariableTakesTheTemperatureRangeForChannel283AndExecuteWritesIt()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Auxiliary variable");
+            M.fncPutUIntValue(Handle("AI3__CHANNEL"), 283);
+            Until(() => Float("AI3__PV_SCALE_1") == 120f);
+            Assert.Equal(new[] { -50f, -50f, 120f }, new[] { Float("AI3__PV_SCALE_0"), Float("AI3__OUT_SCALE__EU_at_0"), Float("AI3__OUT_SCALE__EU_at_100") });
+            Assert.Equal(UInt("PT__TEMPERATURE_UNIT"), UInt("AI3__OUT_SCALE__Units_Index"));
+            Press(Page(objWindow), "btnExecute");
+            Until(() => objChannel.Device.Read(3, 14).SequenceEqual(new byte[] { 1, 27 }));
+            Assert.Equal(new[] { -50f, 120f }, new[] { DeviceFloat(3, 11), DeviceFloat(3, 11, 4) });
+        }
     }
 }
