@@ -336,5 +336,20 @@ namespace Tests.TALRANIX
             Until(() => objChannel.Device.Read(3, 14).SequenceEqual(new byte[] { 1, 27 }));
             Assert.Equal(new[] { -50f, 120f }, new[] { DeviceFloat(3, 11), DeviceFloat(3, 11, 4) });
         }
+
+        [Fact]
+        public void TheGeneralPageShowsAndSetsTheLocalOperation()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "General");
+            Control objLocal = Find<Control>(Page(objWindow), "cboLocalOperation");
+            ComboBox objCombo = objLocal.Controls.OfType<ComboBox>().Single();
+            M.fncPutUIntValue(Handle("PB__LOCAL_OP_ENA"), 0);
+            Until(() => objCombo.Text == "Disabled");
+            Assert.Equal(new[] { "Disabled", "Enabled" }, objCombo.Items.Cast<object>().Select(o => o.ToString()));
+            objCombo.SelectedIndex = 1;
+            Assert.True(((IRegUnregister)objLocal).CommitParameterChange());
+            Assert.Equal(1, UInt("PB__LOCAL_OP_ENA"));
+        }
     }
 }
