@@ -1607,6 +1607,8 @@ namespace TALRANIX
         {
             this.ShowControl(this.strParaOverview);
             this.ApplyUserAccess();
+            // the data source as it is when the window opens (the view hears of its changes only)
+            ((IView)this).NotifyChanged(this.objSvItems.GetItemByName("&&private&&CurrentSource").ItemHandle, false, 0x40, 0);
         }
         /// <summary>
         /// Called by the FDT Manager when the DTM_Window should be closed.

@@ -17,7 +17,7 @@ namespace Tests.TALRANIX
     /// connected to the PA device, the window in a form, initialised on the DTM; its tree, pages and
     /// their rules.
     /// </summary>
-    public class ParameterizeTests : IDisposable
+    public partial class ParameterizeTests : IDisposable
     {
         private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
         private readonly string strTemp = Path.Combine(Path.GetTempPath(), "ParameterizeTests-" + Guid.NewGuid().ToString("N"));

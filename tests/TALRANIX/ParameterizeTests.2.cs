@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
+using Xunit;
+
+namespace Tests.TALRANIX
+{
+    /// <summary>
+    /// The Parameterize window's data jobs: from device, to device, the data source switch, and OK / Apply /
+    /// close with their save and synchronise prompts. The frame answers the DTM's messages (private dialogs off).
+    /// </summary>
+    public partial class ParameterizeTests
+    {
+        /// <summary>Answers the DTM's messages as the frame does (the answer for each prompt) and keeps the prompts.</summary>
+        private sealed class FrameMessageAnswers : IView
+        {
+            private readonly IAppletItemManager objManager;
+            private int intHandle = -1;
+            internal readonly List<string> Prompts = new List<string>();
+            internal Func<string, string> Answer = p => "Ignore";
+
+            internal FrameMessageAnswers(IAppletItemManager manager)
+            {
+                objManager = manager;
+                objManager.fncRegisterView(this);
+            }
+
+            public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+            {
+                return (ViewResult)objManager.fncRegisterViewAtAppletItem("&&private_Fdt&&UserMessage", false, lViewHandle, ref intHandle, 0, 0);
+            }
+
+            public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
+            {
+                string strFile = string.Empty;
+                objManager.fncGetStringValue(intHandle, ref strFile);
+                strFile = strFile.Trim('\0');
+                if (lAppletItemHandle != intHandle || strFile.Length == 0 || strFile.EndsWith("_RES", StringComparison.Ordinal))
+                {
+                    return ViewResult.OK;
+                }
+                XmlDocument objMessage = new XmlDocument();
+                objMessage.Load(strFile);
+                string strPrompt = objMessage.DocumentElement["Prompt"].InnerText;
+                lock (Prompts)
+                {
+                    Prompts.Add(strPrompt);
+                }
+                File.WriteAllText(strFile + "_RES", "<UserMessageResponse><Result>" + Answer(strPrompt) + "</Result><Title/></UserMessageResponse>");
+                ThreadPool.QueueUserWorkItem(o => objManager.fncPutStringValue(intHandle, strFile + "_RES"));
+                return ViewResult.OK;
+            }
+
+            public ViewResult Show() { return ViewResult.OK; }
+            public ViewResult Hide() { return ViewResult.OK; }
+            public ViewResult Destroy() { return ViewResult.OK; }
+        }
+
+        private const string SYNC = "Write the data set to the device as well?";
+        private const string SAVE = "Save the changed data?";
+
+        /// <summary>Opens the window with the frame answering the messages: the record the device refuses is ignored, the others as given.</summary>
+        private Control OpenAnswered(out FrameMessageAnswers objAnswers, params string[] strArrAnswers)
+        {
+            // the DTM's message files go to TEMP, as in the frame
+            if (!Directory.Exists(Environment.GetEnvironmentVariable("TEMP") ?? string.Empty))
+            {
+                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            }
+            // Dlg answers for this DTM (as in a frame process of its own), through the frame
+            DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
+            ((IDlg)DRAVEVIO.DTM500.Library.Dlg.GetInstance).AppletItemMngRef = M;
+            objDtm.PrivateDialogEnabled(false);
+            FrameMessageAnswers objFrame = new FrameMessageAnswers(M);
+            Queue<string> queAnswers = new Queue<string>(strArrAnswers);
+            objFrame.Answer = p => p.Contains("(6/13)") ? "Ignore" : (queAnswers.Count > 0 ? queAnswers.Dequeue() : "Cancel");
+            objAnswers = objFrame;
+            return Open();
+        }
+
+        private static void PressHeaderButton(Control objWindow, string strText)
+        {
+            Find<DTGHeaderBar>(objWindow, "dtgHeaderBar1").Controls.OfType<ToolStrip>().Where(s => !(s is MenuStrip))
+                .SelectMany(s => s.Items.OfType<ToolStripButton>()).Single(b => b.Text == strText).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static void PressWindowButton(Control objWindow, string strText)
+        {
+            Find<DTGButtonControl>(objWindow, "dtgButtonControl1").Controls.OfType<Button>().Single(b => b.Visible && b.Text == strText).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types the damping on the differential pressure's output page once it shows the value it had
+        /// (an edit the window holds until committed).
+        /// </summary>
+        private static void EditDamping(Control objWindow, int intShown, int intValue)
+        {
+            Click(objWindow, "Differential pressure", "Output");
+            DTGLabelTextUnit txtDamping = Find<DTGLabelTextUnit>(Page(objWindow), "txtDamping");
+            Until(() => txtDamping.Text == intShown.ToString(System.Globalization.CultureInfo.CurrentCulture));
+            txtDamping.Text = intValue.ToString(System.Globalization.CultureInfo.CurrentCulture);
+        }
+
+        private float DeviceDamping()
+        {
+            byte[] bytData = objChannel.Device.Read(1, 16);
+            return BitConverter.ToSingle(new[] { bytData[3], bytData[2], bytData[1], bytData[0] }, 0);
+        }
+
+        private void Settle()
+        {
+            Until(() => !objDtm.IsSequenceRunning);
+        }
+
+        private bool CloseRequested()
+        {
+            return lstRequests.Any(r => r.StartsWith("CloseActiveXControlRequest", StringComparison.Ordinal));
+        }
+
+        [Fact]
+        public void FromDeviceReadsTheWindowsParametersAgain()
+        {
+            FrameMessageAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers);
+            objChannel.Device.Write(1, 16, new byte[] { 0x40, 0xA0, 0, 0 });
+            PressHeaderButton(objWindow, "From device");
+            Settle();
+            Click(objWindow, "Differential pressure", "Output");
+            Until(() => Find<DTGLabelTextUnit>(Page(objWindow), "txtDamping").Text == 5.ToString("0", System.Globalization.CultureInfo.CurrentCulture));
+            Assert.Contains(objAnswers.Prompts, p => p.Contains("(6/13)"));
+        }
+
+        [Fact]
+        public void ToDeviceWritesWhatApplyCommittedInTheDatabase()
+        {
+            FrameMessageAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers);
+            EditDamping(objWindow, 0, 3);
+            PressWindowButton(objWindow, "Apply");
+            Settle();
+            Assert.Equal(1f, DeviceDamping());
+            PressHeaderButton(objWindow, "To device");
+            Until(() => DeviceDamping() == 3f);
+            Settle();
+            Assert.False(CloseRequested());
+        }
+
+        [Fact]
+        public void TheDataSourceSwitchesToTheDeviceWithAnUploadAndBackToTheDatabase()
+        {
+            FrameMessageAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers);
+            DTGLabel lblTitle = Find<DTGLabel>(objWindow, "dtglblWindowName");
+            Assert.EndsWith("Overview - Database", lblTitle.Text);
+            objChannel.Device.Write(1, 16, new byte[] { 0x40, 0xA0, 0, 0 });
+            PressHeaderButton(objWindow, "Device");
+            Settle();
+            Assert.EndsWith("Overview - Device", lblTitle.Text);
+            Assert.Equal(DataSource.Device, Find<DTGStatusBar>(objWindow, "dtgStatusBar1").DataSetSource);
+            Click(objWindow, "Differential pressure", "Output");
+            Until(() => Find<DTGLabelTextUnit>(Page(objWindow), "txtDamping").Text == 5.ToString(System.Globalization.CultureInfo.CurrentCulture));
+            PressHeaderButton(objWindow, "Database");
+            Assert.EndsWith("Output - Database", lblTitle.Text);
+        }
+
+        [Fact]
+        public void ApplyOnTheDeviceWritesOnlyTheChangedParameters()
+        {
+            FrameMessageAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers);
+            PressHeaderButton(objWindow, "Device");
+            Settle();
+            byte[] bytHysteresis = { 0x3F, 0x80, 0, 0 };
+            objChannel.Device.Write(1, 12, bytHysteresis);
+            EditDamping(objWindow, 1, 3);
+            PressWindowButton(objWindow, "Apply");
+            Until(() => DeviceDamping() == 3f);
+            Settle();
+            Assert.Equal(bytHysteresis, objChannel.Device.Read(1, 12));
+            Assert.False(CloseRequested());
+        }
+
+        [Fact]
+        public void OkAsksToWriteTheDatabaseChangesToTheDeviceAndCancelKeepsTheWindow()
+        {
+            FrameMessageAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers, "Cancel");
+            EditDamping(objWindow, 0, 3);
+            PressWindowButton(objWindow, "OK");
+            Settle();
+            Assert.Equal(new[] { SYNC }, objAnswers.Prompts);
+            Assert.False(CloseRequested());
+            Assert.Equal(1f, DeviceDamping());
+        }
+
+        [Fact]
+        public void OkWithYesWritesTheDatabaseChangesToTheDeviceAndCloses()
+        {
+            FrameMessageAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers, "Yes");
+            EditDamping(objWindow, 0, 3);
+            PressWindowButton(objWindow, "OK");
+            Until(() => DeviceDamping() == 3f && CloseRequested());
+        }
+
+        [Fact]
+        public void OkOnTheDeviceWithYesAlsoSavesTheDataSet()
+        {
+            FrameMessageAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers, "Yes");
+            PressHeaderButton(objWindow, "Device");
+            Settle();
+            EditDamping(objWindow, 1, 3);
+            PressWindowButton(objWindow, "OK");
+            Until(() => DeviceDamping() == 3f && CloseRequested());
+            string strStore = string.Concat(File.ReadAllLines(Path.Combine(strTemp, "store.dat"))
+                .Select(l => System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(l.Split('\t')[1]))));
+            Assert.Contains(strStore.Split('\n'), l => l.StartsWith("AI1__PV_FTIME", StringComparison.Ordinal) && l.EndsWith("3", StringComparison.Ordinal));
+        }
+
+        [Fact]
+        public void ClosingWithChangesAndNoDiscardsThem()
+        {
+            FrameMessageAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers, "No");
+            EditDamping(objWindow, 0, 3);
+            Assert.True(((IDtmActiveXControl)objWindow).PrepareToRelease());
+            Assert.Equal(new[] { SAVE }, objAnswers.Prompts);
+            int intHandle;
+            float fltDamping = -1;
+            M.GetItemHandle("AI1__PV_FTIME", out intHandle);
+            M.fncGetFloatValue(intHandle, ref fltDamping);
+            Assert.Equal(0f, fltDamping);
+            Assert.False(CloseRequested());
+        }
+
+        [Fact]
+        public void ClosingWithChangesAndYesOffersToWriteThemToTheDevice()
+        {
+            FrameMessageAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers, "Yes", "Yes");
+            EditDamping(objWindow, 0, 3);
+            Assert.True(((IDtmActiveXControl)objWindow).PrepareToRelease());
+            Assert.Equal(new[] { SAVE, SYNC }, objAnswers.Prompts);
+            Until(() => DeviceDamping() == 3f);
+        }
+    }
+}
