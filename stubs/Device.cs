@@ -17,6 +17,7 @@
 //     <Slot slot="0" index="26" data="001A"/>                    DPV1 data of a slot and index
 //     <Slot slot="4" index="41" selectedBy="4/40"/>              a table: its elements are chosen by
 //     <Slot slot="4" index="41" element="1" data="..."/>         the number stored under 4/40
+//     <Slot slot="4" index="12" readOnly="true" data="..."/>     a write to it is refused
 //   </Device>
 //
 // HART: command 0 answers the identity in the command 0 layout (254, manufacturer id, device type,
@@ -29,7 +30,8 @@
 // response code 64 (not implemented). Writes do not reach other commands: a write command's bytes
 // are read back with the same command.
 // PROFIBUS: a read returns the bytes stored under slot and index (unknown ones answer the DPV1
-// error 80 B0 00, invalid index); a write stores its bytes under slot and index. For a table slot and
+// error 80 B0 00, invalid index); a write stores its bytes under slot and index (a readOnly one is
+// refused with 80 B6 00, access denied). For a table slot and
 // index both go to the element that the selecting slot and index's stored number (big-endian) chooses.
 // answers="false" (or Answers = false) makes the device mute: its data requests get no answer.
 // pollAddress / busAddress, when given, must match the address a connect asks for.
@@ -62,6 +64,7 @@ namespace FrameStandIn
         private readonly Dictionary<string, byte[]> dictData = new Dictionary<string, byte[]>();
         private readonly Dictionary<string, byte> dictResponse = new Dictionary<string, byte>();
         private readonly HashSet<int> setReadOnly = new HashSet<int>();
+        private readonly HashSet<string> setReadOnlySlots = new HashSet<string>();
         private readonly Dictionary<string, string> dictSelectedBy = new Dictionary<string, string>();
         private readonly XmlElement objIdentity;
         private string strFileName;
@@ -95,6 +98,7 @@ namespace FrameStandIn
                 if (objEntry.GetAttribute("readOnly") == "true")
                 {
                     setReadOnly.Add(Number(objEntry.GetAttribute("number"), -1));
+                    setReadOnlySlots.Add(strKey);
                 }
             }
         }
@@ -219,12 +223,17 @@ namespace FrameStandIn
             return Get(SlotKey(intSlot, intIndex));
         }
 
-        /// <summary>DPV1 write: stores the bytes under slot and index.</summary>
-        public void Write(int intSlot, int intIndex, byte[] bytData)
+        /// <summary>DPV1 write: stores the bytes under slot and index; false (nothing stored) for a read-only one.</summary>
+        public bool Write(int intSlot, int intIndex, byte[] bytData)
         {
             lock (objLock)
             {
+                if (setReadOnlySlots.Contains(SlotKey(intSlot, intIndex)))
+                {
+                    return false;
+                }
                 dictData[SlotKey(intSlot, intIndex)] = (byte[])bytData.Clone();
+                return true;
             }
         }
 

@@ -26,6 +26,7 @@ namespace FrameStandIn
         private const string PROFIBUS_SCHEMA = "x-schema:FDTProfibusDPV1CommunicationSchema.xml";
         private const string FDT_TYPES = "x-schema:FDTDataTypesSchema.xml";
         private const string INVALID_INDEX = "80B000";
+        private const string ACCESS_DENIED = "80B600";
 
         private readonly Device objDevice;
         private readonly string strSchema;
@@ -239,8 +240,7 @@ namespace FrameStandIn
                 "\" communicationReference=\"" + Escape(strReference) + "\"";
             if (objRequest.LocalName == "WriteRequest")
             {
-                objDevice.Write(intSlot, intIndex, bytData);
-                return Document("<WriteResponse" + strAttributes + " errorCode=\"0\"/>");
+                return Document("<WriteResponse" + strAttributes + " errorCode=\"" + (objDevice.Write(intSlot, intIndex, bytData) ? "0" : ACCESS_DENIED) + "\"/>");
             }
             byte[] bytRead = objDevice.Read(intSlot, intIndex);
             if (bytRead == null)
