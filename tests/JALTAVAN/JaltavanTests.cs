@@ -30,6 +30,8 @@ namespace Tests.JALTAVAN
             {
                 Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
             }
+            // Dlg answers for the first DTM that hands it its items; start as a frame process does
+            DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
         }
 
         public void Dispose()

@@ -255,6 +255,7 @@ namespace Tests.TALRANIX
 
             Click(objWindow, "Differential pressure", "Process variable");
             Control objPage = Page(objWindow);
+            DeviceFloat(4, 29, 20f); // the page reads the present pressure cyclically
             M.fncPutFloatValue(Handle("PT__SECONDARY_VALUE_1_Value"), 20f);
             Press(objPage, "btnSetUpperRangeValue", "radioProcessPressureTransfer");
             Until(() => DeviceFloat(4, 34, 4) == 20f && Float("PT__SCALE_IN_100") == 20f);
@@ -266,6 +267,7 @@ namespace Tests.TALRANIX
 
             Click(objWindow, "Static pressure", "Process variable");
             objPage = Page(objWindow);
+            DeviceFloat(4, 91, 12f);
             M.fncPutFloatValue(Handle("PT__STATIC_P_SEC_VALUE_1_Value"), 12f);
             Press(objPage, "btnSetLowerRangeValue", "radioProcessPressureTransfer");
             Until(() => DeviceFloat(4, 85) == 12f && Float("PT__STATIC_P_SCALE_IN_0") == 12f);
