@@ -224,11 +224,26 @@ namespace Tests.TALRANIX
             objChannel.Device.Write(intSlot, intIndex, BitConverter.GetBytes(fltValue).Reverse().ToArray());
         }
 
+        /// <summary>Waits until no sequence has run for a moment (a page's write starts its read-back when it ends).</summary>
+        private void Settled()
+        {
+            DateTime dtQuiet = DateTime.Now;
+            Until(() =>
+            {
+                if (objDtm.IsSequenceRunning)
+                {
+                    dtQuiet = DateTime.Now;
+                }
+                return DateTime.Now - dtQuiet > TimeSpan.FromMilliseconds(300);
+            });
+        }
+
         /// <summary>Connects again to the device with another sensor type (module).</summary>
         private void Module(byte bytSensorType)
         {
+            Settled();
             Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
-            Until(() => !objDtm.IsConnected);
+            Until(() => Text("&&private&&Connect") == "0"); // disconnected, not only disconnecting
             objChannel.Device.Write(4, 16, new byte[] { 0, bytSensorType });
             Assert.Equal(GeneralCodes.OK, objDtm.Connect());
             Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
@@ -240,6 +255,7 @@ namespace Tests.TALRANIX
             {
                 Find<RadioButton>(objPage, strRadio).Checked = true;
             }
+            Settled();
             Find<Button>(objPage, strButton).PerformClick();
             Until(() => !objDtm.IsSequenceRunning);
         }
