@@ -512,9 +512,10 @@ namespace TALRANIX
                         break;
                 }
 
-                // Reads the unit chosen in cboPressureUnit, which is bound to
-                // PT__SECONDARY_VALUE_1_UNIT, and copies it to the sensor unit, whichever task was
-                // chosen.
+                // Writes the unit and damping chosen, then reads the unit chosen in cboPressureUnit,
+                // which is bound to PT__SECONDARY_VALUE_1_UNIT, and copies it to the sensor unit,
+                // whichever task was chosen.
+                dtgCtrlItemHandler1.CommitDataChanges();
                 object PressureUnitSp = GetObjectValue("PT__SECONDARY_VALUE_1_UNIT", DataTypeId.DTMEnueration, false);
                 PutObjectValue("PT__SENSOR_UNIT", PressureUnitSp, DataTypeId.DTMEnueration, false);
                 // For Gas_Flow and Flow modules, writes the linearization type and then starts the

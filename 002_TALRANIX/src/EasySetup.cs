@@ -1,6 +1,7 @@
 /*
  * The easy setup window (the SYDENIX menu item "EasySetUp", Constants.MENU_EASY_SETUP): the frame's
- * function control that shows the easy setup steps one after the other. It starts with BasicData;
+ * function control that shows the easy setup steps one after the other. Connected, it reads the device's
+ * easy setup data (Easysetup_Upload, adjusted by the always view). It starts with BasicData;
  * Next asks the shown step for the next one (IResource.NextClickedinEasySetup) and shows the step of
  * the index it names, stays where the step names its own index (its validation failed) and closes
  * after the last step. A step that this DTM holds no class for is reported and ends the setup.
@@ -65,6 +66,10 @@ namespace TALRANIX
             strFunctionCall = functionCall;
             btnNext.Text = objAlwaysView.LoadResString(btnNext.Text);
             btnClose.Text = objAlwaysView.LoadResString(btnClose.Text);
+            if (objAlwaysView.IsConnected)
+            {
+                objAlwaysView.StartSequence(Constants.EASYSETUP_UPLOADSEQUENCE);
+            }
             return ShowStep(BASICDATA_INDEX);
         }
 
@@ -104,7 +109,7 @@ namespace TALRANIX
             }
             if (!blnLast && !dicSteps.ContainsKey(intNext))
             {
-                MessageBox.Show(objAlwaysView.LoadResString("EASYSETUP_STEP_NOT_AVAILABLE"), objAlwaysView.LoadResString("DTM_EASYSETUP"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Dlg.GetInstance.DTGMessageBox(objAlwaysView.LoadResString("EASYSETUP_STEP_NOT_AVAILABLE"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0, objAlwaysView.LoadResString("DTM_EASYSETUP"), string.Empty, 0);
                 blnLast = true;
             }
             if (blnLast)

@@ -236,6 +236,12 @@ namespace TALRANIX
         {
             try
             {
+                // the device's answers notify on the communication thread; the plot is drawn on the window's
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new MethodInvoker(this.DrawSqRoot));
+                    return;
+                }
                 this.DrawSqRoot();
             }
             catch (NullReferenceException ex)

@@ -250,7 +250,7 @@ namespace TALRANIX
             if (!string.IsNullOrEmpty(strErrorMessage))
             {
                 objDlg.DTGMessageBox(objAlwaysView.LoadResString(strErrorMessage), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, objAlwaysView.LoadResString("DTM_EASYSETUP"), string.Empty, 0L);
-                NextControlIndex = (int)EasySetupSteps.EasySetup_LevelTwoRmtClosedTank_Tank;
+                NextControlIndex = 9;
                 IsLastControl = false;
                 return;
             }

@@ -47,7 +47,7 @@ namespace Tests.Sydenix
         }
 
         /// <summary>Answers the DTM's messages as the frame does, with the given answer, and keeps the prompts.</summary>
-        private sealed class FrameAnswers : IView
+        internal sealed class FrameAnswers : IView
         {
             private readonly IAppletItemManager objManager;
             private int intHandle = -1;

@@ -1,0 +1,194 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using FrameStandIn;
+using Jigfdt.Fdt100;
+using Tests.Sydenix;
+using Xunit;
+
+namespace Tests.TALRANIX
+{
+    /// <summary>
+    /// The easy setup window opened as the frame opens it, on the DTM connected to the PA device; the DTM's
+    /// message boxes answered as the frame answers them.
+    /// </summary>
+    [Collection("ProcessWide")]
+    public class EasySetupTests : IDisposable
+    {
+        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "EasySetupTests-" + Guid.NewGuid().ToString("N"));
+        private readonly string strOldTemp = Environment.GetEnvironmentVariable("TEMP");
+        private readonly ClsTkDispatcher objDtm;
+        private readonly FrameChannel objChannel;
+        private readonly IAppletItemManager M;
+        private readonly SydenixTests.FrameAnswers objAnswers;
+        private readonly Form frmWindow = new Form { Size = new System.Drawing.Size(800, 680) };
+        private readonly Control objWindow = new global::TALRANIX.EasySetup();
+        private bool blnClosed;
+
+        public EasySetupTests()
+        {
+            Directory.CreateDirectory(strTemp);
+            Environment.SetEnvironmentVariable("TEMP", strTemp);
+            DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
+            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
+            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
+            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
+            objDtm.ActiveXRequest += (id, view, op) => blnClosed |= op.EndsWith("CloseActiveXControlRequest", StringComparison.Ordinal);
+            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            objAnswers = new SydenixTests.FrameAnswers(M) { Answer = "OK" };
+            objDtm.PrivateDialogEnabled(false);
+            int intHandle;
+            M.GetItemHandle("&&private&&CountryCode", out intHandle);
+            M.fncPutUIntValue(intHandle, 1033);
+            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
+            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            // the always view reads the device info on connect (sensor type 142)
+            Until(() => objDtm.IsConnected && Value("PT__SENSOR_TYPE") == 142 && !objDtm.IsSequenceRunning);
+            frmWindow.Controls.Add(objWindow);
+            frmWindow.Show();
+            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), "TALRANIX.EasySetup", objDtm));
+            // the easy setup data read (sensor limits 400 mbar) and adjusted
+            Until(() => !objDtm.IsSequenceRunning && Value("PT__SENSOR_HI_LIM") == 400);
+        }
+
+        public void Dispose()
+        {
+            frmWindow.Dispose();
+            objDtm.Dispose();
+            objChannel.Dispose();
+            DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
+            Environment.SetEnvironmentVariable("TEMP", strOldTemp);
+            Directory.Delete(strTemp, true);
+        }
+
+        private static void Until(Func<bool> fncDone)
+        {
+            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
+        }
+
+        private double Value(string strItem)
+        {
+            int intHandle;
+            M.GetItemHandle(strItem, out intHandle);
+            float fltValue = 0;
+            double dblValue = 0;
+            if (M.fncGetFloatValue(intHandle, ref fltValue) != GeneralCodes.OK)
+            {
+                M.fncGetUIntValue(intHandle, ref dblValue);
+                fltValue = (float)dblValue;
+            }
+            return Math.Round(fltValue, 3);
+        }
+
+        private Control Step(string strName)
+        {
+            return objWindow.Controls.Find(strName, true).SingleOrDefault();
+        }
+
+        /// <summary>Chooses the entry of the text given in the combo of the step's control.</summary>
+        private void Choose(string strControl, string strEntry)
+        {
+            ComboBox cboValue = Step(strControl).Controls.OfType<ComboBox>().Single();
+            cboValue.SelectedIndex = cboValue.Items.IndexOf(strEntry);
+            Assert.NotEqual(-1, cboValue.SelectedIndex);
+        }
+
+        /// <summary>Types the value into the step's control; blnLeave: the user leaves the field, which writes it.</summary>
+        private void Type(string strControl, string strValue, bool blnLeave = false)
+        {
+            Step(strControl).Text = strValue;
+            if (blnLeave)
+            {
+                ((IRegUnregister)Step(strControl)).CommitParameterChange();
+            }
+        }
+
+        private void Next()
+        {
+            ((Button)Step("btnNext")).PerformClick();
+            Application.DoEvents();
+        }
+
+        private string[] Prompts()
+        {
+            lock (objAnswers.Prompts)
+            {
+                return objAnswers.Prompts.ToArray();
+            }
+        }
+
+        [Fact]
+        public void TheFlowMeasurementIsSetUpStepByStepAndWrittenToTheDevice()
+        {
+            Choose("cboPressureUnit", "bar");
+            Type("txtDamping", "2");
+            Choose("cboMeasuringTask", "Flow");
+            Next();
+            Until(() => Step("dtgxyPlot1") != null && objChannel.Device.Read(4, 33)[1] == 10);
+            Assert.Null(Step("cboMeasuringTask"));
+            DTGXYPlot objPlot = (DTGXYPlot)Step("dtgxyPlot1");
+            // the square root curve: zero up to the cut-off (5 %), linear up to 10 %, then the root
+            Assert.Equal(new[] { new PointF(0, 0), new PointF(0.25f, 0), new PointF(0.25f, 5), new PointF(1, 10) }, objPlot.CurvePoints(0).Take(4));
+            Assert.Equal(new PointF(99, (float)(10 * Math.Sqrt(99))), objPlot.CurvePoints(0).Last());
+            Type("txtLowerRangeValue", "0");
+            Type("txtUpperRangeValue", "0.3");
+            Type("txtCutOff", "6");
+            Type("txtLinSquareRooPt", "20");
+            Next();
+            Until(() => blnClosed && !objDtm.IsSequenceRunning);
+            Assert.Equal(new byte[] { 0x04, 0x71 }, objChannel.Device.Read(4, 30));
+            Assert.Equal(new byte[] { 0x40, 0, 0, 0 }, objChannel.Device.Read(1, 16));
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 0x3E, 0x99, 0x99, 0x9A }, objChannel.Device.Read(4, 34));
+            Assert.Equal(new byte[] { 0x40, 0xC0, 0, 0 }, objChannel.Device.Read(4, 36));
+            Assert.Equal(new byte[] { 0x41, 0xA0, 0, 0 }, objChannel.Device.Read(4, 37));
+            Assert.Empty(Prompts());
+        }
+
+        [Fact]
+        public void TheLevelWithTwoRemoteSealsIsCalculatedOnEachChangeAndValidated()
+        {
+            Choose("cboMeasuringTask", "Level, two remote seals, closed tank");
+            Next();
+            Until(() => Step("cboFillingFluidRS") != null);
+            // each change calculates the range (silicone oil at 25 degC) and shows it with its span
+            Type("dtgLTUHeight", "2", true);
+            Type("dtgLTUUpperLevel", "1.5", true);
+            Until(() => Value("UpperRangeTemp") == -36.049 && Value("LowerRangeTemp") == -182.972);
+            Assert.StartsWith("146.92", Step("txt26Span").Text);
+            // a filling fluid whose minimum temperature is above the ambient one sets it to that minimum
+            Choose("cboFillingFluidRS", "Dowtherm");
+            ((IRegUnregister)Step("cboFillingFluidRS")).CommitParameterChange();
+            Type("dtgLTUAmbTemp", "-45", true);
+            Choose("cboFillingFluidRS", "Therminol");
+            ((IRegUnregister)Step("cboFillingFluidRS")).CommitParameterChange();
+            Until(() => Value("AmbientTemperature") == -5 && Value("UpperRangeTemp") == 147.159);
+            Assert.Equal(new[] { "The ambient temperature is below the minimum of the filling fluid; it is set to the minimum." }, Prompts());
+            // a range outside the sensor (+-400 mbar) is refused and the step stays
+            Type("dtgLTUUpperLevel", "15", true);
+            Next();
+            Assert.Equal("The upper range value is outside the sensor range.", Prompts().Last());
+            Assert.NotNull(Step("cboFillingFluidRS"));
+            Assert.False(blnClosed);
+            Type("dtgLTUUpperLevel", "1.5", true);
+            Next();
+            Until(() => blnClosed && !objDtm.IsSequenceRunning);
+            byte[] bytRange = objChannel.Device.Read(4, 34);
+            Array.Reverse(bytRange);
+            Assert.Equal(new[] { 147.159, 0.235 }, new[] { Math.Round(BitConverter.ToSingle(bytRange, 0), 3), Math.Round(BitConverter.ToSingle(bytRange, 4), 3) });
+        }
+
+        [Fact]
+        public void AMeasuringTaskWithoutAStepIsReportedAndEndsTheSetup()
+        {
+            Choose("cboMeasuringTask", "Differential pressure");
+            Next();
+            Until(() => blnClosed);
+            Assert.Equal(new[] { "This DTM has no easy setup step for the chosen measuring task; the easy setup ends." }, Prompts());
+        }
+    }
+}
