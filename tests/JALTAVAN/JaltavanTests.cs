@@ -26,10 +26,8 @@ namespace Tests.JALTAVAN
         public JaltavanTests()
         {
             Directory.CreateDirectory(strTemp);
-            if (Environment.GetEnvironmentVariable("TEMP") == null)
-            {
-                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            }
+            // the folder of the DTM's message files (other tests point TEMP elsewhere)
+            Environment.SetEnvironmentVariable("TEMP", strTemp);
             // Dlg answers for the first DTM that hands it its items; start as a frame process does
             DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
         }
