@@ -11,43 +11,8 @@ using Xunit;
 namespace Tests.TALRANIX
 {
     /// <summary>The Diagnosis window opened as the frame opens it, on the DTM connected to the PA device.</summary>
-    public class DiagnosisTests : IDisposable
+    public class DiagnosisTests : PaWindowTests
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "DiagnosisTests-" + Guid.NewGuid().ToString("N"));
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly Form frmWindow = new Form { Size = new System.Drawing.Size(700, 620) };
-
-        public DiagnosisTests()
-        {
-            Directory.CreateDirectory(strTemp);
-            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            IAppletItemManager M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            int intHandle;
-            M.GetItemHandle("&&private&&CountryCode", out intHandle);
-            M.fncPutUIntValue(intHandle, 1033);
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
-        }
-
-        public void Dispose()
-        {
-            frmWindow.Dispose();
-            objDtm.Dispose();
-            objChannel.Dispose();
-            Directory.Delete(strTemp, true);
-        }
-
-        private static void Until(Func<bool> fncDone)
-        {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
-        }
-
         [Fact]
         public void TheConfigurationShowsTheDevicesMaskAndWritesTheSwitchedConditions()
         {

@@ -48,10 +48,31 @@ namespace Tests.TALRANIX
             Directory.Delete(strTemp, true);
         }
 
-        /// <summary>Waits, handling the window's messages meanwhile.</summary>
-        protected static void Until(Func<bool> fncDone)
+        /// <summary>Waits, handling the window's messages meanwhile; a time-out names the waiting line.</summary>
+        protected static void Until(Func<bool> fncDone, int intTimeout = 10000, [System.Runtime.CompilerServices.CallerLineNumber] int intLine = 0)
         {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
+            try
+            {
+                Poll.Until(() => { Application.DoEvents(); return fncDone(); }, intTimeout);
+            }
+            catch (Xunit.Sdk.XunitException)
+            {
+                throw new TimeoutException("timed out at line " + intLine);
+            }
+        }
+
+        /// <summary>Waits until no sequence has run for a moment (a page's write starts its read-back when it ends).</summary>
+        protected void Settled()
+        {
+            DateTime dtQuiet = DateTime.Now;
+            Until(() =>
+            {
+                if (objDtm.IsSequenceRunning)
+                {
+                    dtQuiet = DateTime.Now;
+                }
+                return DateTime.Now - dtQuiet > TimeSpan.FromMilliseconds(300);
+            });
         }
 
         /// <summary>Shows the window in the form and initialises it on the DTM as the frame does.</summary>

@@ -17,69 +17,15 @@ namespace Tests.TALRANIX
     /// connected to the PA device, the window in a form, initialised on the DTM; its tree, pages and
     /// their rules.
     /// </summary>
-    public partial class ParameterizeTests : IDisposable
+    public partial class ParameterizeTests : PaWindowTests
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "ParameterizeTests-" + Guid.NewGuid().ToString("N"));
-        private readonly List<string> lstRequests = new List<string>();
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly IAppletItemManager M;
-        private Form frmWindow;
-
-        public ParameterizeTests()
-        {
-            Directory.CreateDirectory(strTemp);
-            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            objDtm.ActiveXRequest += (id, view, op) => lstRequests.Add(op.Substring(op.IndexOf("::") + 2) + " " + view);
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
-        }
-
-        public void Dispose()
-        {
-            if (frmWindow != null)
-            {
-                frmWindow.Dispose();
-            }
-            objDtm.Dispose();
-            objChannel.Dispose();
-            Directory.Delete(strTemp, true);
-        }
-
         // ---- helpers ----
-
-        private static void Until(Func<bool> fncDone, int intTimeout = 10000, [System.Runtime.CompilerServices.CallerLineNumber] int intLine = 0)
-        {
-            try
-            {
-                Poll.Until(() => { Application.DoEvents(); return fncDone(); }, intTimeout);
-            }
-            catch (Xunit.Sdk.XunitException)
-            {
-                throw new TimeoutException("timed out at line " + intLine);
-            }
-        }
 
         private global::TALRANIX.Parameterize Open()
         {
-            global::TALRANIX.Parameterize objWindow = new global::TALRANIX.Parameterize();
-            frmWindow = new Form { Size = new System.Drawing.Size(800, 700) };
-            frmWindow.Controls.Add(objWindow);
-            frmWindow.Show();
-            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), "TALRANIX.Parameterize", objDtm));
+            global::TALRANIX.Parameterize objWindow = Open<global::TALRANIX.Parameterize>();
             Until(() => objWindow.Visible && !objDtm.IsSequenceRunning);
             return objWindow;
-        }
-
-        private static TC Find<TC>(Control objWindow, string strName) where TC : Control
-        {
-            return (TC)objWindow.Controls.Find(strName, true).Single();
         }
 
         private static IEnumerable<RadTreeNode> Nodes(RadTreeNodeCollection objNodes)
@@ -222,20 +168,6 @@ namespace Tests.TALRANIX
         private void DeviceFloat(int intSlot, int intIndex, float fltValue)
         {
             objChannel.Device.Write(intSlot, intIndex, BitConverter.GetBytes(fltValue).Reverse().ToArray());
-        }
-
-        /// <summary>Waits until no sequence has run for a moment (a page's write starts its read-back when it ends).</summary>
-        private void Settled()
-        {
-            DateTime dtQuiet = DateTime.Now;
-            Until(() =>
-            {
-                if (objDtm.IsSequenceRunning)
-                {
-                    dtQuiet = DateTime.Now;
-                }
-                return DateTime.Now - dtQuiet > TimeSpan.FromMilliseconds(300);
-            });
         }
 
         /// <summary>Connects again to the device with another sensor type (module).</summary>
