@@ -16,56 +16,35 @@ using SYDENIX;
 
 namespace TALRANIX
 {
-    public sealed class EasySetup : UserControl, IDtmActiveXControl, IView
+    public sealed class EasySetup : HostWindow
     {
         #region Private Members
-        private const string strComponentName = "DRAVEVIO DTM 266-PA->EasySetup";
         private const int BASICDATA_INDEX = 2;
         /// <summary>The steps by their index (BasicData's NextControlIndex: 4 flow measurement, 9 level with two remote seals, closed tank).</summary>
         private static readonly Dictionary<int, Type> dicSteps = new Dictionary<int, Type>
         {
             { BASICDATA_INDEX, typeof(BasicData) }, { 4, typeof(FlowMeasurement) }, { 9, typeof(MeasuringTaskStep5) },
         };
-        private IAlwaysView objAlwaysView;
         private IDtm objDtm;
-        private DTGSVItems objSVItems;
-        private string strInvokeID;
         private string strFunctionCall;
         private Control objStep;
         private int intStepIndex;
         private readonly Panel pnlStep = new Panel { Name = "pnlStep", Location = new Point(0, 0), Size = new Size(760, 560), AutoScroll = true };
         private readonly Button btnNext = new Button { Name = "btnNext", Text = "DTM_NEXT", Location = new Point(596, 568) };
-        private readonly Button btnClose = new Button { Name = "btnClose", Text = "DTM_CLOSE", Location = new Point(680, 568) };
         #endregion
 
         public EasySetup()
         {
             btnNext.Click += (s, e) => Next();
-            btnClose.Click += (s, e) => objSVItems.CloseActivex(strInvokeID);
+            btnClose.Location = new Point(680, 568);
             Controls.AddRange(new Control[] { pnlStep, btnNext, btnClose });
             Size = new Size(764, 600);
         }
 
-        #region IDtmActiveXControl
-        bool IDtmActiveXControl.Init(string invokeId, string functionCall, IDtm dtm)
+        protected override bool Start(string invokeId, string functionCall, IDtm dtm)
         {
-            IFDTManagerCallback objFDTManagerRef = dtm as IFDTManagerCallback;
-            objAlwaysView = (IAlwaysView)(object)objFDTManagerRef.FetchStartAlwaysView();
-            IView objIView = this;
-            if (!objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall))
-            {
-                DebugTrace.LogError(strComponentName, "Returning since not registered.");
-                return false;
-            }
-            if (objFDTManagerRef.FetchAppletItemmanager().fncStartFormbyRef(ref objIView, "TALRANIX.EasySetup") != GeneralCodes.OK)
-            {
-                return false;
-            }
             objDtm = dtm;
-            strInvokeID = invokeId;
             strFunctionCall = functionCall;
-            btnNext.Text = objAlwaysView.LoadResString(btnNext.Text);
-            btnClose.Text = objAlwaysView.LoadResString(btnClose.Text);
             if (objAlwaysView.IsConnected)
             {
                 objAlwaysView.StartSequence(Constants.EASYSETUP_UPLOADSEQUENCE);
@@ -73,11 +52,18 @@ namespace TALRANIX
             return ShowStep(BASICDATA_INDEX);
         }
 
-        bool IDtmActiveXControl.PrepareToRelease()
+        protected override bool PrepareToRelease()
         {
             return (objStep == null) || ((IDtmActiveXControl)objStep).PrepareToRelease();
         }
-        #endregion
+
+        protected override void Destroy()
+        {
+            if (objStep != null)
+            {
+                ((IView)objStep).Destroy();
+            }
+        }
 
         #region Steps
         /// <summary>Ends the shown step and starts the one of the index given, as the frame starts a function control.</summary>
@@ -118,39 +104,6 @@ namespace TALRANIX
                 return;
             }
             ShowStep(intNext);
-        }
-        #endregion
-
-        #region IView
-        ViewResult IView.Destroy()
-        {
-            if (objStep != null)
-            {
-                ((IView)objStep).Destroy();
-            }
-            objSVItems.Dispose();
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objSVItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            return ViewResult.OK;
         }
         #endregion
     }
