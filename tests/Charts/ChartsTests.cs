@@ -8,57 +8,40 @@ using System.Threading;
 using System.Windows.Forms;
 using ChartsExample;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
 using Syncfusion.Windows.Forms.Chart;
 using Xunit;
 
 namespace Tests.Charts
 {
     /// <summary>The charts through the example function on the positioner (trend, butterfly) and the user curve and XY plot controls.</summary>
-    public class ChartsTests : IDisposable
+    public class ChartsTests : DtmFixture
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "ChartsTests-" + Guid.NewGuid().ToString("N"));
-        private readonly List<IDisposable> lstOwned = new List<IDisposable>();
-        private ClsTkDispatcher objDtm;
-        private IAppletItemManager M;
         private Form frmPage;
         private TrendAndButterfly objPage;
 
         public ChartsTests()
         {
-            Directory.CreateDirectory(strTemp);
             if (Environment.GetEnvironmentVariable("TEMP") == null)
             {
                 Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
             }
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             if (frmPage != null)
             {
                 frmPage.Invoke((MethodInvoker)frmPage.Close);
             }
-            lstOwned.Reverse();
-            lstOwned.ForEach(o => o.Dispose());
-            Directory.Delete(strTemp, true);
+            base.Dispose();
         }
 
         private void CreateConnected(string strSvd)
         {
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, strSvd));
-            lstOwned.Add(objDtm);
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            objDtm.PrivateDialogEnabled(false);
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            FrameChannel objChannel = new FrameChannel(Path.Combine(strBase, "devices", "JaltavanDevice.xml"));
-            lstOwned.Insert(0, objChannel);
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.PollAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Poll.Until(() => objDtm.IsConnected);
-            Assert.Equal(GeneralCodes.OK, objDtm.Upload());
-            Poll.Until(() => !objDtm.IsSequenceRunning);
+            Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, strSvd)));
+            Attach("JaltavanDevice.xml");
+            Connect();
+            Run(objDtm.Upload);
         }
 
         /// <summary>Opens the example's function as the frame does, in a window with its own message loop.</summary>
@@ -163,11 +146,7 @@ namespace Tests.Charts
             // The positioner's description without its always view, which this test does not need.
             string strSvd = Path.Combine(strTemp, "Positioner.svd");
             File.WriteAllLines(strSvd, File.ReadAllLines(Path.Combine(strBase, "Positioner.svd")).Where(l => !l.Contains("<StartAlwaysView>")));
-            objDtm = new ClsTkDispatcher(strSvd);
-            lstOwned.Add(objDtm);
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            Func<string, int> Item = s => { int h; Assert.Equal(GeneralCodes.OK, M.GetItemHandle(s, out h)); return h; };
+            Assert.Equal(GeneralCodes.OK, Create(strSvd, blnKeepDialogs: true));
             M.fncPutValueAsString(Item("Linearizationpoint_Count"), "3");
             M.fncPutValueAsString(Item("Linearizationpoint_login_01"), "40");
             M.fncPutValueAsString(Item("Kennlinie"), "240");

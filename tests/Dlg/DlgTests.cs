@@ -27,35 +27,27 @@ namespace Tests.Dlg
     /// manager as the always views do. Modal boxes are answered by a timer clicking their buttons.
     /// </summary>
     [Collection("ProcessWide")]
-    public class DlgTests : IDisposable
+    public class DlgTests : DtmFixture
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "DlgTests-" + Guid.NewGuid().ToString("N"));
-        private readonly ClsTkDispatcher objDtm;
         private readonly Form objFrameWindow = new Form();
         private readonly FrameMessages objFrame;
-        private readonly IAppletItemManager M;
         private readonly IDlg D = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
 
         public DlgTests()
         {
-            Directory.CreateDirectory(strTemp);
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "Data", "DtmHart.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "Data", "DtmHart.svd"), blnKeepDialogs: true));
             objFrameWindow.Show();
             objFrame = new FrameMessages(M, objFrameWindow);
             D.CleanUp();
             D.AppletItemMngRef = M;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             D.CleanUp();
             objFrame.Destroy();
             objFrameWindow.Dispose();
-            objDtm.Dispose();
-            Directory.Delete(strTemp, true);
+            base.Dispose();
         }
 
         /// <summary>
@@ -110,10 +102,8 @@ namespace Tests.Dlg
 
         private string UserMessage()
         {
-            int intHandle;
             string strValue = null;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle("&&private_Fdt&&UserMessage", out intHandle));
-            M.fncGetStringValue(intHandle, ref strValue);
+            M.fncGetStringValue(Item("&&private_Fdt&&UserMessage"), ref strValue);
             return strValue;
         }
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
 using Xunit;
 
 namespace Tests.Dtm
@@ -15,79 +14,21 @@ namespace Tests.Dtm
     /// instance-data store (FrameInstanceData), given the frame's channel (FrameChannel) to a device
     /// data file, then connect, upload, download, disconnect, functions and the data set.
     /// </summary>
-    public class DtmTests : IDisposable
+    public class DtmTests : DtmFixture
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "DtmTests-" + Guid.NewGuid().ToString("N"));
-        private readonly List<IDisposable> lstOwned = new List<IDisposable>();
-        private ClsTkDispatcher objDtm;
-        private FrameChannel objChannel;
-        private IAppletItemManager M;
-
         public DtmTests()
         {
-            Directory.CreateDirectory(strTemp);
             if (Environment.GetEnvironmentVariable("TEMP") == null)
             {
                 Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
             }
         }
 
-        public void Dispose()
-        {
-            lstOwned.Reverse();
-            lstOwned.ForEach(o => o.Dispose());
-            Directory.Delete(strTemp, true);
-        }
-
-        /// <summary>Creates the DTM as the frame does; returns Initialize's result.</summary>
-        private GeneralCodes Create(string strSvd, string strStoreName = "store.dat")
-        {
-            objDtm = new ClsTkDispatcher(strSvd);
-            lstOwned.Add(objDtm);
-            GeneralCodes enmResult = objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, strStoreName)));
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            if (enmResult == GeneralCodes.OK)
-            {
-                objDtm.PrivateDialogEnabled(false);
-            }
-            return enmResult;
-        }
-
-        private void Attach(string strDeviceFile)
-        {
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", strDeviceFile));
-            lstOwned.Insert(0, objChannel);
-            Device objDevice = objChannel.Device;
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objDevice.Tag, objDevice.Protocol == Device.HART ? objDevice.PollAddress : objDevice.BusAddress));
-        }
-
         private void CreateConnected(string strSvd = "DtmHart.svd", string strDeviceFile = "HartDevice.xml")
         {
             Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "Data", strSvd)));
             Attach(strDeviceFile);
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Poll.Until(() => objDtm.IsConnected);
-        }
-
-        private void Run(Func<GeneralCodes> fncStart)
-        {
-            Assert.Equal(GeneralCodes.OK, fncStart());
-            Poll.Until(() => !objDtm.IsSequenceRunning);
-        }
-
-        private int Item(string strName)
-        {
-            int intHandle;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
-            return intHandle;
-        }
-
-        private string Value(string strName)
-        {
-            string strValue = null;
-            M.fncGetAsString(Item(strName), ref strValue, false);
-            return strValue.Trim('\0');
+            Connect();
         }
 
         /// <summary>DtmHart.svd with a StartAlwaysView entry, written to the test's folder.</summary>

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using DRAVEVIO.DTM500.Library;
 using FEX300;
-using FrameStandIn;
 using Xunit;
 
 namespace Tests.FEX300
@@ -13,46 +12,26 @@ namespace Tests.FEX300
     /// The FEX300 always view as the frame runs it: the DTM for FEX300.svd on the frame's store and
     /// channel to stubs/devices/FEX300.xml, the view the SVD names, and the host's calls through the DTM.
     /// </summary>
-    public class FEX300Tests : IDisposable
+    public class FEX300Tests : DtmFixture
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "FEX300Tests-" + Guid.NewGuid().ToString("N"));
-        private readonly List<IDisposable> lstOwned = new List<IDisposable>();
-        private ClsTkDispatcher objDtm;
-        private FrameChannel objChannel;
-        private IAppletItemManager M;
         private AlwaysView objView;
         private IAlwaysView V;
 
-        public FEX300Tests()
-        {
-            Directory.CreateDirectory(strTemp);
-        }
-
-        public void Dispose()
-        {
-            lstOwned.Reverse();
-            lstOwned.ForEach(o => o.Dispose());
-            Directory.Delete(strTemp, true);
-        }
-
         private void Create(bool blnConnect = true)
         {
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "FEX300.svd"));
-            lstOwned.Add(objDtm);
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            objDtm.PrivateDialogEnabled(false);
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            Assert.Equal(GeneralCodes.OK, base.Create(Path.Combine(strBase, "FEX300.svd")));
             objView = (AlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
             V = objView;
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "FEX300.xml"));
-            lstOwned.Insert(0, objChannel);
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.PollAddress));
+            Attach("FEX300.xml");
             if (blnConnect)
             {
-                Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-                Poll.Until(() => objDtm.IsConnected && V.IsConnected);
+                Connect();
             }
+        }
+
+        protected override bool ViewConnected()
+        {
+            return V.IsConnected;
         }
 
         /// <summary>Runs the frame's upload and waits for the view's adjust to end.</summary>
@@ -82,7 +61,7 @@ namespace Tests.FEX300
             }
         }
 
-        private object Value(string strName)
+        private new object Value(string strName)
         {
             return objView.DTGItems.GetItemCurrentValue(strName);
         }

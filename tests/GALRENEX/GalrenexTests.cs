@@ -2,60 +2,26 @@ using System;
 using System.IO;
 using System.Linq;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
 using GALRENEX;
 using Xunit;
 
 namespace Tests.GALRENEXTests
 {
     /// <summary>The GALRENEX DTM as the frame runs it: GALRENEX.svd with its always view and the device stubs/devices/GALRENEX.xml.</summary>
-    public class GalrenexTests : IDisposable
+    public class GalrenexTests : DtmFixture
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "GalrenexTests-" + Guid.NewGuid().ToString("N"));
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly IAppletItemManager M;
         private readonly IAlwaysView objView;
 
         public GalrenexTests()
         {
-            Directory.CreateDirectory(strTemp);
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "GALRENEX.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "GALRENEX.svd"), blnKeepDialogs: true));
             objView = (IAlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "GALRENEX.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.PollAddress));
+            Attach("GALRENEX.xml");
         }
 
-        public void Dispose()
+        protected override bool ViewConnected()
         {
-            objChannel.Dispose();
-            objDtm.Dispose();
-            Directory.Delete(strTemp, true);
-        }
-
-        private string Value(string strItem)
-        {
-            int intHandle;
-            string strValue = null;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strItem, out intHandle));
-            M.fncGetAsString(intHandle, ref strValue, false);
-            return strValue.Trim('\0');
-        }
-
-        private void Put(string strItem, string strValue)
-        {
-            int intHandle;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strItem, out intHandle));
-            Assert.Equal(GeneralCodes.OK, M.fncPutValueAsString(intHandle, strValue));
-        }
-
-        private void Connect()
-        {
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Poll.Until(() => objView.IsConnected);
+            return objView.IsConnected;
         }
 
         [Fact]

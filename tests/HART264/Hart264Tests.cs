@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
 using HART264;
 using Xunit;
 
@@ -19,45 +18,25 @@ namespace Tests.HART264Tests
     }
 
     [Collection("HART264")]
-    public class Hart264Tests : IDisposable
+    public class Hart264Tests : DtmFixture
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "Hart264Tests-" + Guid.NewGuid().ToString("N"));
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly IAppletItemManager M;
         private readonly FrameAnswers objMessages;
         private readonly IAlwaysView objView;
 
         public Hart264Tests()
         {
-            Directory.CreateDirectory(strTemp);
             // the folder of the DTM's message files (other tests point TEMP elsewhere)
             Environment.SetEnvironmentVariable("TEMP", strTemp);
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "HART264.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            objDtm.PrivateDialogEnabled(false);
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "HART264.svd")));
             objMessages = new FrameAnswers(M);
             objView = (IAlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "HART264.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.PollAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Poll.Until(() => objView.IsConnected);
+            Attach("HART264.xml");
+            Connect();
         }
 
-        public void Dispose()
+        protected override bool ViewConnected()
         {
-            objChannel.Dispose();
-            objDtm.Dispose();
-            Directory.Delete(strTemp, true);
-        }
-
-        private void Put(string strItem, string strValue)
-        {
-            int intHandle;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strItem, out intHandle));
-            Assert.Equal(GeneralCodes.OK, M.fncPutValueAsString(intHandle, strValue));
+            return objView.IsConnected;
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
 using JALTAVAN;
 using Xunit;
 
@@ -13,40 +12,22 @@ namespace Tests.JALTAVAN
     /// The HART positioner's always view (JALTAVAN.AlwaysView) as the frame runs it: the DTM created on
     /// out/Positioner.svd with the stand-in device of devices/JaltavanDevice.xml (or a changed copy).
     /// </summary>
-    public class JaltavanTests : IDisposable
+    public class JaltavanTests : DtmFixture
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "JaltavanTests-" + Guid.NewGuid().ToString("N"));
-        private readonly List<IDisposable> lstOwned = new List<IDisposable>();
-        private ClsTkDispatcher objDtm;
-        private FrameChannel objChannel;
-        private IAppletItemManager M;
         private AlwaysView V;
 
         public JaltavanTests()
         {
-            Directory.CreateDirectory(strTemp);
             // the folder of the DTM's message files (other tests point TEMP elsewhere)
             Environment.SetEnvironmentVariable("TEMP", strTemp);
             // Dlg answers for the first DTM that hands it its items; start as a frame process does
             DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
         }
 
-        public void Dispose()
-        {
-            lstOwned.Reverse();
-            lstOwned.ForEach(o => o.Dispose());
-            Directory.Delete(strTemp, true);
-        }
-
         /// <summary>Creates the DTM on the device type's SVD as the frame does; the view it started.</summary>
         private void Create()
         {
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "Positioner.svd"));
-            lstOwned.Add(objDtm);
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            objDtm.PrivateDialogEnabled(false);
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            Assert.Equal(GeneralCodes.OK, base.Create(Path.Combine(strBase, "Positioner.svd")));
             V = (AlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
         }
 
@@ -56,30 +37,13 @@ namespace Tests.JALTAVAN
             string strDevice = Path.Combine(strTemp, "device.xml");
             string strText = File.ReadAllText(Path.Combine(strBase, "devices", "JaltavanDevice.xml"));
             File.WriteAllText(strDevice, fncChange == null ? strText : fncChange(strText));
-            objChannel = new FrameChannel(strDevice);
-            lstOwned.Insert(0, objChannel);
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.PollAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Poll.Until(() => objDtm.IsConnected && V.IsConnected);
+            Attach(strDevice);
+            base.Connect();
         }
 
-        private int Item(string strName)
+        protected override bool ViewConnected()
         {
-            int intHandle;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
-            return intHandle;
-        }
-
-        private string Value(string strName)
-        {
-            string strValue = null;
-            M.fncGetAsString(Item(strName), ref strValue, false);
-            return strValue.Trim('\0');
-        }
-
-        private void Put(string strName, string strValue)
-        {
-            Assert.Equal(GeneralCodes.OK, M.fncPutValueAsString(Item(strName), strValue));
+            return V.IsConnected;
         }
 
         /// <summary>The software version the view asks for on connect has been read and adjusted.</summary>

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Xml;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
 using Xunit;
 
 namespace Tests.Sydenix
@@ -16,14 +15,8 @@ namespace Tests.Sydenix
     /// test answers the DTM's message boxes as the frame does (message file, answer file).
     /// </summary>
     [Collection("ProcessWide")]
-    public class SydenixTests : IDisposable
+    public class SydenixTests : DtmFixture
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "SydenixTests-" + Guid.NewGuid().ToString("N"));
-        private readonly List<IDisposable> lstOwned = new List<IDisposable>();
-        private ClsTkDispatcher objDtm;
-        private FrameChannel objChannel;
-        private IAppletItemManager M;
         private SYDENIX.IAlwaysView objView;
         private FrameAnswers objAnswers;
 
@@ -32,59 +25,28 @@ namespace Tests.Sydenix
         public SydenixTests()
         {
             // the DTM's message files go to TEMP
-            Directory.CreateDirectory(strTemp);
             Environment.SetEnvironmentVariable("TEMP", strTemp);
             // Dlg answers for the first DTM that hands it its items; start as a frame process does
             DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            lstOwned.Reverse();
-            lstOwned.ForEach(o => o.Dispose());
+            base.Dispose();
             Environment.SetEnvironmentVariable("TEMP", strOldTemp);
-            Directory.Delete(strTemp, true);
         }
 
         private void Create()
         {
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            lstOwned.Add(objDtm);
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            objDtm.PrivateDialogEnabled(false);
+            Assert.Equal(GeneralCodes.OK, base.Create(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd")));
             objAnswers = new FrameAnswers(M);
             objView = (SYDENIX.IAlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
         }
 
-        private void Connect()
+        private new void Connect()
         {
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            lstOwned.Insert(0, objChannel);
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Poll.Until(() => objDtm.IsConnected);
-        }
-
-        private void Run(Func<GeneralCodes> fncStart)
-        {
-            Assert.Equal(GeneralCodes.OK, fncStart());
-            Thread.Sleep(50);
-            Poll.Until(() => !objDtm.IsSequenceRunning, 10000);
-        }
-
-        private int Item(string strName)
-        {
-            int intHandle;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
-            return intHandle;
-        }
-
-        private string Value(string strName)
-        {
-            string strValue = null;
-            M.fncGetAsString(Item(strName), ref strValue, false);
-            return strValue.Trim('\0');
+            Attach("PaPressure.xml");
+            base.Connect();
         }
 
         private int MenuState(string strMenu)
