@@ -182,11 +182,11 @@ namespace TALRANIX
 			//To register the records
 			if (objRecordMgr == null)
 				return;
-			if (objRecordMgr.RegisterRecord("Slot4_Index78_Read_Write") == null) {
-				DebugTrace.LogError(strComponentName, "Unable to register " + "Slot4_Index78_Read_Write");
+			if (objRecordMgr.RegisterRecord("Slot4_Index104_Read_Write") == null) {
+				DebugTrace.LogError(strComponentName, "Unable to register " + "Slot4_Index104_Read_Write");
 			}
-			if (objRecordMgr.RegisterRecord("Slot4_Index77_Read_Write") == null) {
-				DebugTrace.LogError(strComponentName, "Unable to register " + "Slot4_Index77_Read_Write");
+			if (objRecordMgr.RegisterRecord("Slot4_Index103_Read_Write") == null) {
+				DebugTrace.LogError(strComponentName, "Unable to register " + "Slot4_Index103_Read_Write");
 			}
 		}
 		/// <summary>
@@ -360,7 +360,7 @@ namespace TALRANIX
 				if (!string.IsNullOrEmpty(objectName) && objSVItems!=null) {
 					if (objSVItems.GetItemByName(objectName) == null)
 						objSVItems.Register(dataType, objectName, blnShadow, DTGSVItemType.Parameter);
-					objRetValue = objSVItems.GetItemCurrentValue(objectName);
+					objRetValue = objSVItems.GetItemCurrentValue(objectName, blnShadow);
 					objSVItems.UnRegister(objSVItems.GetItemByName(objectName));
 				}
 			} catch (System.NullReferenceException ex) {

@@ -1,5 +1,6 @@
 /*
- * The text-box part of DTGLabelTextUnit: the value item (ObjectNameText) shown with its precision
+ * The text-box part of DTGLabelTextUnit: the value item (ObjectNameText, or the display value item
+ * ObjectNameDispVal when one is named) shown with its precision
  * (enumeration items with their text), limits from MinLimt/MaxLimt or the device description, read
  * only when the control or the item says so, a user's edit held until it is committed.
  */
@@ -42,6 +43,9 @@ namespace DRAVEVIO.DTM500.Library
         public int TextWidth { get { return intTextWidth; } set { intTextWidth = value; DoLayout(); } }
         public ParameterIcon SetIcon { get { return enmIcon; } set { enmIcon = value; } }
 
+        /// <summary>The item shown and edited: the display value item when one is named, else the value item.</summary>
+        private string ShownItemName { get { return string.IsNullOrEmpty(ObjectNameDispVal) ? strObjectNameText : ObjectNameDispVal; } }
+
         /// <summary>Read only for the user; an item the device description marks read only is too.</summary>
         public bool ReadOnly
         {
@@ -61,12 +65,12 @@ namespace DRAVEVIO.DTM500.Library
         protected override Control ValueControl { get { return txtValue; } }
         protected override int ValueLeft { get { return intLeftText; } }
         protected override int ValueWidth { get { return intTextWidth; } }
-        protected override string ValueItemName { get { return strObjectNameText; } }
+        protected override string ValueItemName { get { return ShownItemName; } }
         protected override bool HasIcon { get { return enmIcon != ParameterIcon.NoIcon; } }
 
         protected override void RegisterItems()
         {
-            RegisterStatusText = objView.RegisterItem(strObjectNameText, shtCycleTimeText) != null;
+            RegisterStatusText = objView.RegisterItem(ShownItemName, shtCycleTimeText) != null;
             txtValue.ReadOnly = blnReadOnly || ItemReadOnly;
         }
 
@@ -77,14 +81,14 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             }
             blnShowing = true;
-            txtValue.Text = objView.ValueText(strObjectNameText, intPrecision, ValueCulture);
+            txtValue.Text = objView.ValueText(ShownItemName, intPrecision, ValueCulture);
             blnShowing = false;
         }
 
         protected override bool WriteValue()
         {
             object objValue;
-            return ParseValue(out objValue) && objView.Items.PutItemValue(strObjectNameText, objValue) == GeneralCodes.OK;
+            return ParseValue(out objValue) && objView.Items.PutItemValue(ShownItemName, objValue) == GeneralCodes.OK;
         }
         #endregion
 
@@ -103,14 +107,14 @@ namespace DRAVEVIO.DTM500.Library
         private bool ParseValue(out object objValue)
         {
             objValue = null;
-            object objCurrent = objView.Items.GetItemCurrentValue(strObjectNameText);
+            object objCurrent = objView.Items.GetItemCurrentValue(ShownItemName);
             string strText = txtValue.Text.Trim();
             if (objCurrent is string)
             {
                 objValue = txtValue.Text;
                 return true;
             }
-            Dictionary<int, string> objEntries = objView.Enumeration(strObjectNameText);
+            Dictionary<int, string> objEntries = objView.Enumeration(ShownItemName);
             if (objEntries != null)
             {
                 foreach (KeyValuePair<int, string> objEntry in objEntries)
@@ -150,7 +154,7 @@ namespace DRAVEVIO.DTM500.Library
         private bool InLimits(double dblValue)
         {
             double dblMin, dblMax;
-            if (!objView.Limits(strObjectNameText, out dblMin, out dblMax))
+            if (!objView.Limits(ShownItemName, out dblMin, out dblMax))
             {
                 dblMin = double.MinValue;
                 dblMax = double.MaxValue;
