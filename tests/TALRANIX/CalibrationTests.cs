@@ -1,84 +1,55 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
-using Jigfdt.Fdt100;
 using Xunit;
 
 namespace Tests.TALRANIX
 {
     /// <summary>The calibration window (issue 17) opened as the frame opens it, on the DTM connected to the PA device.</summary>
-    public class CalibrationTests : IDisposable
+    public abstract class CalibrationWindowTests : PaWindowTests
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "CalibrationTests-" + Guid.NewGuid().ToString("N"));
-        private ClsTkDispatcher objDtm;
-        private FrameChannel objChannel;
-        private readonly Form frmWindow = new Form { Size = new System.Drawing.Size(640, 460) };
-        private readonly Control objWindow = new global::TALRANIX.Calibration();
+        protected Control objWindow;
 
-        public CalibrationTests()
+        /// <summary>Opens the window once the device info read on connect is done (the pages depend on the module).</summary>
+        protected void OpenCalibration()
         {
-            Directory.CreateDirectory(strTemp);
+            Settled();
+            objWindow = Open<global::TALRANIX.Calibration>();
+            Settled();
         }
 
-        /// <summary>Connects the DTM to the device (the PA device file, its slot 4 index 12 read-only when asked) and opens the window.</summary>
-        private void Open(bool blnRefuseLowerBalance)
+        protected object Value(string strName)
         {
-            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            string strDevice = Path.Combine(strTemp, "PaPressure.xml");
-            string strData = File.ReadAllText(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            File.WriteAllText(strDevice, blnRefuseLowerBalance ? strData.Replace("<Slot slot=\"4\" index=\"12\" ", "<Slot slot=\"4\" index=\"12\" readOnly=\"true\" ") : strData);
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            objChannel = new FrameChannel(strDevice);
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
-            frmWindow.Controls.Add(objWindow);
-            frmWindow.Show();
-            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), "TALRANIX.Calibration", objDtm));
-            Until(() => !objDtm.IsSequenceRunning);
+            return new DTGSVItems(M, 0).GetItemCurrentValue(strName);
         }
 
-        public void Dispose()
+        protected TextBox Field(string strPage, string strField)
         {
-            frmWindow.Dispose();
-            objDtm.Dispose();
-            objChannel.Dispose();
-            Directory.Delete(strTemp, true);
-        }
-
-        private static void Until(Func<bool> fncDone)
-        {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
-        }
-
-        private object Value(string strName)
-        {
-            return new DTGSVItems(((IFDTManagerCallback)objDtm).FetchAppletItemmanager(), 0).GetItemCurrentValue(strName);
+            return Find<Control>(Find<Control>(objWindow, strPage), strField).Controls.OfType<TextBox>().First();
         }
 
         /// <summary>Types the value into the page's field and presses its Adjust button.</summary>
-        private void Adjust(string strPage, string strField, string strValue, string strButton)
+        protected void Adjust(string strPage, string strField, string strValue, string strButton)
         {
-            Control objPage = objWindow.Controls.Find(strPage, true).Single();
-            Until(() => !objDtm.IsSequenceRunning);
-            objPage.Controls.Find(strField, true).Single().Controls.OfType<TextBox>().First().Text = strValue;
-            ((Button)objPage.Controls.Find(strButton, true).Single()).PerformClick();
+            Settled();
+            Field(strPage, strField).Text = strValue;
+            Find<Button>(Find<Control>(objWindow, strPage), strButton).PerformClick();
         }
 
-        private static float Float(byte[] bytData)
+        protected static float Float(byte[] bytData)
         {
             return BitConverter.ToSingle(bytData.Reverse().ToArray(), 0);
         }
 
+    }
+
+    public class CalibrationTests : CalibrationWindowTests
+    {
         [Fact]
         public void TheCalibrationWindowAdjustsThePressureSensorAndTheStaticPressure()
         {
-            Open(false);
+            OpenCalibration();
             Adjust("PressureSensor", "txtLowerBalancePoint", "2", "btnAdjustLowerBP");
             Until(() => Float(objChannel.Device.Read(4, 12)) == 2f);
             Adjust("PressureSensor", "txtUpperBalancePoint", "390", "btnAdjustUpperBP");
@@ -90,9 +61,28 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
-        public void ARefusedBalancePointIsRestoredWithTheResponseMessage()
+        public void TheIntegrationTimeIsShownInSecondsAndWrittenInHundredths()
         {
-            Open(true);
+            OpenCalibration();
+            Assert.Equal((4.0).ToString("F2"), Field("PressureSensor", "txtIntegrationTime").Text);
+            Adjust("PressureSensor", "txtIntegrationTime", (5.5).ToString(), "btnAdjustIntegrationTime");
+            Until(() => objChannel.Device.Read(4, 110).SequenceEqual(new byte[] { 0x02, 0x26 }));
+            Assert.Equal(550L, Value("INTEGRATION_TIME"));
+        }
+    }
+
+    /// <summary>The calibration window on a device that refuses writes to the lower balance points (slot 4 index 12 and 104).</summary>
+    public class CalibrationRefusalTests : CalibrationWindowTests
+    {
+        protected override string DeviceData(string strData)
+        {
+            return strData.Replace("<Slot slot=\"4\" index=\"12\" ", "<Slot slot=\"4\" index=\"12\" readOnly=\"true\" ")
+                          .Replace("<Slot slot=\"4\" index=\"104\" ", "<Slot slot=\"4\" index=\"104\" readOnly=\"true\" ");
+        }
+
+        /// <summary>Adjusts with the refused value, answers the window's message box and returns its texts.</summary>
+        private string Refused(string strPage, string strValue)
+        {
             string strMessage = null;
             using (Timer objTimer = new Timer { Interval = 50 })
             {
@@ -101,16 +91,33 @@ namespace Tests.TALRANIX
                     Form objBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Calibration");
                     if (objBox != null && strMessage == null)
                     {
-                        strMessage = string.Join("\n", objBox.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).Select(c => c.Text));
-                        objBox.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().First().PerformClick();
+                        strMessage = string.Join("\n", All(objBox).Select(c => c.Text));
+                        All(objBox).OfType<Button>().First().PerformClick();
                     }
                 };
                 objTimer.Start();
-                Adjust("PressureSensor", "txtLowerBalancePoint", "5", "btnAdjustLowerBP");
+                Adjust(strPage, "txtLowerBalancePoint", strValue, "btnAdjustLowerBP");
                 Until(() => strMessage != null && !objDtm.IsSequenceRunning);
             }
+            return strMessage;
+        }
+
+        [Fact]
+        public void ARefusedBalancePointIsRestoredWithTheResponseMessage()
+        {
+            OpenCalibration();
+            Refused("PressureSensor", "5");
             Assert.Equal(0.0, Convert.ToDouble(Value("PT__CAL_POINT_LO")));
             Assert.Equal(0f, Float(objChannel.Device.Read(4, 12)));
+        }
+
+        [Fact]
+        public void ARefusedStaticPressureBalancePointIsRestoredWithTheResponseMessage()
+        {
+            OpenCalibration();
+            Refused("StaticPressure", "3");
+            Until(() => Convert.ToDouble(Value("PT__STATIC_P_CAL_POINT_LO")) == 0.0);
+            Assert.Equal(0f, Float(objChannel.Device.Read(4, 104)));
         }
     }
 }

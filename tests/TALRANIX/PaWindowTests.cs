@@ -34,7 +34,9 @@ namespace Tests.TALRANIX
             objDtm.ActiveXRequest += (id, view, op) => lstRequests.Add(op.Substring(op.IndexOf("::") + 2) + " " + view);
             M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
             Put("&&private&&CountryCode", 1033);
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
+            string strDevice = Path.Combine(strTemp, "PaPressure.xml");
+            File.WriteAllText(strDevice, DeviceData(File.ReadAllText(Path.Combine(strBase, "devices", "PaPressure.xml"))));
+            objChannel = new FrameChannel(strDevice);
             Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
             Assert.Equal(GeneralCodes.OK, objDtm.Connect());
             Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
@@ -46,6 +48,12 @@ namespace Tests.TALRANIX
             objDtm.Dispose();
             objChannel.Dispose();
             Directory.Delete(strTemp, true);
+        }
+
+        /// <summary>The PA device file's text as this class's device answers it (called before the derived constructor runs).</summary>
+        protected virtual string DeviceData(string strData)
+        {
+            return strData;
         }
 
         /// <summary>Waits, handling the window's messages meanwhile; a time-out names the waiting line.</summary>
