@@ -12,48 +12,24 @@ using SYDENIX;
 
 namespace TALRANIX
 {
-    public sealed class Calibration : UserControl, IDtmActiveXControl, IView
+    public sealed class Calibration : HostWindow
     {
         #region Private Members
-        private const string strComponentName = "DRAVEVIO DTM 266-PA->Calibration";
-        private IAlwaysView objAlwaysView;
-        private IAppletItemManager objAppletItemManager;
-        private DTGSVItems objSVItems;
-        private DTGSequenceManager objSeqManager;
-        private string strInvokeID;
         private bool blnCyclic;
         private readonly PressureSensor objPressureSensor = new PressureSensor { Location = new Point(0, 0) };
         private StaticPressure objStaticPressure;
         private readonly DTGCtrlItemHandler objItemHandler = new DTGCtrlItemHandler();
-        private readonly Button btnClose = new Button { Text = "DTM_CLOSE", Location = new Point(530, 380) };
         #endregion
 
         public Calibration()
         {
-            btnClose.Click += (s, e) => objSVItems.CloseActivex(strInvokeID);
+            btnClose.Location = new Point(530, 380);
             Controls.AddRange(new Control[] { objPressureSensor, btnClose, objItemHandler });
             Size = new Size(620, 410);
         }
 
-        #region IDtmActiveXControl
-        bool IDtmActiveXControl.Init(string invokeId, string functionCall, IDtm dtm)
+        protected override bool Start(string invokeId, string functionCall, IDtm dtm)
         {
-            IFDTManagerCallback objFDTManagerRef = dtm as IFDTManagerCallback;
-            objAlwaysView = (IAlwaysView)(object)objFDTManagerRef.FetchStartAlwaysView();
-            IView objIView = this;
-            if (!objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall))
-            {
-                DebugTrace.LogError(strComponentName, "Returning since not registered.");
-                return false;
-            }
-            objAppletItemManager = objFDTManagerRef.FetchAppletItemmanager();
-            if (objAppletItemManager.fncStartFormbyRef(ref objIView, "TALRANIX.Calibration") != GeneralCodes.OK)
-            {
-                return false;
-            }
-            strInvokeID = invokeId;
-            btnClose.Text = objAlwaysView.LoadResString(btnClose.Text);
-            objSeqManager = new DTGSequenceManager(objSVItems);
             // the static pressure nodes of Parameterize show for the same modules
             bool blnStatic = objAlwaysView.ModuleType == ModuleSensorType.DifferentialPressure || objAlwaysView.ModuleType == ModuleSensorType.GagePressure || objAlwaysView.ModuleType == ModuleSensorType.AbsolutePressure;
             objPressureSensor.SetAlwaysView = objAlwaysView;
@@ -81,7 +57,7 @@ namespace TALRANIX
             return true;
         }
 
-        bool IDtmActiveXControl.PrepareToRelease()
+        protected override bool PrepareToRelease()
         {
             if (objSVItems != null)
             {
@@ -96,16 +72,15 @@ namespace TALRANIX
             }
             return true;
         }
-        #endregion
 
         /// <summary>The adjust buttons follow the FDT lock and the user; the measured values are read cyclically while connected.</summary>
-        private void ApplyUserAccess()
+        protected override void ApplyUserAccess()
         {
             if (objSVItems == null)
             {
                 return;
             }
-            bool blnLocked = Convert.ToBoolean(objSVItems.GetItemCurrentValue("&&private_Fdt&&Locked"), objAlwaysView.CurrentFrameCulture);
+            bool blnLocked = IsFdtLocked;
             bool blnConnected = Convert.ToInt32(objSVItems.GetItemCurrentValue("&&private&&Connect"), objAlwaysView.CurrentFrameCulture) == (int)ConnectState.CONNECT_STATE_CONNECTED;
             objPressureSensor.ApplyUserAccess(blnLocked);
             if (objStaticPressure != null)
@@ -133,63 +108,5 @@ namespace TALRANIX
                 }
             }
         }
-
-        #region IView
-        ViewResult IView.Destroy()
-        {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objSVItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            foreach (string strItem in new[] { "&&private_Fdt&&Locked", "&&private&&UserLevel", "&&private&&Connect", "&&private&&PreparetoReleaseComm" })
-            {
-                if (objSVItems.Register(DataTypeId.UNDEFINED, strItem, false, DTGSVItemType.OBJECT) == null)
-                {
-                    DebugTrace.LogError(strComponentName, "Failed to Register " + strItem);
-                }
-            }
-            return ViewResult.OK;
-        }
-
-        /// <summary>The pages' sequences report their state; access and cyclic reads follow the lock, the user and the
-        /// connection; the frame's release closes the window.</summary>
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            DTGSVItem objItem = objSVItems == null ? null : objSVItems.GetItemByHandle(lAppletItemHandle);
-            if (objItem == null || (lStateInfo & (int)NotifyStateFlags.NTFY_CHANGED) == 0)
-            {
-                return ViewResult.OK;
-            }
-            if (objItem.ItemType == DTGSVItemType.DTG_SEQUENCE)
-            {
-                DTGSequence objSeq = objSeqManager.GetSequenceByIdentifier(objItem.ItemName);
-                if (objSeq != null)
-                {
-                    objSeq.RaiseEvent(objItem.ItemName, objSVItems.GetItemCurrentValue(objItem), lStateInfo, bShadowValue);
-                }
-            }
-            else if (objItem.ItemName == "&&private&&PreparetoReleaseComm")
-            {
-                objSVItems.CloseActivex(strInvokeID);
-            }
-            else if (IsHandleCreated)
-            {
-                BeginInvoke((MethodInvoker)ApplyUserAccess);
-            }
-            return ViewResult.OK;
-        }
-        #endregion
     }
 }
