@@ -217,9 +217,10 @@ namespace Telerik.WinControls.UI
             objNodes = objCollection;
         }
 
+        /// <summary>The nodes shown and the hidden ones, as enumerated.</summary>
         public int Count
         {
-            get { return objNodes.Count; }
+            get { return objNodes.Count + lstHidden.Count; }
         }
 
         public RadTreeNode this[int intIndex]

@@ -2,7 +2,8 @@
  * The Diagnosis window (the SYDENIX menu item "Diagnosis"): the frame's function control that hosts the
  * diagnosis configuration page (DiagnosisConfiguration with its tree in configure mode) and the
  * diagnosis tree in overview mode. It reads the device's diagnosis (READ_EXTENDED_DIAGNOSIS) when it
- * opens, shows the mask read in the configuration tree and writes the switched conditions with Write.
+ * opens, shows the mask read in the configuration tree and writes the switched conditions with Write;
+ * the overview shows the conditions read when the read ends.
  */
 using System;
 using System.Drawing;
@@ -17,6 +18,7 @@ namespace TALRANIX
     {
         #region Private Members
         private const string strComponentName = "DRAVEVIO DTM 266-PA->Diagnosis";
+        private const string SEQUENCE_STATE = "&&Sequence_State&&";
         private IAlwaysView objAlwaysView;
         private IAppletItemManager objAppletItemManager;
         private DTGSVItems objSVItems;
@@ -125,7 +127,7 @@ namespace TALRANIX
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             objSVItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            foreach (string strItem in new[] { "PB__DIAGNOSIS_MASK_EXT_CONFIG", "&&private_Fdt&&Locked", "&&private&&UserLevel", "&&private&&Connect", "&&private&&PreparetoReleaseComm" })
+            foreach (string strItem in new[] { "PB__DIAGNOSIS_MASK_EXT_CONFIG", "&&private_Fdt&&Locked", "&&private&&UserLevel", "&&private&&Connect", "&&private&&PreparetoReleaseComm", SEQUENCE_STATE + DiagConstants.READ_EXTENDED_DIAGNOSIS })
             {
                 if (objSVItems.Register(DataTypeId.UNDEFINED, strItem, false, DTGSVItemType.OBJECT) == null)
                 {
@@ -146,6 +148,14 @@ namespace TALRANIX
             if (objItem.ItemName == "PB__DIAGNOSIS_MASK_EXT_CONFIG")
             {
                 objConfiguration.ReadMaskConfig();
+            }
+            else if (objItem.ItemName == SEQUENCE_STATE + DiagConstants.READ_EXTENDED_DIAGNOSIS)
+            {
+                // the conditions read show in the overview when the read ends, not only at its next refresh
+                if (Convert.ToInt32(objSVItems.GetItemCurrentValue(objItem.ItemName), objAlwaysView.CurrentFrameCulture) == 0)
+                {
+                    objOverview.FireTimerEvent();
+                }
             }
             else if (objItem.ItemName == "&&private&&PreparetoReleaseComm")
             {

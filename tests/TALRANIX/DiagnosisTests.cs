@@ -31,5 +31,19 @@ namespace Tests.TALRANIX
             Until(() => objChannel.Device.Read(0, 40)[0] == 0xE7);
             Assert.Equal(0x0F, objChannel.Device.Read(0, 40)[1]);
         }
+
+        [Fact]
+        public void TheOverviewShowsTheDevicesActiveConditions()
+        {
+            // the device's index 41 holds bits 2 (power supply warning) and 9 (impulse lines plugged, maintenance)
+            global::TALRANIX.Diagnosis objWindow = Open<global::TALRANIX.Diagnosis>();
+            RadTreeNode objHealth = Find<RadTreeView>(Find<Control>(objWindow, "diagOverviewTree"), "tvwDiagnosisSettings").Nodes[0];
+            Func<string, RadTreeNode> fncNode = s => objHealth.Nodes.SelectMany(n => n.Nodes).Single(n => n.Name == s);
+            Until(() => objHealth.Text.EndsWith(": Maintenance required"), 5000);
+            Assert.True(fncNode("Impulse lines plugged").Visible);
+            Assert.Equal("Possible cause: The impulse lines are plugged.", fncNode("Impulse lines plugged").Nodes[0].Text);
+            Assert.True(fncNode("Power supply warning").Visible);
+            Assert.False(fncNode("Electronics memory failure").Visible);
+        }
     }
 }
