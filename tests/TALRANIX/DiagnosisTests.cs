@@ -16,6 +16,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void TheConfigurationShowsTheDevicesMaskAndWritesTheSwitchedConditions()
         {
+            Settled();
             global::TALRANIX.Diagnosis objWindow = new global::TALRANIX.Diagnosis();
             frmWindow.Controls.Add(objWindow);
             frmWindow.Show();

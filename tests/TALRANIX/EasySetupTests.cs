@@ -1,11 +1,8 @@
 using System;
-using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
-using Jigfdt.Fdt100;
 using Tests.Sydenix;
 using Xunit;
 
@@ -16,59 +13,34 @@ namespace Tests.TALRANIX
     /// message boxes answered as the frame answers them.
     /// </summary>
     [Collection("ProcessWide")]
-    public class EasySetupTests : IDisposable
+    public class EasySetupTests : PaWindowTests
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "EasySetupTests-" + Guid.NewGuid().ToString("N"));
         private readonly string strOldTemp = Environment.GetEnvironmentVariable("TEMP");
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly IAppletItemManager M;
         private readonly FrameAnswers objAnswers;
-        private readonly Form frmWindow = new Form { Size = new System.Drawing.Size(800, 680) };
-        private readonly Control objWindow = new global::TALRANIX.EasySetup();
+        private readonly Control objWindow;
         private bool blnClosed;
 
         public EasySetupTests()
         {
-            Directory.CreateDirectory(strTemp);
             Environment.SetEnvironmentVariable("TEMP", strTemp);
+            // Dlg answers for this DTM (as in a frame process of its own), through the frame
             DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
-            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
+            ((IDlg)DRAVEVIO.DTM500.Library.Dlg.GetInstance).AppletItemMngRef = M;
             objDtm.ActiveXRequest += (id, view, op) => blnClosed |= op.EndsWith("CloseActiveXControlRequest", StringComparison.Ordinal);
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
             objAnswers = new FrameAnswers(M) { Answer = "OK" };
             objDtm.PrivateDialogEnabled(false);
-            int intHandle;
-            M.GetItemHandle("&&private&&CountryCode", out intHandle);
-            M.fncPutUIntValue(intHandle, 1033);
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
             // the always view reads the device info on connect (sensor type 142)
-            Until(() => objDtm.IsConnected && Value("PT__SENSOR_TYPE") == 142 && !objDtm.IsSequenceRunning);
-            frmWindow.Controls.Add(objWindow);
-            frmWindow.Show();
-            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), "TALRANIX.EasySetup", objDtm));
+            Until(() => Value("PT__SENSOR_TYPE") == 142 && !objDtm.IsSequenceRunning);
+            objWindow = Open<global::TALRANIX.EasySetup>();
             // the easy setup data read (sensor limits 400 mbar) and adjusted
             Until(() => !objDtm.IsSequenceRunning && Value("PT__SENSOR_HI_LIM") == 400);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            frmWindow.Dispose();
-            objDtm.Dispose();
-            objChannel.Dispose();
+            base.Dispose();
             DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
             Environment.SetEnvironmentVariable("TEMP", strOldTemp);
-            Directory.Delete(strTemp, true);
-        }
-
-        private static void Until(Func<bool> fncDone)
-        {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
         }
 
         private double Value(string strItem)

@@ -40,7 +40,7 @@ namespace Tests.TALRANIX
             Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             frmWindow.Dispose();
             objDtm.Dispose();
@@ -75,9 +75,10 @@ namespace Tests.TALRANIX
             });
         }
 
-        /// <summary>Shows the window in the form and initialises it on the DTM as the frame does.</summary>
+        /// <summary>Shows the window in the form and initialises it on the DTM as the frame does, once the DTM's own reads after connect are over.</summary>
         protected T Open<T>() where T : Control, new()
         {
+            Settled();
             T objWindow = new T();
             frmWindow.Controls.Add(objWindow);
             frmWindow.Show();
