@@ -37,6 +37,7 @@ namespace Tests.TALRANIX
         public void TheOverviewShowsTheDevicesActiveConditions()
         {
             // the device's index 41 holds bits 2 (power supply warning) and 9 (impulse lines plugged, maintenance)
+            Settled();
             global::TALRANIX.Diagnosis objWindow = Open<global::TALRANIX.Diagnosis>();
             RadTreeNode objHealth = Find<RadTreeView>(Find<Control>(objWindow, "diagOverviewTree"), "tvwDiagnosisSettings").Nodes[0];
             Func<string, RadTreeNode> fncNode = s => objHealth.Nodes.SelectMany(n => n.Nodes).Single(n => n.Name == s);

@@ -75,10 +75,9 @@ namespace Tests.TALRANIX
             });
         }
 
-        /// <summary>Shows the window in the form and initialises it on the DTM as the frame does, once the DTM's own reads after connect are over.</summary>
+        /// <summary>Shows the window in the form and initialises it on the DTM as the frame does.</summary>
         protected T Open<T>() where T : Control, new()
         {
-            Settled();
             T objWindow = new T();
             frmWindow.Controls.Add(objWindow);
             frmWindow.Show();
