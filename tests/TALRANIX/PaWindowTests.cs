@@ -42,7 +42,7 @@ namespace Tests.TALRANIX
             Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             frmWindow.Dispose();
             objDtm.Dispose();
