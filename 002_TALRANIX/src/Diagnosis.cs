@@ -14,22 +14,16 @@ using SYDENIX;
 
 namespace TALRANIX
 {
-    public sealed class Diagnosis : UserControl, IDtmActiveXControl, IView, IResource
+    public sealed class Diagnosis : HostWindow, IResource
     {
         #region Private Members
-        private const string strComponentName = "DRAVEVIO DTM 266-PA->Diagnosis";
         private const string SEQUENCE_STATE = "&&Sequence_State&&";
-        private IAlwaysView objAlwaysView;
-        private IAppletItemManager objAppletItemManager;
-        private DTGSVItems objSVItems;
-        private string strInvokeID;
         private readonly DiagnosisConfiguration objConfiguration = new DiagnosisConfiguration();
         private readonly DiagnosisTree objOverview = new DiagnosisTree();
         private readonly Button btnWrite = new Button();
-        private readonly Button btnClose = new Button();
         #endregion
 
-        public Diagnosis()
+        public Diagnosis() : base("PB__DIAGNOSIS_MASK_EXT_CONFIG", SEQUENCE_STATE + DiagConstants.READ_EXTENDED_DIAGNOSIS)
         {
             TabControl tabDiagnosis = new TabControl { Location = new Point(8, 8), Size = new Size(600, 500) };
             TabPage tabOverview = new TabPage("DIAG_OVERVIEW") { Name = "tabOverview" };
@@ -45,31 +39,14 @@ namespace TALRANIX
             btnWrite.Text = "DTM_WRITE";
             btnWrite.Location = new Point(448, 516);
             btnWrite.Click += (s, e) => objConfiguration.WriteConfiguration();
-            btnClose.Text = "DTM_CLOSE";
             btnClose.Location = new Point(532, 516);
-            btnClose.Click += (s, e) => objSVItems.CloseActivex(strInvokeID);
             Controls.AddRange(new Control[] { tabDiagnosis, btnWrite, btnClose });
             Size = new Size(620, 548);
         }
 
-        #region IDtmActiveXControl
-        bool IDtmActiveXControl.Init(string invokeId, string functionCall, IDtm dtm)
+        protected override bool Start(string invokeId, string functionCall, IDtm dtm)
         {
-            IFDTManagerCallback objFDTManagerRef = dtm as IFDTManagerCallback;
-            objAlwaysView = (IAlwaysView)(object)objFDTManagerRef.FetchStartAlwaysView();
-            IView objIView = this;
-            if (!objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall))
-            {
-                DebugTrace.LogError(strComponentName, "Returning since not registered.");
-                return false;
-            }
-            objAppletItemManager = objFDTManagerRef.FetchAppletItemmanager();
-            if (objAppletItemManager.fncStartFormbyRef(ref objIView, "TALRANIX.Diagnosis") != GeneralCodes.OK)
-            {
-                return false;
-            }
-            strInvokeID = invokeId;
-            foreach (Control objControl in new Control[] { btnWrite, btnClose, Controls[0].Controls[0], Controls[0].Controls[1] })
+            foreach (Control objControl in Controls[0].Controls)
             {
                 objControl.Text = objAlwaysView.LoadResString(objControl.Text);
             }
@@ -91,83 +68,39 @@ namespace TALRANIX
             return true;
         }
 
-        bool IDtmActiveXControl.PrepareToRelease()
-        {
-            return true;
-        }
-        #endregion
-
         /// <summary>The configuration is disabled for a locked FDT frame, an operator or an observer; Write with it.</summary>
-        private void ApplyUserAccess()
+        protected override void ApplyUserAccess()
         {
-            bool blnFdtLocked = Convert.ToBoolean(objSVItems.GetItemCurrentValue("&&private_Fdt&&Locked"), objAlwaysView.CurrentFrameCulture);
-            objConfiguration.ApplyUserAccess(blnFdtLocked);
+            objConfiguration.ApplyUserAccess(IsFdtLocked);
             btnWrite.Enabled = objAlwaysView.IsConnected && objConfiguration.Controls["diagConfigTree"].Enabled;
         }
 
-        #region IView
-        ViewResult IView.Destroy()
+        protected override void Destroy()
         {
             objAppletItemManager.fncUnRegisterView(objOverview);
             ((IView)objConfiguration).Destroy();
-            objSVItems.Dispose();
-            return ViewResult.OK;
         }
 
-        ViewResult IView.Hide()
+        /// <summary>A mask read or written shows in the tree; the conditions read show in the overview when the read
+        /// ends, not only at its next refresh; access follows the lock, the user and the connection.</summary>
+        protected override void ItemChanged(DTGSVItem objItem)
         {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objSVItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            foreach (string strItem in new[] { "PB__DIAGNOSIS_MASK_EXT_CONFIG", "&&private_Fdt&&Locked", "&&private&&UserLevel", "&&private&&Connect", "&&private&&PreparetoReleaseComm", SEQUENCE_STATE + DiagConstants.READ_EXTENDED_DIAGNOSIS })
-            {
-                if (objSVItems.Register(DataTypeId.UNDEFINED, strItem, false, DTGSVItemType.OBJECT) == null)
-                {
-                    DebugTrace.LogError(strComponentName, "Failed to Register " + strItem);
-                }
-            }
-            return ViewResult.OK;
-        }
-
-        /// <summary>A mask read or written shows in the tree; access follows the lock, the user and the connection.</summary>
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            DTGSVItem objItem = objSVItems.GetItemByHandle(lAppletItemHandle);
-            if (objItem == null || (lStateInfo & (int)NotifyStateFlags.NTFY_CHANGED) == 0)
-            {
-                return ViewResult.OK;
-            }
             if (objItem.ItemName == "PB__DIAGNOSIS_MASK_EXT_CONFIG")
             {
                 objConfiguration.ReadMaskConfig();
             }
             else if (objItem.ItemName == SEQUENCE_STATE + DiagConstants.READ_EXTENDED_DIAGNOSIS)
             {
-                // the conditions read show in the overview when the read ends, not only at its next refresh
                 if (Convert.ToInt32(objSVItems.GetItemCurrentValue(objItem.ItemName), objAlwaysView.CurrentFrameCulture) == 0)
                 {
                     objOverview.FireTimerEvent();
                 }
             }
-            else if (objItem.ItemName == "&&private&&PreparetoReleaseComm")
-            {
-                objSVItems.CloseActivex(strInvokeID);
-            }
             else
             {
-                BeginInvoke((MethodInvoker)ApplyUserAccess);
+                base.ItemChanged(objItem);
             }
-            return ViewResult.OK;
         }
-        #endregion
 
         #region IResource
         Icon IResource.GetIconFromResource(string ResourceId)
