@@ -192,6 +192,8 @@ namespace TALRANIX
 				}
 				else
 				{
+					// the box is set back without asking again
+					blnDontExecuteOutputSimCheckEvent = true;
 					chkOutputSimulationModeOnOff.Checked = false;
 					objSvItems.PutItemValue("OutputSimulationModeEnable", false);
 				}
@@ -245,6 +247,8 @@ namespace TALRANIX
 				}
 				else
 				{
+					// the box is set back without asking again
+					blnDontExecuteOutputSimCheckEvent = true;
 					chkOutputSimulationModeOnOff.Checked = true;
 					objSvItems.PutItemValue("OutputSimulationModeEnable", true);
 					chkPressureValue_Output.Enabled = true;
@@ -305,6 +309,8 @@ namespace TALRANIX
 				}
 				else
 				{
+					// the box is set back without asking again
+					blnDontExecuteInputSimCheckEvent = true;
 					chkInputSimulationModeOnOff.Checked = false;
 					objSvItems.PutItemValue("InputSimulationModeEnable", false);
 				}
@@ -357,6 +363,8 @@ namespace TALRANIX
 				}
 				else
 				{
+					// the box is set back without asking again
+					blnDontExecuteInputSimCheckEvent = true;
 					chkInputSimulationModeOnOff.Checked = true;
 					objSvItems.PutItemValue("InputSimulationModeEnable", true);
 					chkPressureValue_Input.Enabled = true;
