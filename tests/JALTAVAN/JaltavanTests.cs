@@ -26,10 +26,10 @@ namespace Tests.JALTAVAN
         public JaltavanTests()
         {
             Directory.CreateDirectory(strTemp);
-            if (Environment.GetEnvironmentVariable("TEMP") == null)
-            {
-                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            }
+            // the folder of the DTM's message files (other tests point TEMP elsewhere)
+            Environment.SetEnvironmentVariable("TEMP", strTemp);
+            // Dlg answers for the first DTM that hands it its items; start as a frame process does
+            DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
         }
 
         public void Dispose()
@@ -158,6 +158,16 @@ namespace Tests.JALTAVAN
             Connect(s => s.Replace("<Command number=\"207\" data", "<Command number=\"207\" response=\"16\" data"));
             Poll.Until(() => Value("LAST_SEVERE_COM_ERROR_RECORD_STATE_HDL") != "0");
             Poll.Until(() => Value("&&Sequence_State&&UploadSoftwareVersion") == ((int)Sequence.SEQ_CANCELED).ToString() && !objDtm.IsSequenceRunning);
+        }
+
+        [Fact]
+        public void AnErrorAnswerAsksTheUserWhenTheErrorHandlingSaysSo()
+        {
+            Create();
+            FrameAnswers objAnswers = new FrameAnswers(M);
+            Connect(s => s.Replace("<Command number=\"207\" data", "<Command number=\"207\" response=\"7\" data"));
+            Poll.Until(() => objAnswers.Messages.Count == 1 && Value("&&Sequence_State&&UploadSoftwareVersion") == "0" && !objDtm.IsSequenceRunning);
+            Assert.StartsWith("Device error|AbortRetryIgnore|Device error: In write protect mode\n", objAnswers.Messages[0]);
         }
 
         [Fact]

@@ -17,62 +17,15 @@ namespace Tests.TALRANIX
     /// connected to the PA device, the window in a form, initialised on the DTM; its tree, pages and
     /// their rules.
     /// </summary>
-    public class ParameterizeTests : IDisposable
+    public partial class ParameterizeTests : PaWindowTests
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "ParameterizeTests-" + Guid.NewGuid().ToString("N"));
-        private readonly List<string> lstRequests = new List<string>();
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly IAppletItemManager M;
-        private Form frmWindow;
-
-        public ParameterizeTests()
-        {
-            Directory.CreateDirectory(strTemp);
-            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            objDtm.ActiveXRequest += (id, view, op) => lstRequests.Add(op.Substring(op.IndexOf("::") + 2) + " " + view);
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
-        }
-
-        public void Dispose()
-        {
-            if (frmWindow != null)
-            {
-                frmWindow.Dispose();
-            }
-            objDtm.Dispose();
-            objChannel.Dispose();
-            Directory.Delete(strTemp, true);
-        }
-
         // ---- helpers ----
-
-        private static void Until(Func<bool> fncDone)
-        {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
-        }
 
         private global::TALRANIX.Parameterize Open()
         {
-            global::TALRANIX.Parameterize objWindow = new global::TALRANIX.Parameterize();
-            frmWindow = new Form { Size = new System.Drawing.Size(800, 700) };
-            frmWindow.Controls.Add(objWindow);
-            frmWindow.Show();
-            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), "TALRANIX.Parameterize", objDtm));
+            global::TALRANIX.Parameterize objWindow = Open<global::TALRANIX.Parameterize>();
             Until(() => objWindow.Visible && !objDtm.IsSequenceRunning);
             return objWindow;
-        }
-
-        private static TC Find<TC>(Control objWindow, string strName) where TC : Control
-        {
-            return (TC)objWindow.Controls.Find(strName, true).Single();
         }
 
         private static IEnumerable<RadTreeNode> Nodes(RadTreeNodeCollection objNodes)
@@ -121,6 +74,232 @@ namespace Tests.TALRANIX
             Click(objWindow, "Remote seals");
             Assert.Equal("objRemoteSeals", Page(objWindow).Name);
             Assert.True(Find<DTGLblCmbUnit>(objWindow, "cboFillingFluid").Visible);
+        }
+
+        // ---- job 2: the pages' rules ----
+
+        private int Handle(string strName)
+        {
+            int intHandle;
+            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
+            return intHandle;
+        }
+
+        private int UInt(string strName)
+        {
+            int intValue = 0;
+            M.GetUIntValue(Handle(strName), ref intValue);
+            return intValue;
+        }
+
+        private float Float(string strName)
+        {
+            float fltValue = 0;
+            M.fncGetFloatValue(Handle(strName), ref fltValue);
+            return fltValue;
+        }
+
+        private static ToolStripItem Command(Control objCurve, string strName)
+        {
+            return objCurve.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == strName);
+        }
+
+        private static double[] Column(Control objCurve, int intColumn)
+        {
+            return objCurve.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                .Select(r => double.Parse(r.Cells[intColumn].Value.ToString(), System.Globalization.CultureInfo.CurrentCulture)).ToArray();
+        }
+
+        [Fact]
+        public void TheUserCurveIsReadPointByPointFromTheDeviceTableAndWrittenBack()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Differential pressure", "Transfer function");
+            DTGUserCurveNew objCurve = Find<DTGUserCurveNew>(objWindow, "userCurve");
+            Command(objCurve, "Read").PerformClick();
+            Until(() => objCurve.Controls.OfType<DataGridView>().Single().Rows.Count == 21 && !objDtm.IsSequenceRunning, 30000);
+            double[] dblX = Column(objCurve, 0), dblY = Column(objCurve, 1);
+            Assert.Equal(Enumerable.Range(0, 21).Select(i => i * 5.0), dblX.Select(x => Math.Round(x, 3)));
+            Assert.Equal(dblX.Select(x => Math.Round(x * x / 100, 2)), dblY.Select(y => Math.Round(y, 2)));
+
+            // a changed point goes to its table element; the table is opened (code 1) and closed (code 3)
+            objCurve.Controls.OfType<DataGridView>().Single().Rows[4].Cells[1].Value = "50";
+            Command(objCurve, "Write").PerformClick();
+            Until(() => objChannel.Device.Read(4, 42)[0] == 3 && !objDtm.IsSequenceRunning, 60000);
+            objChannel.Device.Write(4, 40, new byte[] { 5 });
+            byte[] bytElement = objChannel.Device.Read(4, 41);
+            Assert.Equal(0.5f, BitConverter.ToSingle(bytElement.Skip(4).Take(4).Reverse().ToArray(), 0));
+            Assert.Equal(3, UInt("PT__TAB_OP_CODE"));
+        }
+
+        private string Text(string strName)
+        {
+            string strValue = null;
+            M.fncGetAsString(Handle(strName), ref strValue, false);
+            return strValue;
+        }
+
+        [Fact]
+        public void TheOutputPageMirrorsTheScalingShowsTheFailSafeValueForTypeZeroAndTakesTheCustomUnitText()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Differential pressure", "Output");
+            Control objPage = Page(objWindow);
+            // the fail-safe value follows a change of the type: shown for type 0 only
+            M.fncPutUIntValue(Handle("AI1__FSAFE_TYPE"), 2);
+            Until(() => !Find<Control>(objPage, "txtFailSafeValue").Visible);
+            M.fncPutUIntValue(Handle("AI1__FSAFE_TYPE"), 0);
+            Until(() => Find<Control>(objPage, "txtFailSafeValue").Visible);
+            M.fncPutFloatValue(Handle("AI1__OUT_SCALE__EU_at_100"), 80f);
+            Until(() => Float("PT__SCALE_OUT_100") == 80f);
+            Assert.Equal(80f, Float("AI1__PV_SCALE_1"));
+            // the custom unit (1995) opens the unit text; the text (octets) becomes the unit shown
+            M.fncPutUIntValue(Handle("AI1__OUT_SCALE__Units_Index"), 1995);
+            Until(() => Find<Control>(objPage, "txtCustomUnit").Enabled);
+            M.fncPutValueAsString(Handle("AI1__OUT_UNIT_TEXT"), "107 103 47 104 0 0");
+            Until(() => Text("AI1__OUT_SCALE__Units_Index_Display") == "kg/h");
+        }
+
+        private float DeviceFloat(int intSlot, int intIndex, int intOffset = 0)
+        {
+            return BitConverter.ToSingle(objChannel.Device.Read(intSlot, intIndex).Skip(intOffset).Take(4).Reverse().ToArray(), 0);
+        }
+
+        private void DeviceFloat(int intSlot, int intIndex, float fltValue)
+        {
+            objChannel.Device.Write(intSlot, intIndex, BitConverter.GetBytes(fltValue).Reverse().ToArray());
+        }
+
+        /// <summary>Connects again to the device with another sensor type (module).</summary>
+        private void Module(byte bytSensorType)
+        {
+            Settled();
+            Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
+            Until(() => Text("&&private&&Connect") == "0"); // disconnected, not only disconnecting
+            objChannel.Device.Write(4, 16, new byte[] { 0, bytSensorType });
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
+        }
+
+        private void Press(Control objPage, string strButton, string strRadio = null)
+        {
+            if (strRadio != null)
+            {
+                Find<RadioButton>(objPage, strRadio).Checked = true;
+            }
+            Settled();
+            Find<Button>(objPage, strButton).PerformClick();
+            Until(() => !objDtm.IsSequenceRunning);
+        }
+
+        [Fact]
+        public void TheProcessVariablePagesTakeTheRangeFromThePressureZeroTheBiasAndShiftInParallel()
+        {
+            Module(162); // a gauge module has the static pressure pages
+            DeviceFloat(4, 77, 3f);
+            DeviceFloat(4, 105, 3f);
+            DeviceFloat(4, 92, 0.5f);
+            Control objWindow = Open();
+
+            Click(objWindow, "Differential pressure", "Process variable");
+            Control objPage = Page(objWindow);
+            DeviceFloat(4, 29, 20f); // the page reads the present pressure cyclically
+            M.fncPutFloatValue(Handle("PT__SECONDARY_VALUE_1_Value"), 20f);
+            Press(objPage, "btnSetUpperRangeValue", "radioProcessPressureTransfer");
+            Until(() => DeviceFloat(4, 34, 4) == 20f && Float("PT__SCALE_IN_100") == 20f);
+            Press(objPage, "btnExecute_1", "radioSetPVBiasZero");
+            Until(() => DeviceFloat(4, 77) == 0f && Float("PT__BIAS_VALUE") == 0.25f);
+            M.fncPutFloatValue(Handle("PT__PARALLEL_SHIFT_PV"), 1.5f);
+            Press(objPage, "btnExecute_2");
+            Until(() => DeviceFloat(4, 108) == 1.5f);
+
+            Click(objWindow, "Static pressure", "Process variable");
+            objPage = Page(objWindow);
+            DeviceFloat(4, 91, 12f);
+            M.fncPutFloatValue(Handle("PT__STATIC_P_SEC_VALUE_1_Value"), 12f);
+            Press(objPage, "btnSetLowerRangeValue", "radioProcessPressureTransfer");
+            Until(() => DeviceFloat(4, 85) == 12f && Float("PT__STATIC_P_SCALE_IN_0") == 12f);
+            Press(objPage, "btnExecute_1", "radioSetPVBiasZero");
+            Until(() => DeviceFloat(4, 105) == 0f && Float("PT__STATIC_P_BIAS_VALUE") == 0.5f);
+            M.fncPutFloatValue(Handle("PT__PARALLEL_SHIFT_STATIC"), -2f);
+            Press(objPage, "btnExecute_2");
+            Until(() => DeviceFloat(4, 107) == -2f);
+        }
+
+        [Fact]
+        public void TheLinearisationTypeShowsTheSquareRootSettingsOrTheUserCurveCommands()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Differential pressure", "Transfer function");
+            Control objPage = Page(objWindow);
+            ToolStrip objCommands = Find<DTGUserCurveNew>(objPage, "userCurve").Controls.OfType<ToolStrip>().Single();
+            M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 242);
+            Until(() => Find<Control>(objPage, "grpsqrtSetting").Visible && !objCommands.Visible);
+            Assert.Equal("5", Text("&&CurrentLimitMin&&PT__FLOW_LINEAR_SQRT_POINT"));
+            M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 10);
+            Until(() => Text("&&CurrentLimitMin&&PT__FLOW_LINEAR_SQRT_POINT") == "0");
+            M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 1);
+            Until(() => !Find<Control>(objPage, "grpsqrtSetting").Visible && objCommands.Visible);
+        }
+
+        [Fact]
+        public void TheDisplayPageHidesTheDisplayGroupsWithoutAnHmiAndOpensTheScalingForAnHmiVariableOfNine()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Display");
+            Control objPage = Page(objWindow);
+            M.fncPutUIntValue(Handle("HT__HMI_SW_REV"), 0);
+            Until(() => !Find<Control>(objPage, "grpDispSetting").Visible && !Find<Control>(objPage, "grpDisplayScaling").Visible);
+            M.fncPutUIntValue(Handle("HT__HMI_SW_REV"), 0x102);
+            Until(() => Find<Control>(objPage, "grpDispSetting").Visible && Find<Control>(objPage, "grpDisplayScaling").Visible);
+            M.fncPutUIntValue(Handle("HT__HMI_VARIABLE_3"), 9);
+            Until(() => Find<Control>(objPage, "grpDisplayScaling").Enabled);
+            M.fncPutUIntValue(Handle("HT__HMI_VARIABLE_3"), 1);
+            Until(() => !Find<Control>(objPage, "grpDisplayScaling").Enabled);
+        }
+
+        [Fact]
+        public void TheSensorMaterialPageShowsTheGroupsOfTheModule()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Sensor material");
+            Control objPage = Page(objWindow);
+            Assert.False(Find<Control>(objPage, "grpGaugeSensor").Visible);
+            Assert.True(Find<Control>(objPage, "grpProcessConnHighSide").Visible && Find<Control>(objPage, "grpProcessConnLowSide").Visible);
+            Module(151); // absolute pressure
+            Click(objWindow, "General");
+            Click(objWindow, "Sensor material");
+            Assert.True(Find<Control>(objPage, "grpGaugeSensor").Visible);
+            Assert.False(Find<Control>(objPage, "grpProcessConnHighSide").Visible || Find<Control>(objPage, "grpProcessConnLowSide").Visible);
+        }
+
+        [Fact]
+        public void TheAuxiliaryVariableTakesTheTemperatureRangeForChannel283AndExecuteWritesIt()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Auxiliary variable");
+            M.fncPutUIntValue(Handle("AI3__CHANNEL"), 283);
+            Until(() => Float("AI3__PV_SCALE_1") == 120f);
+            Assert.Equal(new[] { -50f, -50f, 120f }, new[] { Float("AI3__PV_SCALE_0"), Float("AI3__OUT_SCALE__EU_at_0"), Float("AI3__OUT_SCALE__EU_at_100") });
+            Assert.Equal(UInt("PT__TEMPERATURE_UNIT"), UInt("AI3__OUT_SCALE__Units_Index"));
+            Press(Page(objWindow), "btnExecute");
+            Until(() => objChannel.Device.Read(3, 14).SequenceEqual(new byte[] { 1, 27 }));
+            Assert.Equal(new[] { -50f, 120f }, new[] { DeviceFloat(3, 11), DeviceFloat(3, 11, 4) });
+        }
+
+        [Fact]
+        public void TheGeneralPageShowsAndSetsTheLocalOperation()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "General");
+            Control objLocal = Find<Control>(Page(objWindow), "cboLocalOperation");
+            ComboBox objCombo = objLocal.Controls.OfType<ComboBox>().Single();
+            M.fncPutUIntValue(Handle("PB__LOCAL_OP_ENA"), 0);
+            Until(() => objCombo.Text == "Disabled");
+            Assert.Equal(new[] { "Disabled", "Enabled" }, objCombo.Items.Cast<object>().Select(o => o.ToString()));
+            objCombo.SelectedIndex = 1;
+            Assert.True(((IRegUnregister)objLocal).CommitParameterChange());
+            Assert.Equal(1, UInt("PB__LOCAL_OP_ENA"));
         }
     }
 }
