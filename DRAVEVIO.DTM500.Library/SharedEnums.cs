@@ -130,6 +130,7 @@ namespace DRAVEVIO.DTM500.Library
         INTEGER1 = Int, DTG_CHARCODE_UNSIGNED8 = DATA_UNSIGNED8, dtInteger = Int, dtBoolean = Boolean, FloatingPoint = Float, DataDouble = Double, Unsigned8 = DATA_UNSIGNED8, DataInt16 = Int, // TALRANIX 17
         UNSIGNED_4 = DATA_UNSIGNED32, // TALRANIX 18 DeviceReset
         DTMBool = Boolean, DTMEnueration = UInt, DTMIntArray = Octets, TYPE_BOOL = Boolean, // TALRANIX 18 easy setup
+        D_FLOAT = Float, D_UINT8 = DATA_UNSIGNED8, // TALRANIX 18 AIView
     }
 
     /// <summary>Display format of a device description object.</summary>

@@ -92,6 +92,7 @@ namespace TALRANIX
         private AuxiliaryVariable objAuxiliaryVariable1;
         private Output objOutput;
         private TransferFunction_new objTransferFunction;
+        private readonly AIView objAIView = new AIView();
 
         #endregion
         #region Constructors
@@ -1047,6 +1048,7 @@ namespace TALRANIX
             objTransferFunction.SetSequenceManager = objSequenceManager;
             objSvItems.AppletItemManager.fncRegisterView(objTransferFunction);
             objSvItems.AppletItemManager.fncRegisterView(objAuxiliaryVariable1);
+            objSvItems.AppletItemManager.fncRegisterView(objAIView);
 
             RegisterEvent();
 
@@ -1115,6 +1117,7 @@ namespace TALRANIX
             objSvItems.AppletItemManager.fncUnRegisterView(objStaticPressure_ProcessVariable);
             objSvItems.AppletItemManager.fncUnRegisterView(objStaticPressure_Output);
             objSvItems.AppletItemManager.fncUnRegisterView(objTransferFunction);
+            objSvItems.AppletItemManager.fncUnRegisterView(objAIView);
         }
 
         #endregion

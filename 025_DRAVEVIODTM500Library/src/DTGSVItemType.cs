@@ -17,5 +17,6 @@ namespace DRAVEVIO.DTM500.Library
         APPLICATION_ITEM = OBJECT, DTG_FIXED = OBJECT, Normal = OBJECT, Scalar = OBJECT, Record = RECORD, RecordEntry = RECORD, // TALRANIX 17
         EDDITEM = OBJECT, // TALRANIX 18 DeviceReset
         DecType = OBJECT, Variable = OBJECT, FunctionBlock = RECORD, // TALRANIX 18 easy setup
+        ITEMTYPE_PARAMETER = OBJECT, // TALRANIX 18 AIView
     };
 }
