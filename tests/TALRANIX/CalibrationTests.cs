@@ -66,7 +66,7 @@ namespace Tests.TALRANIX
             OpenCalibration();
             Assert.Equal((4.0).ToString("F2"), Field("PressureSensor", "txtIntegrationTime").Text);
             Adjust("PressureSensor", "txtIntegrationTime", (5.5).ToString(), "btnAdjustIntegrationTime");
-            Until(() => objChannel.Device.Read(4, 110).SequenceEqual(new byte[] { 0x02, 0x26 }));
+            Until(() => objChannel.Device.Read(4, 109).SequenceEqual(new byte[] { 0x02, 0x26 }));
             Assert.Equal(550L, Value("INTEGRATION_TIME"));
         }
     }
