@@ -192,8 +192,6 @@ namespace TALRANIX
 				}
 				else
 				{
-					// the box is set back without asking again
-					blnDontExecuteOutputSimCheckEvent = true;
 					chkOutputSimulationModeOnOff.Checked = false;
 					objSvItems.PutItemValue("OutputSimulationModeEnable", false);
 				}
@@ -247,8 +245,6 @@ namespace TALRANIX
 				}
 				else
 				{
-					// the box is set back without asking again
-					blnDontExecuteOutputSimCheckEvent = true;
 					chkOutputSimulationModeOnOff.Checked = true;
 					objSvItems.PutItemValue("OutputSimulationModeEnable", true);
 					chkPressureValue_Output.Enabled = true;
@@ -309,8 +305,6 @@ namespace TALRANIX
 				}
 				else
 				{
-					// the box is set back without asking again
-					blnDontExecuteInputSimCheckEvent = true;
 					chkInputSimulationModeOnOff.Checked = false;
 					objSvItems.PutItemValue("InputSimulationModeEnable", false);
 				}
@@ -363,8 +357,6 @@ namespace TALRANIX
 				}
 				else
 				{
-					// the box is set back without asking again
-					blnDontExecuteInputSimCheckEvent = true;
 					chkInputSimulationModeOnOff.Checked = true;
 					objSvItems.PutItemValue("InputSimulationModeEnable", true);
 					chkPressureValue_Input.Enabled = true;

@@ -66,6 +66,13 @@ namespace TALRANIX
             CalCommonObjects.SetTooltips(chkStaticPressure_Input, "SIM_STAT_PRES_TLP", toolTip1);
             CalCommonObjects.SetTooltips(chkOutputSimulationModeOnOff, "SIM_OUTPUT_SIM_TLP", toolTip1);
 
+            // the designer leaves the status lists a few pixels wide: wide enough to choose from
+            foreach (DTGLblCmbUnit cboStatus in new[] { cboPressure_Stat_Output, cboStaticPressStatus_Output, cboSnsrTempStatus_Output })
+            {
+                cboStatus.Width = 200;
+                cboStatus.LeftCombo = 0;
+                cboStatus.ComboWidth = 180;
+            }
             ApplyUserAccess();
             EnableInputControls(false);
             EnableOutputControls(false);
@@ -118,16 +125,13 @@ namespace TALRANIX
                 objSvItems.PutItemValue(strBlock + "__TARGET_MODE_DUMMY", blnManual ? 1 : 0);
                 blnOutput |= blnManual && (strBlock != "AI2" || blnShowStaticPressure);
             }
-            if (chkInputSimulationModeOnOff.Checked != blnInput)
-            {
-                blnDontExecuteInputSimCheckEvent = true;
-                chkInputSimulationModeOnOff.Checked = blnInput;
-            }
-            if (chkOutputSimulationModeOnOff.Checked != blnOutput)
-            {
-                blnDontExecuteOutputSimCheckEvent = true;
-                chkOutputSimulationModeOnOff.Checked = blnOutput;
-            }
+            // the switches show the device's state without asking (whether or not setting them raises their event)
+            blnDontExecuteInputSimCheckEvent = chkInputSimulationModeOnOff.Checked != blnInput;
+            chkInputSimulationModeOnOff.Checked = blnInput;
+            blnDontExecuteInputSimCheckEvent = false;
+            blnDontExecuteOutputSimCheckEvent = chkOutputSimulationModeOnOff.Checked != blnOutput;
+            chkOutputSimulationModeOnOff.Checked = blnOutput;
+            blnDontExecuteOutputSimCheckEvent = false;
             objSvItems.PutItemValue("InputSimulationModeEnable", blnInput ? 1 : 0);
             objSvItems.PutItemValue("OutputSimulationModeEnable", blnOutput ? 1 : 0);
             intInputSimulationMode = blnInput ? 1 : 0;

@@ -1,99 +1,72 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
 using Jigfdt.Fdt100;
 using Xunit;
 
 namespace Tests.TALRANIX
 {
     /// <summary>The PA pressure DTM's Simulation window (issue 17) opened on the frame's route: input and output simulation on and off, close while active.</summary>
-    public class SimulationTests : IDisposable
+    [Collection("ProcessWide")]
+    public class SimulationTests : PaWindowTests, IDisposable
     {
-        private static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        private readonly string strTemp = Path.Combine(Path.GetTempPath(), "SimulationTests-" + Guid.NewGuid().ToString("N"));
-        private readonly ClsTkDispatcher objDtm;
-        private readonly FrameChannel objChannel;
-        private readonly Form frmWindow = new Form { Size = new System.Drawing.Size(820, 700) };
-        private readonly Timer objTimer = new Timer { Interval = 50 };
-        private readonly List<string> lstBoxes = new List<string>();
-        private string strAnswer = "Yes";
-        private global::TALRANIX.Simulation objWindow;
+        // set before the base creates the DTM: the DTM's message files go to TEMP, Dlg answers for the first DTM
+        private readonly string strMessages = FrameMessages();
+        private readonly string strOldTemp;
+        private readonly FrameAnswers objAnswers;
+        private readonly global::TALRANIX.Simulation objWindow;
 
         public SimulationTests()
         {
-            Directory.CreateDirectory(strTemp);
-            GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
-            objChannel = new FrameChannel(Path.Combine(strBase, "devices", "PaPressure.xml"));
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
-            // the message boxes are answered as a user does
-            objTimer.Tick += delegate
-            {
-                foreach (Form objForm in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                {
-                    Button[] btnAll = objForm.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().ToArray();
-                    Button btnAnswer = btnAll.FirstOrDefault(b => b.Text.Replace("&", "") == strAnswer) ?? btnAll.FirstOrDefault();
-                    if (btnAnswer != null)
-                    {
-                        lstBoxes.Add(objForm.Text + ": " + string.Join(" ", objForm.Controls.Cast<Control>().Select(c => c.Text)));
-                        btnAnswer.PerformClick();
-                    }
-                }
-            };
-            objTimer.Start();
+            strOldTemp = File.ReadAllText(Path.Combine(strMessages, "TEMP"));
+            objDtm.PrivateDialogEnabled(false);
+            objAnswers = new FrameAnswers(M) { Answer = "Yes" };
+            Settled();
+            objWindow = Open<global::TALRANIX.Simulation>();
+            Settled();
         }
 
-        public void Dispose()
+        private static string FrameMessages()
         {
-            objTimer.Dispose();
-            frmWindow.Dispose();
-            objDtm.Dispose();
-            objChannel.Dispose();
-            Directory.Delete(strTemp, true);
+            string strDir = Path.Combine(Path.GetTempPath(), "SimulationTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strDir);
+            File.WriteAllText(Path.Combine(strDir, "TEMP"), Environment.GetEnvironmentVariable("TEMP") ?? string.Empty);
+            Environment.SetEnvironmentVariable("TEMP", strDir);
+            DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
+            return strDir;
         }
 
-        private static void Until(Func<bool> fncDone)
+        public new void Dispose()
         {
-            Poll.Until(() => { Application.DoEvents(); return fncDone(); }, 10000);
+            base.Dispose();
+            DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
+            Environment.SetEnvironmentVariable("TEMP", strOldTemp.Length == 0 ? null : strOldTemp);
+            Directory.Delete(strMessages, true);
         }
 
-        private T Find<T>(string strName) where T : Control
+        /// <summary>Clicks the check box as a user does.</summary>
+        private void Click(string strName)
         {
-            return (T)objWindow.Controls.Find(strName, true).Single();
-        }
-
-        private void Open()
-        {
-            objWindow = new global::TALRANIX.Simulation();
-            frmWindow.Controls.Add(objWindow);
-            frmWindow.Show();
-            Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), "TALRANIX.Simulation", objDtm));
-            Until(() => !objDtm.IsSequenceRunning);
-            Application.DoEvents();
-        }
-
-        private void Check(string strName, bool blnOn)
-        {
-            CheckBox chkBox = Find<DTGCheckBox>(strName).Controls.OfType<CheckBox>().Single();
-            chkBox.Checked = blnOn;
-            Application.DoEvents();
+            CheckBox chkBox = Find<DTGCheckBox>(objWindow, strName).Controls.OfType<CheckBox>().Single();
+            typeof(CheckBox).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(chkBox, new object[] { EventArgs.Empty });
+            Until(() => true);
         }
 
         private void Type(string strName, string strValue)
         {
-            Find<DTGLabelTextUnit>(strName).Controls.OfType<TextBox>().First().Text = strValue;
+            Find<DTGLabelTextUnit>(objWindow, strName).Controls.OfType<TextBox>().First().Text = strValue;
         }
 
         private void Press(string strText)
         {
-            Find<DTGButtonControl>("dtgButtonControl1").Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().Single(b => b.Visible && b.Text == strText).PerformClick();
+            All(Find<DTGButtonControl>(objWindow, "dtgButtonControl1")).OfType<Button>().Single(b => b.Visible && b.Text == strText).PerformClick();
+        }
+
+        private bool Switch(string strName)
+        {
+            return Find<DTGCheckBox>(objWindow, strName).Checked;
         }
 
         private static float Float(byte[] bytData, int intAt)
@@ -102,62 +75,76 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
-        public void InputAndOutputSimulationGoOnWithValuesAndOff()
+        public void InputSimulationGoesOnWithValuesAndOff()
         {
-            Open();
-            Check("chkInputSimulationModeOnOff", true);
-            Check("chkPressureValue_Input", true);
+            Click("chkInputSimulationModeOnOff");
+            Assert.Equal(new[] { "The device will deliver simulated values. Start the simulation?" }, objAnswers.Prompts);
+            Click("chkPressureValue_Input");
             Type("txtPressureValue_Input", "12.5");
-            Check("chkSnsrTemperature_Input", true);
+            Click("chkSnsrTemperature_Input");
             Type("txtSnsrTemperature_Input", "40");
-            Check("chkStaticPressure_Input", true);
+            Click("chkStaticPressure_Input");
             Type("txtStaticPressure_Input", "3");
-            Check("chkOutputSimulationModeOnOff", true);
-            foreach (string strBlock in new[] { "chkPressureValue_Output", "chkStaticPressure_Output", "chkSnsrTemperature_Output" })
-            {
-                Check(strBlock, true);
-            }
-            Type("txtPressureValue_Output", "7");
-            Type("txtStaticPressure_Output", "8");
-            Type("txtSnsrTemperature_Output", "9");
             Press("Apply");
-            Until(() => objChannel.Device.Read(4, 97)[0] == 1 && objChannel.Device.Read(3, 10)[4] == 128 && !objDtm.IsSequenceRunning);
-            Assert.Equal(12.5f, Float(objChannel.Device.Read(4, 95), 1));
-            Assert.Equal(40f, Float(objChannel.Device.Read(4, 96), 1));
-            Assert.Equal(3f, Float(objChannel.Device.Read(4, 97), 1));
-            Assert.Equal(new byte[] { 16, 16, 16 }, new[] { 1, 2, 3 }.Select(s => objChannel.Device.Read(s, 5)[0]).ToArray());
+            Until(() => new[] { 95, 96, 97 }.All(i => objChannel.Device.Read(4, i)[0] == 1));
+            Settled();
+            Assert.Equal(new[] { 12.5f, 40f, 3f }, new[] { 95, 96, 97 }.Select(i => Float(objChannel.Device.Read(4, i), 1)).ToArray());
+            Click("chkInputSimulationModeOnOff");
+            Assert.Equal("Terminate the simulation?", objAnswers.Prompts.Last());
+            Until(() => new[] { 95, 96, 97 }.All(i => objChannel.Device.Read(4, i)[0] == 0));
+            Assert.False(Switch("chkInputSimulationModeOnOff"));
+        }
+
+        [Fact]
+        public void OutputSimulationOfAI1AI2AI3GoesOnWithValueAndStatusAndOff()
+        {
+            Click("chkOutputSimulationModeOnOff");
+            string[] strBlocks = { "Pressure", "StaticPressure", "SnsrTemperature" };
+            string[] strStatus = { "cboPressure_Stat_Output", "cboStaticPressStatus_Output", "cboSnsrTempStatus_Output" };
+            for (int i = 0; i < 3; i++)
+            {
+                Click(i == 0 ? "chkPressureValue_Output" : "chk" + strBlocks[i] + "_Output");
+                Type(i == 0 ? "txtPressureValue_Output" : "txt" + strBlocks[i] + "_Output", (7 + i).ToString());
+                ComboBox cboStatus = Find<DTGLblCmbUnit>(objWindow, strStatus[i]).Controls.OfType<ComboBox>().Single();
+                Assert.True(cboStatus.Enabled && cboStatus.Width > 100 && cboStatus.Items.Count > 1);
+                cboStatus.SelectedIndex = i == 1 ? 0 : 1;
+            }
+            Press("Apply");
+            Until(() => new[] { 1, 2, 3 }.All(s => objChannel.Device.Read(s, 5)[0] == 16));
+            Settled();
             Assert.Equal(new[] { 7f, 8f, 9f }, new[] { 1, 2, 3 }.Select(s => Float(objChannel.Device.Read(s, 10), 0)).ToArray());
-            // switched off: the switches and the target modes go back, one sequence after another
-            Check("chkInputSimulationModeOnOff", false);
-            Until(() => !objDtm.IsSequenceRunning && new[] { 95, 96, 97 }.All(i => objChannel.Device.Read(4, i)[0] == 0));
-            Check("chkOutputSimulationModeOnOff", false);
-            Until(() => !objDtm.IsSequenceRunning && new[] { 1, 2, 3 }.All(s => objChannel.Device.Read(s, 5)[0] == 8));
+            byte[] bytStatus = new[] { 1, 2, 3 }.Select(s => objChannel.Device.Read(s, 10)[4]).ToArray();
+            Assert.Equal(bytStatus[0], bytStatus[2]);
+            Assert.NotEqual(bytStatus[0], bytStatus[1]);
+            Click("chkOutputSimulationModeOnOff");
+            Until(() => new[] { 1, 2, 3 }.All(s => objChannel.Device.Read(s, 5)[0] == 8));
         }
 
         [Fact]
         public void ClosingWhileASimulationIsActiveWarnsAndSwitchesItOff()
         {
-            Open();
-            Check("chkOutputSimulationModeOnOff", true);
-            Check("chkPressureValue_Output", true);
+            Click("chkOutputSimulationModeOnOff");
+            Click("chkPressureValue_Output");
             Press("Apply");
-            Until(() => objChannel.Device.Read(1, 5)[0] == 16 && !objDtm.IsSequenceRunning);
-            lstBoxes.Clear();
+            Until(() => objChannel.Device.Read(1, 5)[0] == 16);
+            Settled();
             Assert.True(((IDtmActiveXControl)objWindow).PrepareToRelease());
-            Assert.Contains(lstBoxes, s => s.Contains("A simulation is active"));
-            Until(() => objChannel.Device.Read(1, 5)[0] == 8 && !objDtm.IsSequenceRunning);
+            Assert.Equal("A simulation is active. It is switched off now.", objAnswers.Prompts.Last());
+            Until(() => objChannel.Device.Read(1, 5)[0] == 8);
         }
 
         [Fact]
-        public void ClosingWithoutASimulationNeitherWarnsNorWrites()
+        public void AnsweringNoSetsTheSwitchBackAndClosingThenNeitherWarnsNorWrites()
         {
-            Open();
-            strAnswer = "No";
-            Check("chkInputSimulationModeOnOff", true);
-            Assert.False(Find<DTGCheckBox>("chkInputSimulationModeOnOff").Checked);
-            Assert.Single(lstBoxes);
+            objAnswers.Answer = "No";
+            Click("chkInputSimulationModeOnOff");
+            Assert.False(Switch("chkInputSimulationModeOnOff"));
+            // the next click asks again
+            Click("chkInputSimulationModeOnOff");
+            Assert.Equal(2, objAnswers.Prompts.Count);
+            Assert.False(Switch("chkInputSimulationModeOnOff"));
             Assert.True(((IDtmActiveXControl)objWindow).PrepareToRelease());
-            Assert.Single(lstBoxes);
+            Assert.Equal(2, objAnswers.Prompts.Count);
             Assert.False(objDtm.IsSequenceRunning);
         }
     }
