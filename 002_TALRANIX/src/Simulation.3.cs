@@ -72,6 +72,7 @@ namespace TALRANIX
                 cboStatus.Width = 200;
                 cboStatus.LeftCombo = 0;
                 cboStatus.ComboWidth = 180;
+                cboStatus.LeftUnit = 190;
             }
             ApplyUserAccess();
             EnableInputControls(false);
