@@ -75,6 +75,8 @@ namespace TALRANIX
                 cboStatus.LeftUnit = 190;
             }
             ApplyUserAccess();
+            // offline the window stays disabled, as NotifyChanged leaves it on a disconnect
+            this.Enabled = objAlwaysView.IsConnected;
             EnableInputControls(false);
             EnableOutputControls(false);
 

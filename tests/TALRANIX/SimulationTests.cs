@@ -147,5 +147,20 @@ namespace Tests.TALRANIX
             Assert.Equal(2, objAnswers.Prompts.Count);
             Assert.False(objDtm.IsSequenceRunning);
         }
+
+        [Fact]
+        public void OpenedOfflineTheWindowStaysDisabledUntilConnected()
+        {
+            ((IDtmActiveXControl)objWindow).PrepareToRelease();
+            Assert.Equal(GeneralCodes.OK, objDtm.Disconnect());
+            Until(() => !objDtm.IsConnected && !objDtm.IsSequenceRunning);
+            objWindow.Dispose();
+            global::TALRANIX.Simulation objOffline = Open<global::TALRANIX.Simulation>();
+            Until(() => true);
+            Assert.False(objOffline.Enabled);
+            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+            Until(() => objOffline.Enabled);
+            Settled();
+        }
     }
 }
