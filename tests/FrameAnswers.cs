@@ -18,6 +18,8 @@ namespace Tests
         private readonly List<string> lstMessages = new List<string>();
         private int intHandle = -1;
         internal string Answer = "Ignore";
+        /// <summary>The answer for each prompt, where it is not always the same.</summary>
+        internal Func<string, string> AnswerFor;
 
         internal FrameAnswers(IAppletItemManager manager)
         {
@@ -57,7 +59,7 @@ namespace Tests
             {
                 lstMessages.Add(objRoot["Title"].InnerText + "|" + objRoot["Buttons"].InnerText + "|" + objRoot["Prompt"].InnerText);
             }
-            File.WriteAllText(strFile + "_RES", "<UserMessageResponse><Result>" + Answer + "</Result><Title/></UserMessageResponse>");
+            File.WriteAllText(strFile + "_RES", "<UserMessageResponse><Result>" + (AnswerFor == null ? Answer : AnswerFor(objRoot["Prompt"].InnerText)) + "</Result><Title/></UserMessageResponse>");
             ThreadPool.QueueUserWorkItem(o => objManager.fncPutStringValue(intHandle, strFile + "_RES"));
             return ViewResult.OK;
         }

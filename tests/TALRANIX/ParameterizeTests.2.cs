@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
-using System.Xml;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Xunit;
@@ -17,56 +15,11 @@ namespace Tests.TALRANIX
     /// </summary>
     public partial class ParameterizeTests
     {
-        /// <summary>Answers the DTM's messages as the frame does (the answer for each prompt) and keeps the prompts.</summary>
-        private sealed class FrameMessageAnswers : IView
-        {
-            private readonly IAppletItemManager objManager;
-            private int intHandle = -1;
-            internal readonly List<string> Prompts = new List<string>();
-            internal Func<string, string> Answer = p => "Ignore";
-
-            internal FrameMessageAnswers(IAppletItemManager manager)
-            {
-                objManager = manager;
-                objManager.fncRegisterView(this);
-            }
-
-            public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-            {
-                return (ViewResult)objManager.fncRegisterViewAtAppletItem("&&private_Fdt&&UserMessage", false, lViewHandle, ref intHandle, 0, 0);
-            }
-
-            public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-            {
-                string strFile = string.Empty;
-                objManager.fncGetStringValue(intHandle, ref strFile);
-                strFile = strFile.Trim('\0');
-                if (lAppletItemHandle != intHandle || strFile.Length == 0 || strFile.EndsWith("_RES", StringComparison.Ordinal))
-                {
-                    return ViewResult.OK;
-                }
-                XmlDocument objMessage = new XmlDocument();
-                objMessage.Load(strFile);
-                string strPrompt = objMessage.DocumentElement["Prompt"].InnerText;
-                lock (Prompts)
-                {
-                    Prompts.Add(strPrompt);
-                }
-                File.WriteAllText(strFile + "_RES", "<UserMessageResponse><Result>" + Answer(strPrompt) + "</Result><Title/></UserMessageResponse>");
-                ThreadPool.QueueUserWorkItem(o => objManager.fncPutStringValue(intHandle, strFile + "_RES"));
-                return ViewResult.OK;
-            }
-
-            public ViewResult Show() { return ViewResult.OK; }
-            public ViewResult Hide() { return ViewResult.OK; }
-            public ViewResult Destroy() { return ViewResult.OK; }
-        }
-
         private const string SYNC = "Write the data set to the device as well?";
         private const string SAVE = "Save the changed data?";
 
         /// <summary>Opens the window with the frame answering the messages: the record the device refuses is ignored, the others as given.</summary>
-        private Control OpenAnswered(out FrameMessageAnswers objAnswers, params string[] strArrAnswers)
+        private Control OpenAnswered(out FrameAnswers objAnswers, params string[] strArrAnswers)
         {
             // the DTM's message files go to TEMP, as in the frame
             if (!Directory.Exists(Environment.GetEnvironmentVariable("TEMP") ?? string.Empty))
@@ -77,9 +30,9 @@ namespace Tests.TALRANIX
             DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
             ((IDlg)DRAVEVIO.DTM500.Library.Dlg.GetInstance).AppletItemMngRef = M;
             objDtm.PrivateDialogEnabled(false);
-            FrameMessageAnswers objFrame = new FrameMessageAnswers(M);
+            FrameAnswers objFrame = new FrameAnswers(M);
             Queue<string> queAnswers = new Queue<string>(strArrAnswers);
-            objFrame.Answer = p => p.Contains("(6/13)") ? "Ignore" : (queAnswers.Count > 0 ? queAnswers.Dequeue() : "Cancel");
+            objFrame.AnswerFor = p => p.Contains("(6/13)") ? "Ignore" : (queAnswers.Count > 0 ? queAnswers.Dequeue() : "Cancel");
             objAnswers = objFrame;
             return Open();
         }
@@ -128,7 +81,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void FromDeviceReadsTheWindowsParametersAgain()
         {
-            FrameMessageAnswers objAnswers;
+            FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers);
             objChannel.Device.Write(1, 16, new byte[] { 0x40, 0xA0, 0, 0 });
             PressHeaderButton(objWindow, "From device");
@@ -141,7 +94,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void ToDeviceWritesWhatApplyCommittedInTheDatabase()
         {
-            FrameMessageAnswers objAnswers;
+            FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers);
             EditDamping(objWindow, 0, 3);
             PressWindowButton(objWindow, "Apply");
@@ -156,7 +109,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void TheDataSourceSwitchesToTheDeviceWithAnUploadAndBackToTheDatabase()
         {
-            FrameMessageAnswers objAnswers;
+            FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers);
             DTGLabel lblTitle = Find<DTGLabel>(objWindow, "dtglblWindowName");
             Assert.EndsWith("Overview - Database", lblTitle.Text);
@@ -174,7 +127,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void ApplyOnTheDeviceWritesOnlyTheChangedParameters()
         {
-            FrameMessageAnswers objAnswers;
+            FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers);
             PressHeaderButton(objWindow, "Device");
             Settle();
@@ -191,7 +144,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void OkAsksToWriteTheDatabaseChangesToTheDeviceAndCancelKeepsTheWindow()
         {
-            FrameMessageAnswers objAnswers;
+            FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers, "Cancel");
             EditDamping(objWindow, 0, 3);
             PressWindowButton(objWindow, "OK");
@@ -204,7 +157,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void OkWithYesWritesTheDatabaseChangesToTheDeviceAndCloses()
         {
-            FrameMessageAnswers objAnswers;
+            FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers, "Yes");
             EditDamping(objWindow, 0, 3);
             PressWindowButton(objWindow, "OK");
@@ -214,7 +167,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void OkOnTheDeviceWithYesAlsoSavesTheDataSet()
         {
-            FrameMessageAnswers objAnswers;
+            FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers, "Yes");
             PressHeaderButton(objWindow, "Device");
             Settle();
@@ -229,7 +182,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void ClosingWithChangesAndNoDiscardsThem()
         {
-            FrameMessageAnswers objAnswers;
+            FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers, "No");
             EditDamping(objWindow, 0, 3);
             Assert.True(((IDtmActiveXControl)objWindow).PrepareToRelease());
@@ -245,7 +198,7 @@ namespace Tests.TALRANIX
         [Fact]
         public void ClosingWithChangesAndYesOffersToWriteThemToTheDevice()
         {
-            FrameMessageAnswers objAnswers;
+            FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers, "Yes", "Yes");
             EditDamping(objWindow, 0, 3);
             Assert.True(((IDtmActiveXControl)objWindow).PrepareToRelease());
