@@ -9,20 +9,6 @@ namespace Tests.TALRANIX
     /// </summary>
     public class AIViewTests : PaWindowTests
     {
-        private float Float(string strName)
-        {
-            float fltValue = 0;
-            M.fncGetFloatValue(Item(strName), ref fltValue);
-            return fltValue;
-        }
-
-        private int UInt(string strName)
-        {
-            int intValue = 0;
-            M.GetUIntValue(Item(strName), ref intValue);
-            return intValue;
-        }
-
         [Fact]
         public void TheAI2ValueAndStatusAreMirroredWhileParameterizeIsOpen()
         {

@@ -111,6 +111,20 @@ namespace Tests.TALRANIX
             return intHandle;
         }
 
+        protected int UInt(string strName)
+        {
+            int intValue = 0;
+            M.GetUIntValue(Item(strName), ref intValue);
+            return intValue;
+        }
+
+        protected float Float(string strName)
+        {
+            float fltValue = 0;
+            M.fncGetFloatValue(Item(strName), ref fltValue);
+            return fltValue;
+        }
+
         protected void Put(string strName, int intValue)
         {
             Assert.Equal(GeneralCodes.OK, M.fncPutUIntValue(Item(strName), intValue));

@@ -78,27 +78,6 @@ namespace Tests.TALRANIX
 
         // ---- job 2: the pages' rules ----
 
-        private int Handle(string strName)
-        {
-            int intHandle;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
-            return intHandle;
-        }
-
-        private int UInt(string strName)
-        {
-            int intValue = 0;
-            M.GetUIntValue(Handle(strName), ref intValue);
-            return intValue;
-        }
-
-        private float Float(string strName)
-        {
-            float fltValue = 0;
-            M.fncGetFloatValue(Handle(strName), ref fltValue);
-            return fltValue;
-        }
-
         private static ToolStripItem Command(Control objCurve, string strName)
         {
             return objCurve.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == strName);
@@ -135,7 +114,7 @@ namespace Tests.TALRANIX
         private string Text(string strName)
         {
             string strValue = null;
-            M.fncGetAsString(Handle(strName), ref strValue, false);
+            M.fncGetAsString(Item(strName), ref strValue, false);
             return strValue;
         }
 
@@ -146,17 +125,17 @@ namespace Tests.TALRANIX
             Click(objWindow, "Differential pressure", "Output");
             Control objPage = Page(objWindow);
             // the fail-safe value follows a change of the type: shown for type 0 only
-            M.fncPutUIntValue(Handle("AI1__FSAFE_TYPE"), 2);
+            M.fncPutUIntValue(Item("AI1__FSAFE_TYPE"), 2);
             Until(() => !Find<Control>(objPage, "txtFailSafeValue").Visible);
-            M.fncPutUIntValue(Handle("AI1__FSAFE_TYPE"), 0);
+            M.fncPutUIntValue(Item("AI1__FSAFE_TYPE"), 0);
             Until(() => Find<Control>(objPage, "txtFailSafeValue").Visible);
-            M.fncPutFloatValue(Handle("AI1__OUT_SCALE__EU_at_100"), 80f);
+            M.fncPutFloatValue(Item("AI1__OUT_SCALE__EU_at_100"), 80f);
             Until(() => Float("PT__SCALE_OUT_100") == 80f);
             Assert.Equal(80f, Float("AI1__PV_SCALE_1"));
             // the custom unit (1995) opens the unit text; the text (octets) becomes the unit shown
-            M.fncPutUIntValue(Handle("AI1__OUT_SCALE__Units_Index"), 1995);
+            M.fncPutUIntValue(Item("AI1__OUT_SCALE__Units_Index"), 1995);
             Until(() => Find<Control>(objPage, "txtCustomUnit").Enabled);
-            M.fncPutValueAsString(Handle("AI1__OUT_UNIT_TEXT"), "107 103 47 104 0 0");
+            M.fncPutValueAsString(Item("AI1__OUT_UNIT_TEXT"), "107 103 47 104 0 0");
             Until(() => Text("AI1__OUT_SCALE__Units_Index_Display") == "kg/h");
         }
 
@@ -204,24 +183,24 @@ namespace Tests.TALRANIX
             Click(objWindow, "Differential pressure", "Process variable");
             Control objPage = Page(objWindow);
             DeviceFloat(4, 29, 20f); // the page reads the present pressure cyclically
-            M.fncPutFloatValue(Handle("PT__SECONDARY_VALUE_1_Value"), 20f);
+            M.fncPutFloatValue(Item("PT__SECONDARY_VALUE_1_Value"), 20f);
             Press(objPage, "btnSetUpperRangeValue", "radioProcessPressureTransfer");
             Until(() => DeviceFloat(4, 34, 4) == 20f && Float("PT__SCALE_IN_100") == 20f);
             Press(objPage, "btnExecute_1", "radioSetPVBiasZero");
             Until(() => DeviceFloat(4, 77) == 0f && Float("PT__BIAS_VALUE") == 0.25f);
-            M.fncPutFloatValue(Handle("PT__PARALLEL_SHIFT_PV"), 1.5f);
+            M.fncPutFloatValue(Item("PT__PARALLEL_SHIFT_PV"), 1.5f);
             Press(objPage, "btnExecute_2");
             Until(() => DeviceFloat(4, 108) == 1.5f);
 
             Click(objWindow, "Static pressure", "Process variable");
             objPage = Page(objWindow);
             DeviceFloat(4, 91, 12f);
-            M.fncPutFloatValue(Handle("PT__STATIC_P_SEC_VALUE_1_Value"), 12f);
+            M.fncPutFloatValue(Item("PT__STATIC_P_SEC_VALUE_1_Value"), 12f);
             Press(objPage, "btnSetLowerRangeValue", "radioProcessPressureTransfer");
             Until(() => DeviceFloat(4, 85) == 12f && Float("PT__STATIC_P_SCALE_IN_0") == 12f);
             Press(objPage, "btnExecute_1", "radioSetPVBiasZero");
             Until(() => DeviceFloat(4, 105) == 0f && Float("PT__STATIC_P_BIAS_VALUE") == 0.5f);
-            M.fncPutFloatValue(Handle("PT__PARALLEL_SHIFT_STATIC"), -2f);
+            M.fncPutFloatValue(Item("PT__PARALLEL_SHIFT_STATIC"), -2f);
             Press(objPage, "btnExecute_2");
             Until(() => DeviceFloat(4, 107) == -2f);
         }
@@ -233,12 +212,12 @@ namespace Tests.TALRANIX
             Click(objWindow, "Differential pressure", "Transfer function");
             Control objPage = Page(objWindow);
             ToolStrip objCommands = Find<DTGUserCurveNew>(objPage, "userCurve").Controls.OfType<ToolStrip>().Single();
-            M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 242);
+            M.fncPutUIntValue(Item("PT__LIN_TYPE"), 242);
             Until(() => Find<Control>(objPage, "grpsqrtSetting").Visible && !objCommands.Visible);
             Assert.Equal("5", Text("&&CurrentLimitMin&&PT__FLOW_LINEAR_SQRT_POINT"));
-            M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 10);
+            M.fncPutUIntValue(Item("PT__LIN_TYPE"), 10);
             Until(() => Text("&&CurrentLimitMin&&PT__FLOW_LINEAR_SQRT_POINT") == "0");
-            M.fncPutUIntValue(Handle("PT__LIN_TYPE"), 1);
+            M.fncPutUIntValue(Item("PT__LIN_TYPE"), 1);
             Until(() => !Find<Control>(objPage, "grpsqrtSetting").Visible && objCommands.Visible);
         }
 
@@ -248,13 +227,13 @@ namespace Tests.TALRANIX
             Control objWindow = Open();
             Click(objWindow, "Display");
             Control objPage = Page(objWindow);
-            M.fncPutUIntValue(Handle("HT__HMI_SW_REV"), 0);
+            M.fncPutUIntValue(Item("HT__HMI_SW_REV"), 0);
             Until(() => !Find<Control>(objPage, "grpDispSetting").Visible && !Find<Control>(objPage, "grpDisplayScaling").Visible);
-            M.fncPutUIntValue(Handle("HT__HMI_SW_REV"), 0x102);
+            M.fncPutUIntValue(Item("HT__HMI_SW_REV"), 0x102);
             Until(() => Find<Control>(objPage, "grpDispSetting").Visible && Find<Control>(objPage, "grpDisplayScaling").Visible);
-            M.fncPutUIntValue(Handle("HT__HMI_VARIABLE_3"), 9);
+            M.fncPutUIntValue(Item("HT__HMI_VARIABLE_3"), 9);
             Until(() => Find<Control>(objPage, "grpDisplayScaling").Enabled);
-            M.fncPutUIntValue(Handle("HT__HMI_VARIABLE_3"), 1);
+            M.fncPutUIntValue(Item("HT__HMI_VARIABLE_3"), 1);
             Until(() => !Find<Control>(objPage, "grpDisplayScaling").Enabled);
         }
 
@@ -278,7 +257,7 @@ namespace Tests.TALRANIX
         {
             Control objWindow = Open();
             Click(objWindow, "Auxiliary variable");
-            M.fncPutUIntValue(Handle("AI3__CHANNEL"), 283);
+            M.fncPutUIntValue(Item("AI3__CHANNEL"), 283);
             Until(() => Float("AI3__PV_SCALE_1") == 120f);
             Assert.Equal(new[] { -50f, -50f, 120f }, new[] { Float("AI3__PV_SCALE_0"), Float("AI3__OUT_SCALE__EU_at_0"), Float("AI3__OUT_SCALE__EU_at_100") });
             Assert.Equal(UInt("PT__TEMPERATURE_UNIT"), UInt("AI3__OUT_SCALE__Units_Index"));
@@ -294,7 +273,7 @@ namespace Tests.TALRANIX
             Click(objWindow, "General");
             Control objLocal = Find<Control>(Page(objWindow), "cboLocalOperation");
             ComboBox objCombo = objLocal.Controls.OfType<ComboBox>().Single();
-            M.fncPutUIntValue(Handle("PB__LOCAL_OP_ENA"), 0);
+            M.fncPutUIntValue(Item("PB__LOCAL_OP_ENA"), 0);
             Until(() => objCombo.Text == "Disabled");
             Assert.Equal(new[] { "Disabled", "Enabled" }, objCombo.Items.Cast<object>().Select(o => o.ToString()));
             objCombo.SelectedIndex = 1;
