@@ -182,11 +182,11 @@ namespace TALRANIX
 			//To register the records
 			if (objRecordMgr == null)
 				return;
-			if (objRecordMgr.RegisterRecord("Slot4_Index104_Read_Write") == null) {
-				DebugTrace.LogError(strComponentName, "Unable to register " + "Slot4_Index104_Read_Write");
+			if (objRecordMgr.RegisterRecord("Slot4_Index78_Read_Write") == null) {
+				DebugTrace.LogError(strComponentName, "Unable to register " + "Slot4_Index78_Read_Write");
 			}
-			if (objRecordMgr.RegisterRecord("Slot4_Index103_Read_Write") == null) {
-				DebugTrace.LogError(strComponentName, "Unable to register " + "Slot4_Index103_Read_Write");
+			if (objRecordMgr.RegisterRecord("Slot4_Index77_Read_Write") == null) {
+				DebugTrace.LogError(strComponentName, "Unable to register " + "Slot4_Index77_Read_Write");
 			}
 		}
 		/// <summary>

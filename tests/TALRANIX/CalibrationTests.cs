@@ -57,7 +57,7 @@ namespace Tests.TALRANIX
             Adjust("PressureSensor", "txtSensorTemp", "23", "btnSensorTemp");
             Until(() => Float(objChannel.Device.Read(4, 94)) == 23f);
             Adjust("StaticPressure", "txtLowerBalancePoint", "1", "btnAdjustLowerBP");
-            Until(() => Float(objChannel.Device.Read(4, 104)) == 1f);
+            Until(() => Float(objChannel.Device.Read(4, 78)) == 1f);
         }
 
         [Fact]
@@ -71,13 +71,13 @@ namespace Tests.TALRANIX
         }
     }
 
-    /// <summary>The calibration window on a device that refuses writes to the lower balance points (slot 4 index 12 and 104).</summary>
+    /// <summary>The calibration window on a device that refuses writes to the lower balance points (slot 4 index 12 and 78).</summary>
     public class CalibrationRefusalTests : CalibrationWindowTests
     {
         protected override string DeviceData(string strData)
         {
             return strData.Replace("<Slot slot=\"4\" index=\"12\" ", "<Slot slot=\"4\" index=\"12\" readOnly=\"true\" ")
-                          .Replace("<Slot slot=\"4\" index=\"104\" ", "<Slot slot=\"4\" index=\"104\" readOnly=\"true\" ");
+                          .Replace("<Slot slot=\"4\" index=\"78\" ", "<Slot slot=\"4\" index=\"78\" readOnly=\"true\" ");
         }
 
         /// <summary>Adjusts with the refused value, answers the window's message box and returns its texts.</summary>
@@ -117,7 +117,7 @@ namespace Tests.TALRANIX
             OpenCalibration();
             Refused("StaticPressure", "3");
             Until(() => Convert.ToDouble(Value("PT__STATIC_P_CAL_POINT_LO")) == 0.0);
-            Assert.Equal(0f, Float(objChannel.Device.Read(4, 104)));
+            Assert.Equal(0f, Float(objChannel.Device.Read(4, 78)));
         }
     }
 }

@@ -175,7 +175,7 @@ namespace Tests.TALRANIX
         public void TheProcessVariablePagesTakeTheRangeFromThePressureZeroTheBiasAndShiftInParallel()
         {
             Module(162); // a gauge module has the static pressure pages
-            DeviceFloat(4, 77, 3f);
+            DeviceFloat(4, 103, 3f);
             DeviceFloat(4, 105, 3f);
             DeviceFloat(4, 92, 0.5f);
             Control objWindow = Open();
@@ -187,7 +187,7 @@ namespace Tests.TALRANIX
             Press(objPage, "btnSetUpperRangeValue", "radioProcessPressureTransfer");
             Until(() => DeviceFloat(4, 34, 4) == 20f && Float("PT__SCALE_IN_100") == 20f);
             Press(objPage, "btnExecute_1", "radioSetPVBiasZero");
-            Until(() => DeviceFloat(4, 77) == 0f && Float("PT__BIAS_VALUE") == 0.25f);
+            Until(() => DeviceFloat(4, 103) == 0f && Float("PT__BIAS_VALUE") == 0.25f);
             M.fncPutFloatValue(Item("PT__PARALLEL_SHIFT_PV"), 1.5f);
             Press(objPage, "btnExecute_2");
             Until(() => DeviceFloat(4, 108) == 1.5f);
