@@ -62,7 +62,7 @@ namespace DRAVEVIO.DTM500.Library
         int intResponseControlHandle;
         int intStateHandle;
         int intUpdateInterval;
-        int intPriority;
+        int intPriority = RecordManager.DEFAULT_PRIORITY;
         int[] intArrReadReqTelegram;
         int[] intArrWriteReqTelegram;
         int intRequestTelegramStartDataBitIdx;

@@ -175,9 +175,16 @@ namespace DRAVEVIO.DTM500.Library
             return lstFunctions;
         }
 
+        /// <summary>Connects; the record manager's poll list gets its heartbeat (the tag record) first, so that the
+        /// records the views read cyclically are polled while connected.</summary>
         public GeneralCodes Connect()
         {
-            return objApplet == null ? GeneralCodes.NOT_OK : objApplet.Connect();
+            if (objApplet == null)
+            {
+                return GeneralCodes.NOT_OK;
+            }
+            objApplet.StartCyclicRequest(true);
+            return objApplet.Connect();
         }
 
         public GeneralCodes Disconnect()

@@ -61,6 +61,16 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
+        public void TheMeasuredValuesAreReadCyclicallyWhileTheWindowIsOpen()
+        {
+            OpenCalibration();
+            Until(() => Field("PressureSensor", "txtProcessValue").Text == (50.0).ToString("F4"), 20000);
+            objChannel.Device.Write(4, 15, new byte[] { 0x42, 0x4A, 0x00, 0x00 });
+            Until(() => Field("PressureSensor", "txtProcessValue").Text == (50.5).ToString("F4"), 20000);
+            Assert.Equal((22.0).ToString("F4"), Field("PressureSensor", "txtSensorTemperature").Text);
+        }
+
+        [Fact]
         public void TheIntegrationTimeIsShownInSecondsAndWrittenInHundredths()
         {
             OpenCalibration();
