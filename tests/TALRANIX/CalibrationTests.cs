@@ -19,7 +19,7 @@ namespace Tests.TALRANIX
             Settled();
         }
 
-        protected object Value(string strName)
+        protected object CurrentValue(string strName)
         {
             return new DTGSVItems(M, 0).GetItemCurrentValue(strName);
         }
@@ -77,7 +77,7 @@ namespace Tests.TALRANIX
             Assert.Equal((4.0).ToString("F2"), Field("PressureSensor", "txtIntegrationTime").Text);
             Adjust("PressureSensor", "txtIntegrationTime", (5.5).ToString(), "btnAdjustIntegrationTime");
             Until(() => objChannel.Device.Read(4, 109).SequenceEqual(new byte[] { 0x02, 0x26 }));
-            Assert.Equal(550L, Value("INTEGRATION_TIME"));
+            Assert.Equal(550L, CurrentValue("INTEGRATION_TIME"));
         }
     }
 
@@ -117,7 +117,7 @@ namespace Tests.TALRANIX
         {
             OpenCalibration();
             Refused("PressureSensor", "5");
-            Assert.Equal(0.0, Convert.ToDouble(Value("PT__CAL_POINT_LO")));
+            Assert.Equal(0.0, Convert.ToDouble(CurrentValue("PT__CAL_POINT_LO")));
             Assert.Equal(0f, Float(objChannel.Device.Read(4, 12)));
         }
 
@@ -126,7 +126,7 @@ namespace Tests.TALRANIX
         {
             OpenCalibration();
             Refused("StaticPressure", "3");
-            Until(() => Convert.ToDouble(Value("PT__STATIC_P_CAL_POINT_LO")) == 0.0);
+            Until(() => Convert.ToDouble(CurrentValue("PT__STATIC_P_CAL_POINT_LO")) == 0.0);
             Assert.Equal(0f, Float(objChannel.Device.Read(4, 78)));
         }
     }

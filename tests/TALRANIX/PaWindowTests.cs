@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using FrameStandIn;
 using Jigfdt.Fdt100;
 using Xunit;
 
@@ -14,40 +13,29 @@ namespace Tests.TALRANIX
     /// The PA pressure DTM as the frame runs it for a TALRANIX window: created on the SYDENIX SVD and
     /// connected through the frame's channel to the PA device; the window in a form, initialised on the DTM.
     /// </summary>
-    public abstract class PaWindowTests : IDisposable
+    public abstract class PaWindowTests : DtmFixture
     {
-        protected static readonly string strBase = AppDomain.CurrentDomain.BaseDirectory;
-        protected readonly string strTemp = Path.Combine(Path.GetTempPath(), "PaWindowTests-" + Guid.NewGuid().ToString("N"));
         protected readonly List<string> lstRequests = new List<string>();
-        protected readonly ClsTkDispatcher objDtm;
-        protected readonly FrameChannel objChannel;
-        protected readonly IAppletItemManager M;
         protected readonly Form frmWindow = new Form { Size = new System.Drawing.Size(800, 700) };
 
         protected PaWindowTests()
         {
-            Directory.CreateDirectory(strTemp);
             // the always view the SVD names is looked for among the loaded assemblies (the test run copies the library alone)
             GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
-            objDtm = new ClsTkDispatcher(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
-            Assert.Equal(GeneralCodes.OK, objDtm.Initialize(new FrameInstanceData(Path.Combine(strTemp, "store.dat"))));
+            Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"), blnKeepDialogs: true));
             objDtm.ActiveXRequest += (id, view, op) => lstRequests.Add(op.Substring(op.IndexOf("::") + 2) + " " + view);
-            M = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
             Put("&&private&&CountryCode", 1033);
             string strDevice = Path.Combine(strTemp, "PaPressure.xml");
             File.WriteAllText(strDevice, DeviceData(File.ReadAllText(Path.Combine(strBase, "devices", "PaPressure.xml"))));
-            objChannel = new FrameChannel(strDevice);
-            Assert.Equal(GeneralCodes.OK, objDtm.SetCommunication(objChannel, objChannel.Device.Tag, objChannel.Device.BusAddress));
+            Attach(strDevice);
             Assert.Equal(GeneralCodes.OK, objDtm.Connect());
             Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
         }
 
-        public virtual void Dispose()
+        public override void Dispose()
         {
             frmWindow.Dispose();
-            objDtm.Dispose();
-            objChannel.Dispose();
-            Directory.Delete(strTemp, true);
+            base.Dispose();
         }
 
         /// <summary>The PA device file's text as this class's device answers it (called before the derived constructor runs).</summary>
@@ -102,13 +90,6 @@ namespace Tests.TALRANIX
         protected static IEnumerable<Control> All(Control objParent)
         {
             return objParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        protected int Item(string strName)
-        {
-            int intHandle;
-            Assert.Equal(GeneralCodes.OK, M.GetItemHandle(strName, out intHandle));
-            return intHandle;
         }
 
         protected int UInt(string strName)
