@@ -257,8 +257,8 @@ namespace JALTAVAN
                     case "MFR_ID":
                     case "MFR_DEVICE_TYPE":
                         {
-                            strMFR = dtgItems.GetItemCurrentValue("MFR_ID").ToString();
-                            strDeviceType = dtgItems.GetItemCurrentValue("MFR_DEVICE_TYPE").ToString();
+                            strMFR = Convert.ToInt32(dtgItems.GetItemCurrentValue("MFR_ID")).ToString("X2");
+                            strDeviceType = Convert.ToInt32(dtgItems.GetItemCurrentValue("MFR_DEVICE_TYPE")).ToString("X2");
                             dtgItems.PutItemValue("DEVICE_ID_DISPLAY", "0x" + strMFR + strDeviceType);
                             break;
                         }

@@ -81,7 +81,7 @@ namespace Tests.JALTAVAN
             Upload();
             Assert.Equal("1.2", Value("HARDW_REV_DISPLAY"));
             Assert.Equal("77", Value("TV_FAR"));
-            Assert.Equal("0x2612", Value("DEVICE_ID_DISPLAY"));
+            Assert.Equal("0x1A0C", Value("DEVICE_ID_DISPLAY"));
             Assert.Equal("Analog position feedback, Limit switches", Value("OptionsString"));
             Assert.Equal("50", Value("PV_PERCENTAGE"));
             Assert.Equal("25", Value("SV_PERCENTAGE"));
@@ -129,9 +129,9 @@ namespace Tests.JALTAVAN
         {
             Create();
             FrameAnswers objAnswers = new FrameAnswers(M);
-            Connect(s => s.Replace("<Command number=\"207\" data", "<Command number=\"207\" response=\"7\" data"));
+            Connect(s => s.Replace("<Command number=\"207\" data", "<Command number=\"207\" response=\"64\" data"));
             Poll.Until(() => objAnswers.Messages.Count == 1 && Value("&&Sequence_State&&UploadSoftwareVersion") == "0" && !objDtm.IsSequenceRunning);
-            Assert.StartsWith("Device error|AbortRetryIgnore|Device error: In write protect mode\n", objAnswers.Messages[0]);
+            Assert.StartsWith("Device error|AbortRetryIgnore|Device error: Command not implemented\n", objAnswers.Messages[0]);
         }
 
         [Fact]
