@@ -155,7 +155,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Registers the view at the item; iUpdateTime (seconds) above 0 reads it cyclically. An item
-        /// the view has already registered is returned as it is. Null when the item does not exist.
+        /// the view has already registered is returned as it is (and counted). Null when the item does not exist.
         /// </summary>
         public DTGSVItem Register(DataTypeId enmDataType, string sItemName, bool bShadow, int iGroupHandle, int iUpdateTime, DTGSVItemType enmItemType)
         {
@@ -188,12 +188,20 @@ namespace DRAVEVIO.DTM500.Library
             return true;
         }
 
-        /// <summary>Registers the applet item sAppletItemName and keeps it under the name sItemName.</summary>
+        /// <summary>
+        /// Registers the applet item sAppletItemName and keeps it under the name sItemName. An item
+        /// registered again is counted (it stands in the list once more): it stays registered until
+        /// as many UnRegisters.
+        /// </summary>
         internal DTGSVItem RegisterAs(string sItemName, string sAppletItemName, bool bShadow, int iGroupHandle, int iUpdateTime, DTGSVItemType enmItemType)
         {
             DTGSVItem objItem = GetItemByName(sItemName);
             if (objItem != null)
             {
+                lock (objLock)
+                {
+                    lstItems.Add(objItem);
+                }
                 return objItem;
             }
             int intHandle = AppletHelper.INVALID_HANDLE;
@@ -224,7 +232,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             lock (objLock)
             {
-                if (!lstItems.Remove(objItem))
+                if (!lstItems.Remove(objItem) || lstItems.Contains(objItem))
                 {
                     return;
                 }

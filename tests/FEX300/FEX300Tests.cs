@@ -171,6 +171,20 @@ namespace Tests.FEX300
             Assert.True(objDtm.VerifyDataset());
         }
 
+        [Fact]
+        public void AfterTheDiagnosisDatasetThePulseModeAndDescriptorStillFollowTheirItems()
+        {
+            Create();
+            Upload();
+            DatasetItem[] objArrDataset = null;
+            Assert.True(objDtm.FetchDatasetforDiagnosisComparison(ref objArrDataset));
+            // the dataset registers and unregisters the items the view follows from its start
+            base.Put("pulseMode", "2");
+            Assert.Equal(2, V.PulseMode);
+            base.Put("&&private_PM&&Descriptor", "pump house");
+            Assert.Equal("PUMP HOUSE", ((string)Value("descriptor")).Trim());
+        }
+
         // ---- Rules ----
 
         [Fact]

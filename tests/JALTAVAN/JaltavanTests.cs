@@ -154,7 +154,8 @@ namespace Tests.JALTAVAN
             V.RegisterUnRgisterCMD48(true);
             Assert.NotNull(V.DTGItems.GetItemByName("ALARM_CODE"));
             V.RegisterUnRgisterCMD48(false);
-            Assert.Null(V.DTGItems.GetItemByName("ALARM_CODE"));
+            // the view's own registration from its start lasts
+            Assert.NotNull(V.DTGItems.GetItemByName("ALARM_CODE"));
         }
 
         [Fact]
