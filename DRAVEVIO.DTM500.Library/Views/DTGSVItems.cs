@@ -305,7 +305,10 @@ namespace DRAVEVIO.DTM500.Library
             return (bytArr != null) ? DTGHelper.ByteArrToIntArr(bytArr) : objValue;
         }
 
-        /// <summary>Puts a value the view sets (number, text, bool, enum, int[] for octets) into the item.</summary>
+        /// <summary>
+        /// Puts a value the view sets (number, text, bool, enum, int[] for octets) into the item; a
+        /// number outside the item's device description range or enumeration is refused (E_INVALIDARG).
+        /// </summary>
         public GeneralCodes PutItemValue(string sItemName, object objValue)
         {
             int intHandle = Handle(sItemName);
@@ -321,7 +324,54 @@ namespace DRAVEVIO.DTM500.Library
             {
                 objValue = Convert.ToInt64(objValue, CultureInfo.InvariantCulture);
             }
+            if (!InLimits(sItemName, objValue))
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(strComponentName, Severity.Debug, "Value refused, outside the limits of " + sItemName);
+                return GeneralCodes.E_INVALIDARG;
+            }
             return Manager.PutValueIntern(intHandle, objValue, false, true, false);
+        }
+
+        /// <summary>Whether a number lies within the item's range (Limit) and, for an enumerated item, is one of its values.</summary>
+        private bool InLimits(string sItemName, object objValue)
+        {
+            IDDManager objDD = objAppletItemManager.DDManagInst;
+            string strIdentifier, strFormatData;
+            DataTypeId enmType;
+            FormatId enmFormat;
+            Limit enmLimit;
+            int intLength, intMin, intMax, intIncrement;
+            double dblMin, dblMax, dblIncrement;
+            uint uintMin, uintMax, uintIncrement;
+            int[] intArrSet;
+            double[] dblArrSet;
+            uint[] uintArrSet;
+            if (objDD == null || objValue is string || objValue is bool || objValue is byte[]
+                || objDD.GetObjectDataTypeInfo(sItemName, out strIdentifier, out enmType, out intLength, out enmFormat, out strFormatData) != GeneralCodes.OK
+                || objDD.GetObjectDataLimits(sItemName, out enmLimit, out dblMin, out dblMax, out dblIncrement, out intMin, out intMax, out intIncrement,
+                    out intArrSet, out dblArrSet, out uintMin, out uintMax, out uintIncrement, out uintArrSet) != GeneralCodes.OK)
+            {
+                return true;
+            }
+            double dblValue = Convert.ToDouble(objValue, CultureInfo.InvariantCulture);
+            if (enmType == DataTypeId.Float)
+            {
+                // compared as the item keeps them: the limit 0.1 holds the value 0.1 put as a float
+                dblValue = (float)dblValue;
+                dblMin = (float)dblMin;
+                dblMax = (float)dblMax;
+            }
+            else if (enmType != DataTypeId.Double)
+            {
+                dblMin = intMin;
+                dblMax = intMax;
+            }
+            if (enmLimit == Limit.RangedValue && (dblValue < dblMin || dblValue > dblMax))
+            {
+                return false;
+            }
+            Dictionary<int, string> objEntries = (enmFormat == FormatId.Enum) ? Enumeration(strFormatData) : null;
+            return objEntries == null || objEntries.Count == 0 || objEntries.ContainsKey((int)dblValue);
         }
 
         private int Handle(string sItemName)

@@ -100,7 +100,7 @@ namespace Tests.Fex100
             objItems.PutItemValue("pulseWidth.value", 200.0);
             Assert.Equal(2.5, Value("limitFreqRange.max"), 3);
             Assert.Equal(2.5, Value("limitFreq.value"), 3);
-            objItems.PutItemValue("pulseWidth.value", 0.05);
+            objItems.PutItemValue("pulseWidth.value", 0.09);
             Assert.Equal(5250, Value("limitFreqRange.max"), 3);
         }
 
@@ -158,8 +158,25 @@ namespace Tests.Fex100
             Assert.Equal(168, arrData.Length);
             Assert.True(objDtm.VerifyDataset());
             Assert.True(objDtm.VerifyDatasetandUpdateforSingleDataAccess(ref arrData, ref arrInfo, SingleDataAccessType.dataWrite));
-            objItems.PutItemValue("NominalCoilCurrent.value", 500.0);
+            Put("NominalCoilCurrent.value", "500");
             Assert.False(objDtm.VerifyDataset());
+        }
+
+        [Fact]
+        public void VerifyAndUpdateListsAValueOutsideItsRangeAndTheViewStillRescalesOnAUnitChange()
+        {
+            Connect();
+            Upload();
+            Put("ProbeSensorBore.value", "6000");
+            DatasetItem[] arrData = null;
+            Assert.True(objDtm.FetchDatasetforSingleDataAccess(ref arrData, SingleDataAccessType.SurveyOnline));
+            StatusInformation[] arrInfo = null;
+            Assert.False(objDtm.VerifyDatasetandUpdateforSingleDataAccess(ref arrData, ref arrInfo, SingleDataAccessType.dataWrite));
+            Assert.Equal(new[] { "ProbeSensorBore.value" }, arrInfo.Where(i => i.name != null).Select(i => i.name).ToArray());
+            // the check registers and unregisters the items the view follows: m3/h (19) to l/min (17)
+            Assert.Equal(169.90, Value("SensorDataQmaxInUserUnit.value"), 2);
+            Put("FlowValuesUnits.unitsCode", "17");
+            Assert.Equal(2831.68, Value("SensorDataQmaxInUserUnit.value"), 2);
         }
     }
 }

@@ -206,10 +206,10 @@ namespace Tests.FEX300
         {
             Create(false);
             Assert.True(objDtm.VerifyDataset());
-            Put("alarmLowValue.value", 3.7);
+            base.Put("alarmLowValue.value", "3.7");
             Assert.False(objDtm.VerifyDataset());
             Put("alarmLowValue.value", 3.55);
-            Put("CoilResistanceRange.Max", 1500);
+            base.Put("CoilResistanceRange.Max", "1500");
             Assert.False(objDtm.VerifyDataset());
         }
     }
