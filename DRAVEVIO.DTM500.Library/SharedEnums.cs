@@ -110,13 +110,14 @@ namespace DRAVEVIO.DTM500.Library
         Double = 4, DDS_DOUBLE = Double, DOUBLEFLOAT = Double, DOUBLETYPE = Double, DTG_DOUBLE = Double, DATA_DOUBLE = Double,
         Boolean = 5, DDS_BOOLEAN = Boolean, BOOLEAN = Boolean, BOOLEANTYPE = Boolean, DTG_BOOL = Boolean,
         String = 6, DDS_STRING = String, VISIBLESTRINGTYPE = String, DTG_STR = String, text = String,
-        Octets = 7, DDS_OPAQUE = Octets, OCTET = Octets, BITTYPE = Octets, DTG_OCTSTR = Octets, DATA_OCTET_STRING = Octets,
+        Octets = 7, DDS_OPAQUE = Octets, OCTET = Octets, BITTYPE = Octets, DTG_OCTSTR = Octets,
         HartDate = 8, DDS_HART_DATE = HartDate, HART_OCTET = HartDate, DTG_HTGDATE = HartDate, DATA_HART_DATE = HartDate,
         PCA = 9, DTG_PCA = PCA,
         BCD = 10, DTG_BCD = BCD,
         DDS_BIT_ENUM = 11, BIT = 12, BITENUM32 = 13,
         DDS_ASCII = 14, ASCII = DDS_ASCII,
         DATA_ASCII = 28, // text read as its character codes (int[]) through DTGSVItems
+        DATA_OCTET_STRING = 29, // octets read as their text through DTGSVItems
         SIINT = 15, SIGNED8 = SIINT,
         DATE = 16,
         DATA_UNSIGNED8 = 17, DATA_UNSIGNED16 = 18, DATA_UNSIGNED32 = 19, DATA_ENUMERATION = 27,

@@ -272,8 +272,10 @@ namespace DRAVEVIO.DTM500.Library
                 case DataTypeId.DTG_BOOL:
                     return (objValue is bool) ? (bool)objValue : (ToLong(objValue) != 0);
                 case DataTypeId.DTG_STR:
-                    return Convert.ToString(objValue, CultureInfo.InvariantCulture);
+                    // a text read as its character codes (octets) is put back as that text
+                    return (objValue is byte[]) ? new string(Array.ConvertAll((byte[])objValue, b => (char)b)) : Convert.ToString(objValue, CultureInfo.InvariantCulture);
                 case DataTypeId.DTG_OCTSTR:
+                    return (objValue is string) ? Array.ConvertAll(((string)objValue).ToCharArray(), c => (byte)c) : (byte[])((byte[])objValue).Clone();
                 case DataTypeId.DTG_PCA:
                 case DataTypeId.DTG_HTGDATE:
                     return (byte[])((byte[])objValue).Clone();

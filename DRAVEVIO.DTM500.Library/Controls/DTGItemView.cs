@@ -93,6 +93,17 @@ namespace DRAVEVIO.DTM500.Library
             return objEntries;
         }
 
+        /// <summary>The format of an item in the device description.</summary>
+        internal FormatId ItemFormat(string strItemName)
+        {
+            string strIdentifier, strFormatData;
+            DataTypeId enmType;
+            int intTypeData;
+            FormatId enmFormat;
+            objAppletItemManager.DDManagInst.GetObjectDataTypeInfo(strItemName, out strIdentifier, out enmType, out intTypeData, out enmFormat, out strFormatData);
+            return enmFormat;
+        }
+
         /// <summary>The range of an item with a min/max limit.</summary>
         internal bool Limits(string strItemName, out double dblMin, out double dblMax)
         {
@@ -152,7 +163,9 @@ namespace DRAVEVIO.DTM500.Library
             }
             if (objValue is int[])
             {
-                return string.Join(" ", Array.ConvertAll((int[])objValue, i => i.ToString("X2", CultureInfo.InvariantCulture)));
+                // an octet string of the String format (a unit text) shows as its text, other octets as hex bytes
+                return (ItemFormat(strItemName) == FormatId.String) ? new string(Array.ConvertAll((int[])objValue, i => (char)i)).TrimEnd('\0', ' ')
+                    : string.Join(" ", Array.ConvertAll((int[])objValue, i => i.ToString("X2", CultureInfo.InvariantCulture)));
             }
             return Convert.ToString(objValue, objCulture).TrimEnd('\0', ' ');
         }

@@ -271,7 +271,8 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// The value (or, with bShadow, the device's value) of an item of this view or of any item by
         /// name: numbers, text, bool; octet strings, and texts the view registered as DATA_ASCII, as
-        /// int[]. Null when there is no such item.
+        /// int[]; octet strings the view registered as DATA_OCTET_STRING as text. Null when there is
+        /// no such item.
         /// </summary>
         public object GetItemCurrentValue(string sItemName, bool bShadow)
         {
@@ -300,6 +301,10 @@ namespace DRAVEVIO.DTM500.Library
             if (objValue is string && objItem != null && objItem.enmDataType == DataTypeId.DATA_ASCII)
             {
                 return Array.ConvertAll(((string)objValue).ToCharArray(), c => (int)c);
+            }
+            if (objValue is byte[] && objItem != null && objItem.enmDataType == DataTypeId.DATA_OCTET_STRING)
+            {
+                return new string(Array.ConvertAll((byte[])objValue, b => (char)b));
             }
             byte[] bytArr = objValue as byte[];
             return (bytArr != null) ? DTGHelper.ByteArrToIntArr(bytArr) : objValue;

@@ -223,6 +223,26 @@ namespace Tests.Sydenix
         }
 
         [Fact]
+        public void VerifyAndUpdateKeepsTheTextsAndTheAnswersListTheUnitTexts()
+        {
+            CreateConnected();
+            Upload();
+            DatasetItem[] objArrSingle = null;
+            Assert.True(objDtm.FetchDatasetforSingleDataAccess(ref objArrSingle, SingleDataAccessType.SDA_SYSTEM_CONFIG));
+            Assert.Equal("mbar", objArrSingle.Single(d => d.Parameter == "AI1__OUT_UNIT_TEXT").Value.Trim());
+            StatusInformation[] objArrInvalid = new StatusInformation[49];
+            Assert.True(objDtm.VerifyDatasetandUpdateforSingleDataAccess(ref objArrSingle, ref objArrInvalid, SingleDataAccessType.SDA_SYSTEM_CONFIG));
+            Assert.Equal("DIFFERENTIAL PRESSURE", Value("PB__DESCRIPTOR").Trim());
+            Assert.Equal("SENSOR 266-01", Value("PT_SENSOR_TAG").Trim());
+            // a unit text other than the device's ("mbar") is listed by the comparison
+            M.fncPutValueAsString(Item("AI1__OUT_UNIT_TEXT"), "107 80 97 32 32 32 32 32 32 32 32 32 32 32 32 32");
+            DatasetComparisonStatusFlag enmCompare = DatasetComparisonStatusFlag.DATASET_EQUAL;
+            StatusInformation[] objArrCompare = new StatusInformation[45];
+            objDtm.CompareOnlineDiagnosisDataset(ref enmCompare, ref objArrCompare);
+            Assert.Contains(objArrCompare, s => s.name == "AI1__OUT_UNIT_TEXT");
+        }
+
+        [Fact]
         public void ADownloadWritesTheChangedParameterAndTheFrameSeesItsProgress()
         {
             CreateConnected();

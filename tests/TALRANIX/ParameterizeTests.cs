@@ -137,6 +137,7 @@ namespace Tests.TALRANIX
             Until(() => Find<Control>(objPage, "txtCustomUnit").Enabled);
             M.fncPutValueAsString(Item("AI1__OUT_UNIT_TEXT"), "107 103 47 104 0 0");
             Until(() => Text("AI1__OUT_SCALE__Units_Index_Display") == "kg/h");
+            Until(() => Find<Control>(objPage, "txtCustomUnit").Text == "kg/h");
         }
 
         private float DeviceFloat(int intSlot, int intIndex, int intOffset = 0)
