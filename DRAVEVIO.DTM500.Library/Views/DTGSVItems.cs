@@ -155,7 +155,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Registers the view at the item; iUpdateTime (seconds) above 0 reads it cyclically. An item
-        /// the view has already registered is returned as it is. Null when the item does not exist.
+        /// the view has already registered is returned as it is (and counted). Null when the item does not exist.
         /// </summary>
         public DTGSVItem Register(DataTypeId enmDataType, string sItemName, bool bShadow, int iGroupHandle, int iUpdateTime, DTGSVItemType enmItemType)
         {
@@ -188,12 +188,20 @@ namespace DRAVEVIO.DTM500.Library
             return true;
         }
 
-        /// <summary>Registers the applet item sAppletItemName and keeps it under the name sItemName.</summary>
+        /// <summary>
+        /// Registers the applet item sAppletItemName and keeps it under the name sItemName. An item
+        /// registered again is counted (it stands in the list once more): it stays registered until
+        /// as many UnRegisters.
+        /// </summary>
         internal DTGSVItem RegisterAs(string sItemName, string sAppletItemName, bool bShadow, int iGroupHandle, int iUpdateTime, DTGSVItemType enmItemType)
         {
             DTGSVItem objItem = GetItemByName(sItemName);
             if (objItem != null)
             {
+                lock (objLock)
+                {
+                    lstItems.Add(objItem);
+                }
                 return objItem;
             }
             int intHandle = AppletHelper.INVALID_HANDLE;
@@ -224,7 +232,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             lock (objLock)
             {
-                if (!lstItems.Remove(objItem))
+                if (!lstItems.Remove(objItem) || lstItems.Contains(objItem))
                 {
                     return;
                 }
@@ -263,7 +271,8 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// The value (or, with bShadow, the device's value) of an item of this view or of any item by
         /// name: numbers, text, bool; octet strings, and texts the view registered as DATA_ASCII, as
-        /// int[]. Null when there is no such item.
+        /// int[]; octet strings the view registered as DATA_OCTET_STRING as text. Null when there is
+        /// no such item.
         /// </summary>
         public object GetItemCurrentValue(string sItemName, bool bShadow)
         {
@@ -293,11 +302,18 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return Array.ConvertAll(((string)objValue).ToCharArray(), c => (int)c);
             }
+            if (objValue is byte[] && objItem != null && objItem.enmDataType == DataTypeId.DATA_OCTET_STRING)
+            {
+                return new string(Array.ConvertAll((byte[])objValue, b => (char)b));
+            }
             byte[] bytArr = objValue as byte[];
             return (bytArr != null) ? DTGHelper.ByteArrToIntArr(bytArr) : objValue;
         }
 
-        /// <summary>Puts a value the view sets (number, text, bool, enum, int[] for octets) into the item.</summary>
+        /// <summary>
+        /// Puts a value the view sets (number, text, bool, enum, int[] for octets) into the item; a
+        /// number outside the item's device description range or enumeration is refused (E_INVALIDARG).
+        /// </summary>
         public GeneralCodes PutItemValue(string sItemName, object objValue)
         {
             int intHandle = Handle(sItemName);
@@ -313,7 +329,54 @@ namespace DRAVEVIO.DTM500.Library
             {
                 objValue = Convert.ToInt64(objValue, CultureInfo.InvariantCulture);
             }
+            if (!InLimits(sItemName, objValue))
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(strComponentName, Severity.Debug, "Value refused, outside the limits of " + sItemName);
+                return GeneralCodes.E_INVALIDARG;
+            }
             return Manager.PutValueIntern(intHandle, objValue, false, true, false);
+        }
+
+        /// <summary>Whether a number lies within the item's range (Limit) and, for an enumerated item, is one of its values.</summary>
+        private bool InLimits(string sItemName, object objValue)
+        {
+            IDDManager objDD = objAppletItemManager.DDManagInst;
+            string strIdentifier, strFormatData;
+            DataTypeId enmType;
+            FormatId enmFormat;
+            Limit enmLimit;
+            int intLength, intMin, intMax, intIncrement;
+            double dblMin, dblMax, dblIncrement;
+            uint uintMin, uintMax, uintIncrement;
+            int[] intArrSet;
+            double[] dblArrSet;
+            uint[] uintArrSet;
+            if (objDD == null || objValue is string || objValue is bool || objValue is byte[]
+                || objDD.GetObjectDataTypeInfo(sItemName, out strIdentifier, out enmType, out intLength, out enmFormat, out strFormatData) != GeneralCodes.OK
+                || objDD.GetObjectDataLimits(sItemName, out enmLimit, out dblMin, out dblMax, out dblIncrement, out intMin, out intMax, out intIncrement,
+                    out intArrSet, out dblArrSet, out uintMin, out uintMax, out uintIncrement, out uintArrSet) != GeneralCodes.OK)
+            {
+                return true;
+            }
+            double dblValue = Convert.ToDouble(objValue, CultureInfo.InvariantCulture);
+            if (enmType == DataTypeId.Float)
+            {
+                // compared as the item keeps them: the limit 0.1 holds the value 0.1 put as a float
+                dblValue = (float)dblValue;
+                dblMin = (float)dblMin;
+                dblMax = (float)dblMax;
+            }
+            else if (enmType != DataTypeId.Double)
+            {
+                dblMin = intMin;
+                dblMax = intMax;
+            }
+            if (enmLimit == Limit.RangedValue && (dblValue < dblMin || dblValue > dblMax))
+            {
+                return false;
+            }
+            Dictionary<int, string> objEntries = (enmFormat == FormatId.Enum) ? Enumeration(strFormatData) : null;
+            return objEntries == null || objEntries.Count == 0 || objEntries.ContainsKey((int)dblValue);
         }
 
         private int Handle(string sItemName)

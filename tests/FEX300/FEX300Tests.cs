@@ -171,6 +171,20 @@ namespace Tests.FEX300
             Assert.True(objDtm.VerifyDataset());
         }
 
+        [Fact]
+        public void AfterTheDiagnosisDatasetThePulseModeAndDescriptorStillFollowTheirItems()
+        {
+            Create();
+            Upload();
+            DatasetItem[] objArrDataset = null;
+            Assert.True(objDtm.FetchDatasetforDiagnosisComparison(ref objArrDataset));
+            // the dataset registers and unregisters the items the view follows from its start
+            base.Put("pulseMode", "2");
+            Assert.Equal(2, V.PulseMode);
+            base.Put("&&private_PM&&Descriptor", "pump house");
+            Assert.Equal("PUMP HOUSE", ((string)Value("descriptor")).Trim());
+        }
+
         // ---- Rules ----
 
         [Fact]
@@ -192,10 +206,10 @@ namespace Tests.FEX300
         {
             Create(false);
             Assert.True(objDtm.VerifyDataset());
-            Put("alarmLowValue.value", 3.7);
+            base.Put("alarmLowValue.value", "3.7");
             Assert.False(objDtm.VerifyDataset());
             Put("alarmLowValue.value", 3.55);
-            Put("CoilResistanceRange.Max", 1500);
+            base.Put("CoilResistanceRange.Max", "1500");
             Assert.False(objDtm.VerifyDataset());
         }
     }
