@@ -1,6 +1,6 @@
 /*
- * A check box bound to one applet item (ObjectNameCheck: checked = non-zero); the user's change is
- * held until it is committed.
+ * A check box bound to one applet item (ObjectNameCheck: checked = non-zero); the user's change goes
+ * into the item when the user leaves the check box.
  */
 using System;
 using System.Drawing;

@@ -2,7 +2,7 @@
  * The text-box part of DTGLabelTextUnit: the value item (ObjectNameText, or the display value item
  * ObjectNameDispVal when one is named) shown with its precision
  * (enumeration items with their text), limits from MinLimt/MaxLimt or the device description, read
- * only when the control or the item says so, a user's edit held until it is committed.
+ * only when the control or the item says so, a user's edit put into the item when the user leaves the field.
  */
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,10 @@
 /*
  * Common part of the item-bound controls: a caption label, the value control of the subclass, a unit
  * label and an access icon side by side; the texts are resource ids read through the IResource of the
- * window; the control reads its applet items through a DTGItemView. A user's edit is held (Modified,
- * or Invalid when out of range) until CommitParameterChange writes it or DiscardParameterChange drops it.
+ * window; the control reads its applet items through a DTGItemView. A user's valid edit goes into the
+ * item when the user leaves the field or presses Enter, and stays Modified until CommitParameterChange;
+ * DiscardParameterChange puts the item back as it was before the edit. An invalid edit (out of range) is
+ * held, not put.
  */
 using System;
 using System.ComponentModel;
@@ -31,6 +33,8 @@ namespace DRAVEVIO.DTM500.Library
         private string strToolTipText = string.Empty;
         private string strToolTipIcon;
         private short shtCycleTimeUnit;
+        private object[] objArrKept;
+        private bool blnHeld;
         private int intLeftLabel, intWidthLabel = 100, intLeftUnit = 300, intWidthUnit = 40;
         #endregion
 
@@ -110,6 +114,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>A user edit: Modified, or Invalid when it cannot be written.</summary>
         protected void SetEdited(bool blnValid)
         {
+            blnHeld = true;
             enmDataState = blnValid ? DataState.Modified : DataState.Invalid;
             ValueControl.BackColor = blnValid ? SystemColors.Window : Color.MistyRose;
             if (objResource != null)
@@ -150,7 +155,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (objItem.ItemName == ValueItemName)
             {
-                if (enmDataState != DataState.Modified)
+                if (!blnHeld || enmDataState != DataState.Modified)
                 {
                     ShowValue();
                 }
@@ -194,6 +199,8 @@ namespace DRAVEVIO.DTM500.Library
             RegisterStatusUnit = objView.RegisterItem(strObjectNameUnit, shtCycleTimeUnit) != null;
             RegisterItems();
             enmDataState = DataState.Unchanged;
+            objArrKept = null;
+            blnHeld = false;
             RefreshResourceString();
             ShowValue();
             return GeneralCodes.OK;
@@ -225,7 +232,9 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return enmDataState == DataState.Unchanged;
             }
-            bool blnResult = WriteValue();
+            bool blnResult = !blnHeld || WriteValue();
+            blnHeld = false;
+            objArrKept = null;
             Unchanged();
             ShowValue();
             return blnResult;
@@ -233,20 +242,64 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool DiscardParameterChange()
         {
+            blnHeld = false;
+            if (objArrKept != null)
+            {
+                object[] objArrBefore = objArrKept;
+                objArrKept = null;
+                objView.Restore(ValueItemName, objArrBefore);
+            }
             Unchanged();
             ShowValue();
             return true;
         }
 
+        /// <summary>The shown value is the item's; an edit put into the item stays Modified until it is committed or discarded.</summary>
         protected void Unchanged()
         {
-            enmDataState = DataState.Unchanged;
+            enmDataState = (objArrKept == null) ? DataState.Unchanged : DataState.Modified;
             ValueControl.BackColor = SystemColors.Window;
         }
 
         public DataState ControlDataChanged()
         {
             return enmDataState;
+        }
+        #endregion
+
+        #region Leaving the field
+        /// <summary>Puts a valid held edit into the item, keeping the item as it was for a discard.</summary>
+        private void PutEdit()
+        {
+            if (!blnHeld || enmDataState != DataState.Modified || !objView.IsRegistered)
+            {
+                return;
+            }
+            if (objArrKept == null)
+            {
+                objArrKept = objView.Keep(ValueItemName);
+            }
+            blnHeld = false;
+            if (!WriteValue())
+            {
+                SetEdited(false);
+            }
+        }
+
+        /// <summary>The user leaves the field: the edit goes into the item before the window hears of it.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            PutEdit();
+            base.OnLeave(e);
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter)
+            {
+                PutEdit();
+            }
+            return base.ProcessDialogKey(keyData);
         }
         #endregion
 

@@ -158,6 +158,32 @@ namespace DRAVEVIO.DTM500.Library
         }
         #endregion
 
+        #region Edits put into an item
+        /// <summary>The item's value and its state bit "value equals the device's", before a user's edit goes into it.</summary>
+        internal object[] Keep(string strItemName)
+        {
+            AppletItemManager objManager = objAppletItemManager as AppletItemManager;
+            int intHandle;
+            if (objManager == null || objAppletItemManager.GetItemHandle(strItemName, out intHandle) != GeneralCodes.OK)
+            {
+                return null;
+            }
+            return new object[] { objManager.GetValue(intHandle, AccessIdx.VALUE_IDX), (byte)(((AppletItem)objManager[intHandle]).State & AppletHelper.APPLETITEM_STATE_VALUE_2DEVICE_OK) };
+        }
+
+        /// <summary>Puts back what Keep kept (a discarded edit); the item's views are told.</summary>
+        internal void Restore(string strItemName, object[] objArrKept)
+        {
+            AppletItemManager objManager = (AppletItemManager)objAppletItemManager;
+            int intHandle;
+            if (objAppletItemManager.GetItemHandle(strItemName, out intHandle) == GeneralCodes.OK
+                && objManager.PutValueIntern(intHandle, objArrKept[0], false, true, true) == GeneralCodes.OK)
+            {
+                objManager.SetItemStateIntern(intHandle, (byte)objArrKept[1], AppletHelper.APPLETITEM_STATE_VALUE_2DEVICE_OK, 0, false);
+            }
+        }
+        #endregion
+
         #region IView
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {

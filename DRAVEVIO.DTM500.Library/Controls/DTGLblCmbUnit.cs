@@ -1,6 +1,6 @@
 /*
  * Caption, combo box and unit of one applet item: the entries are the texts of the item's
- * enumeration, the selection its value; a user's choice is held until it is committed.
+ * enumeration, the selection its value; a user's choice goes into the item when the user leaves the field.
  */
 using System;
 using System.Collections.Generic;

@@ -62,26 +62,44 @@ namespace Tests.TALRANIX
             return objWindow.Controls.Find(strName, true).SingleOrDefault();
         }
 
-        /// <summary>Chooses the entry of the text given in the combo of the step's control.</summary>
-        private void Choose(string strControl, string strEntry)
+        /// <summary>Clicks into the step's control and chooses the entry of the text given in its combo; blnLeave: then tabs to the next field.</summary>
+        private void Choose(string strControl, string strEntry, bool blnLeave = false)
         {
             ComboBox cboValue = Step(strControl).Controls.OfType<ComboBox>().Single();
+            Assert.True(cboValue.Focus());
             cboValue.SelectedIndex = cboValue.Items.IndexOf(strEntry);
             Assert.NotEqual(-1, cboValue.SelectedIndex);
-        }
-
-        /// <summary>Types the value into the step's control; blnLeave: the user leaves the field, which writes it.</summary>
-        private void Type(string strControl, string strValue, bool blnLeave = false)
-        {
-            Step(strControl).Text = strValue;
             if (blnLeave)
             {
-                ((IRegUnregister)Step(strControl)).CommitParameterChange();
+                Press(Keys.Tab);
             }
         }
 
+        /// <summary>Clicks into the step's field and types the value; blnLeave: then tabs to the next field (enmKey Enter: presses Enter).</summary>
+        private void Type(string strControl, string strValue, bool blnLeave = false, Keys enmKey = Keys.Tab)
+        {
+            TextBox txtValue = Step(strControl).Controls.OfType<TextBox>().Single();
+            Assert.True(txtValue.Focus());
+            txtValue.Text = strValue;
+            if (blnLeave)
+            {
+                Press(enmKey);
+            }
+        }
+
+        /// <summary>Presses a key in the focused field: the key down message as the message loop hands it to the field.</summary>
+        private void Press(Keys enmKey)
+        {
+            Control objFocused = All(objWindow).Single(c => c.Focused);
+            Message objMessage = Message.Create(objFocused.Handle, 0x100, (IntPtr)enmKey, IntPtr.Zero);
+            objFocused.PreProcessMessage(ref objMessage);
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks Next, which takes the focus from the field.</summary>
         private void Next()
         {
+            Assert.True(Step("btnNext").Focus());
             ((Button)Step("btnNext")).PerformClick();
             Application.DoEvents();
         }
@@ -122,6 +140,27 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
+        public void TheFlowStepShowsTheSpanOfATypedRangeAndRefusesOneOutsideTheSensor()
+        {
+            Choose("cboPressureUnit", "bar");
+            Choose("cboMeasuringTask", "Flow");
+            Next();
+            Until(() => Step("dtgxyPlot1") != null);
+            Settled();
+            byte[] bytRange = objChannel.Device.Read(4, 34);
+            Type("txtLowerRangeValue", "0", true);
+            Type("txtUpperRangeValue", "1", true);
+            Assert.Equal(1, double.Parse(Step("txt26Span").Text, System.Globalization.CultureInfo.CurrentCulture));
+            // the sensor ends at 0.4 bar: the message, and the step stays unwritten
+            Next();
+            Assert.Equal(new[] { "The upper range value is outside the sensor range." }, Prompts());
+            Assert.NotNull(Step("dtgxyPlot1"));
+            Settled();
+            Assert.False(blnClosed);
+            Assert.Equal(bytRange, objChannel.Device.Read(4, 34));
+        }
+
+        [Fact]
         public void TheLevelWithTwoRemoteSealsIsCalculatedOnEachChangeAndValidated()
         {
             Choose("cboMeasuringTask", "Level, two remote seals, closed tank");
@@ -129,15 +168,13 @@ namespace Tests.TALRANIX
             Until(() => Step("cboFillingFluidRS") != null);
             // each change calculates the range (silicone oil at 25 degC) and shows it with its span
             Type("dtgLTUHeight", "2", true);
-            Type("dtgLTUUpperLevel", "1.5", true);
+            Type("dtgLTUUpperLevel", "1.5", true, Keys.Enter);
             Until(() => Value("UpperRangeTemp") == -36.049 && Value("LowerRangeTemp") == -182.972);
             Assert.StartsWith("146.92", Step("txt26Span").Text);
             // a filling fluid whose minimum temperature is above the ambient one sets it to that minimum
-            Choose("cboFillingFluidRS", "Dowtherm");
-            ((IRegUnregister)Step("cboFillingFluidRS")).CommitParameterChange();
+            Choose("cboFillingFluidRS", "Dowtherm", true);
             Type("dtgLTUAmbTemp", "-45", true);
-            Choose("cboFillingFluidRS", "Therminol");
-            ((IRegUnregister)Step("cboFillingFluidRS")).CommitParameterChange();
+            Choose("cboFillingFluidRS", "Therminol", true);
             Until(() => Value("AmbientTemperature") == -5 && Value("UpperRangeTemp") == 147.159);
             Assert.Equal(new[] { "The ambient temperature is below the minimum of the filling fluid; it is set to the minimum." }, Prompts());
             // a range outside the sensor (+-400 mbar) is refused and the step stays

@@ -150,7 +150,7 @@ namespace Tests.TALRANIX
         // ---- rules of the item-bound controls ----
 
         [Fact]
-        public void AnEditIsHeldUntilCommittedOrDiscardedAndOutOfRangeIsInvalid()
+        public void AnEditGoesIntoTheItemWhenTheFieldIsLeftADiscardPutsTheItemBackAndOutOfRangeIsInvalid()
         {
             Control objWindow = Open<global::TALRANIX.WriteProtection>();
             DTGLabelTextUnit txtValue = new DTGLabelTextUnit { ObjectNameText = "PT__SCALE_IN_100", SetPrecision = 1, MinLimt = "0", MaxLimt = "500" };
@@ -160,19 +160,30 @@ namespace Tests.TALRANIX
             pnlPage.Controls.Add(objHandler);
             objWindow.Controls.Add(pnlPage);
             Assert.Equal(GeneralCodes.OK, objHandler.Register(M, (IResource)objWindow));
+            TextBox txtBox = txtValue.Controls.OfType<TextBox>().Single();
+            Control cboOther = Find<DTGLblCmbUnit>(objWindow, "cboWriteLock").Controls.OfType<ComboBox>().Single();
             string strShown = txtValue.Text;
-            txtValue.Text = "600";
+            float fltBefore = Float("PT__SCALE_IN_100");
+            Assert.True(txtBox.Focus());
+            txtBox.Text = "600";
             Assert.Equal(DataState.Invalid, objHandler.ControlDataModifiedStatus());
-            txtValue.Text = (250.5).ToString(System.Globalization.CultureInfo.CurrentCulture);
+            // leaving the field: an invalid edit stays held, a valid one goes into the item
+            Assert.True(cboOther.Focus());
+            Assert.Equal(fltBefore, Float("PT__SCALE_IN_100"));
+            Assert.True(txtBox.Focus());
+            txtBox.Text = (250.5).ToString(System.Globalization.CultureInfo.CurrentCulture);
+            Assert.True(cboOther.Focus());
+            Assert.Equal(250.5f, Float("PT__SCALE_IN_100"));
             Assert.Equal(DataState.Modified, objHandler.ControlDataModifiedStatus());
             objHandler.DiscardDataChanges();
+            Assert.Equal(fltBefore, Float("PT__SCALE_IN_100"));
             Assert.Equal(strShown, txtValue.Text);
+            Assert.Equal(DataState.Unchanged, objHandler.ControlDataModifiedStatus());
+            // an edit still in the field is written by the commit
             txtValue.Text = (250.5).ToString(System.Globalization.CultureInfo.CurrentCulture);
             objHandler.CommitDataChanges();
             Assert.Equal(DataState.Unchanged, objHandler.ControlDataModifiedStatus());
-            float fltValue = 0;
-            M.fncGetFloatValue(Item("PT__SCALE_IN_100"), ref fltValue);
-            Assert.Equal(250.5f, fltValue);
+            Assert.Equal(250.5f, Float("PT__SCALE_IN_100"));
             objHandler.UnRegister();
         }
     }
