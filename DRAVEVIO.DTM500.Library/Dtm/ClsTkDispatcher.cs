@@ -3,9 +3,9 @@
  * and hands it the communication channel and the instance-data store. It owns the applet and the
  * communication server that the SVD's interface asks for (InterfaceParent COM_DPV1: PROFIBUS DPV1,
  * otherwise HART) and drives them in the order the applet needs: applet, data store, dispatcher,
- * InitializeApplet, server (fncInit, channel, address), SetCServer; then connect, sequences,
- * disconnect, Release. Views reach the applet through it (IFDTManagerCallback, the name the applet
- * gives its dispatcher), the library reaches the host services through it (IExposed), and the frame
+ * InitializeApplet, the stored data set, the always view, server (fncInit, channel, address; the
+ * frame's tag), SetCServer; then connect, sequences, disconnect, Release. Views reach the applet
+ * through it (IFDTManagerCallback, the name the applet gives its dispatcher), the library reaches the host services through it (IExposed), and the frame
  * gets its functions from the SVD menu items, the always view's diagnosis and single data access
  * answers, and the progress of a running sequence (ShowProgressInFrame, a view of the applet).
  */
@@ -23,6 +23,7 @@ namespace DRAVEVIO.DTM500.Library
         private const string STARTALWAYSVIEW = "StartAlwaysView";
         private const string INTERFACEPARENT = "InterfaceParent";
         private const string COM_DPV1 = "COM_DPV1";
+        private const string LOADINGFORRESOURCEFILES = "LoadingForResourceFiles";
         private const string PRIVATEDIALOGENABLED = "&&private_Fdt&&PrivateDialogEnabled";
         private const int DEFAULT_COUNTRYCODE = 1033;
         private readonly string strSVDFileName;
@@ -86,19 +87,12 @@ namespace DRAVEVIO.DTM500.Library
             objApplet = new Applet(this);
             objApplet.SetDBInstance(objInstanceData);
             objApplet.ClsTkDispatcherAccess = this;
-            GeneralCodes enmResult = objApplet.InitializeApplet(strSVDFileName, string.Empty, DEFAULT_COUNTRYCODE, string.Empty);
+            // the applet starts no view (LoadingForResourceFiles): the always view starts below, on the stored data set
+            GeneralCodes enmResult = objApplet.InitializeApplet(strSVDFileName, string.Empty, DEFAULT_COUNTRYCODE, LOADINGFORRESOURCEFILES);
             IAppletItemManager objManager = objApplet.AppletItemManagerInstance;
             if (objManager == null || objManager.DDManagInst == null)
             {
                 return GeneralCodes.NOT_OK;
-            }
-            string strAlwaysView;
-            GeneralCodes enmAlwaysView = objManager.DDManagInst.GetGeneralString(STARTALWAYSVIEW, out strAlwaysView);
-            if (enmResult != GeneralCodes.OK && enmAlwaysView == GeneralCodes.InputError)
-            {
-                // Without a StartAlwaysView the applet ends with that lookup's code; a second call
-                // answers OK only if the first one got through all its steps.
-                enmResult = objApplet.InitializeApplet(strSVDFileName, string.Empty, DEFAULT_COUNTRYCODE, string.Empty);
             }
             if (enmResult != GeneralCodes.OK)
             {
@@ -112,11 +106,14 @@ namespace DRAVEVIO.DTM500.Library
             objShowProgress = new ShowProgressInFrame(FrameDialogsEnabled, ReportProgress);
             objManager.fncRegisterView(objShowProgress);
             objManager.fncRegisterView(new FdtOperationView(OnActiveXRequest));
+            // the always view takes the loaded values (units, tag) as its start values
+            objApplet.LoadFromDatabase();
 
-            if (enmAlwaysView == GeneralCodes.OK)
+            string strAlwaysView;
+            if (objManager.DDManagInst.GetGeneralString(STARTALWAYSVIEW, out strAlwaysView) == GeneralCodes.OK)
             {
                 IView objView = null;
-                objManager.fncStartFormbyRef(ref objView, strAlwaysView);
+                enmResult = objManager.fncStartFormbyRef(ref objView, strAlwaysView);
                 objAlwaysView = objView as IDTMStartAlwaysCallback;
                 if (objAlwaysView != null)
                 {

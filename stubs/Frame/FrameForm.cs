@@ -165,10 +165,6 @@ namespace FrameStandIn
                 objItems.fncPutUIntValue(intCountryCodeHdl, 1033);
             }
             objDtm.PrivateDialogEnabled(chkPrivateDialogs.Checked);
-            if (objStore.HasData)
-            {
-                objDtm.LoadDataset();
-            }
             Text = "FDT frame (stand-in) - " + strName + " - " + Path.GetFileName(strDeviceFileUsed);
             lstFunctions.Items.Clear();
             foreach (KeyValuePair<string, string> objFunction in objDtm.GetFunctions())

@@ -34,14 +34,6 @@ namespace FrameStandIn
         }
         #endregion
 
-        #region Properties
-        /// <summary>True when the store holds a data set.</summary>
-        public bool HasData
-        {
-            get { return dictData.Count > 0; }
-        }
-        #endregion
-
         #region IFbInstanceData Members
         public bool ReadData(string sKey, out string sData)
         {

@@ -128,7 +128,6 @@ namespace Tests.Dtm
 
             objDtm.Disconnect();
             Assert.Equal(GeneralCodes.OK, Create(Path.Combine(strBase, "Data", "DtmHart.svd")));
-            Assert.Equal(GeneralCodes.OK, objDtm.LoadDataset());
             Assert.Equal("SAVED", Value("MESSAGE"));
             Assert.Equal("100", Value("URV"));
         }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -152,6 +154,44 @@ namespace Tests.TALRANIX
             byte[] bytRange = objChannel.Device.Read(4, 34);
             Array.Reverse(bytRange);
             Assert.Equal(new[] { 147.159, 0.235 }, new[] { Math.Round(BitConverter.ToSingle(bytRange, 0), 3), Math.Round(BitConverter.ToSingle(bytRange, 4), 3) });
+        }
+
+        [Fact]
+        public void ADataSetSavedInPsiOpensAgainAsSaved()
+        {
+            Choose("cboPressureUnit", "psi");
+            Choose("cboMeasuringTask", "Flow");
+            Next();
+            Until(() => Step("txtUpperRangeValue") != null && !objDtm.IsSequenceRunning);
+            Type("txtUpperRangeValue", "5");
+            Next();
+            Until(() => blnClosed && !objDtm.IsSequenceRunning);
+            Assert.Equal(GeneralCodes.OK, objDtm.SaveDataset());
+            Dictionary<string, string> dicSaved = Items();
+            objDtm.Release();
+            Create(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
+            Attach(Path.Combine(strTemp, "PaPressure.xml"));
+            Dictionary<string, string> dicLoaded = Items();
+            Assert.Equal(dicSaved.Where(p => dicLoaded[p.Key] != p.Value), dicLoaded.Where(p => dicSaved[p.Key] != p.Value));
+            Assert.Equal(1141, Value("PT__SECONDARY_VALUE_1_UNIT"));
+            Assert.StartsWith("PT-266", dicLoaded["TAG"]);
+        }
+
+        /// <summary>The values of the items a data set holds (the device's and the &&private_PM&& ones).</summary>
+        private Dictionary<string, string> Items()
+        {
+            Dictionary<string, string> dicItems = new Dictionary<string, string>();
+            string strName;
+            for (int intHandle = 1; M.GetItemName(intHandle, out strName) == GeneralCodes.OK; intHandle++)
+            {
+                if (!strName.StartsWith("&&", StringComparison.Ordinal) || strName.StartsWith("&&private_PM&&", StringComparison.Ordinal))
+                {
+                    string strValue = null;
+                    M.fncGetAsString(intHandle, ref strValue, false);
+                    dicItems[strName] = strValue;
+                }
+            }
+            return dicItems;
         }
 
         [Fact]
