@@ -170,8 +170,9 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Stores a value converted to the item's type and notifies the item's views. A device value
-        /// (bShadow) becomes shadow and value; a user value keeps the previous one as old value and,
-        /// unless bKeepState, marks the value as no longer equal to the device's.
+        /// (bShadow) becomes shadow and value, but a cyclic read (no sequence runs) leaves a value the
+        /// user has changed since the last device value; a user value keeps the previous one as old
+        /// value and, unless bKeepState, marks the value as no longer equal to the device's.
         /// </summary>
         internal GeneralCodes PutValueIntern(int iItemHandle, object objValue, bool bShadow, bool bNotify, bool bKeepState)
         {
@@ -180,6 +181,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.E_INVALIDARG;
             }
+            bool blnCyclic = bShadow && objAppletRef != null && !((IApplet)objAppletRef).IsAnyActiveSequnce;
             try
             {
                 object objNew = ConvertToItemType(objItem, objValue);
@@ -189,8 +191,12 @@ namespace DRAVEVIO.DTM500.Library
                     // (views that derive two items from each other would tell each other for ever).
                     bNotify &= bShadow || ((IItem)objItem).ItemName.StartsWith("&&", StringComparison.Ordinal)
                         || !Equals(objItem.objArrValues[(int)AccessIdx.VALUE_IDX], objNew);
-                    objItem.objArrValues[(int)AccessIdx.OLD_VALUE_IDX] = objItem.objArrValues[(int)AccessIdx.VALUE_IDX];
-                    objItem.objArrValues[(int)AccessIdx.VALUE_IDX] = objNew;
+                    if (!blnCyclic || (objItem.bytState & AppletHelper.APPLETITEM_STATE_SHADOW_2DEVICE_OK) == 0
+                        || ValueToString(objItem, objItem.objArrValues[(int)AccessIdx.VALUE_IDX]) == ValueToString(objItem, objItem.objArrValues[(int)AccessIdx.SHADOW_IDX]))
+                    {
+                        objItem.objArrValues[(int)AccessIdx.OLD_VALUE_IDX] = objItem.objArrValues[(int)AccessIdx.VALUE_IDX];
+                        objItem.objArrValues[(int)AccessIdx.VALUE_IDX] = objNew;
+                    }
                     if (bShadow)
                     {
                         objItem.objArrValues[(int)AccessIdx.SHADOW_IDX] = (objNew is byte[]) ? ((byte[])objNew).Clone() : objNew;

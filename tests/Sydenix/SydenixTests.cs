@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Xml;
 using DRAVEVIO.DTM500.Library;
@@ -177,6 +178,10 @@ namespace Tests.Sydenix
             CreateConnected();
             M.fncPutValueAsString(Item("&&private_PM&&TagName"), "valve-a-17");
             Poll.Until(() => Value("TAG").TrimEnd() == "VALVE-A-");
+            // the frame's tag waits for Download (the heartbeat's reads of TAG, within a second, leave it) and goes to the device
+            Thread.Sleep(2000);
+            Run(objDtm.Download);
+            Assert.StartsWith("VALVE-A-", Encoding.ASCII.GetString(objChannel.Device.Read(0, 2)));
             M.fncPutValueAsString(Item("&&private_PM&&Descriptor"), "level of the tank two");
             Poll.Until(() => Value("PB__DESCRIPTOR").TrimEnd() == "LEVEL OF THE TAN");
             M.fncPutValueAsString(Item("TAG"), "PT-300");
