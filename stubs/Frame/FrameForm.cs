@@ -3,11 +3,12 @@
 // device channel (FrameChannel on a data file of devices\) and instance-data store, the commands
 // connect / upload / download / disconnect / save, the always view's diagnosis and single data
 // access calls (their answers listed in a window), the DTM's functions, each opened as its control
-// in a window (closed with the DTM), the device items with their values and the progress of a
-// running sequence.
+// in a window (closed with the DTM), the host's language, user level, FDT lock and tag (put into the
+// items the views watch), the device items with their values and the progress of a running sequence.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -19,6 +20,11 @@ namespace FrameStandIn
     public sealed class FrameForm : Form
     {
         #region Declaration Section
+        private const string COUNTRYCODE = "&&private&&CountryCode";
+        private const string USERLEVEL = "&&private&&UserLevel";
+        private const string FDTLOCKED = "&&private_Fdt&&Locked";
+        private const string TAGNAME = "&&private_PM&&TagName";
+        private static readonly int[] intArrCountryCodes = { 1033, 1031 };
         private readonly string strRoot = AppDomain.CurrentDomain.BaseDirectory;
         private readonly string strDeviceFile;
         private readonly ListBox lstDeviceTypes = new ListBox();
@@ -28,6 +34,10 @@ namespace FrameStandIn
         private readonly ToolStripStatusLabel lblStatus = new ToolStripStatusLabel();
         private readonly ToolStripProgressBar prgSequence = new ToolStripProgressBar();
         private readonly ComboBox cboSingleDataAccess = new ComboBox();
+        private readonly ComboBox cboLanguage = new ComboBox();
+        private readonly ComboBox cboUserLevel = new ComboBox();
+        private readonly CheckBox chkFdtLocked = new CheckBox();
+        private readonly TextBox txtTag = new TextBox();
         private readonly Timer tmrRefresh = new Timer();
         private readonly List<Button> lstDtmButtons = new List<Button>();
         private readonly List<Form> lstFunctionForms = new List<Form>();
@@ -70,6 +80,16 @@ namespace FrameStandIn
             chkPrivateDialogs.AutoSize = true;
             chkPrivateDialogs.CheckedChanged += delegate { if (objDtm != null) { objDtm.PrivateDialogEnabled(chkPrivateDialogs.Checked); } };
             pnlCommands.Controls.Add(chkPrivateDialogs);
+            // the host's part: language, user level (the levels the views tell apart), FDT lock and tag
+            AddChoice(pnlCommands, cboLanguage, new object[] { "English", "German" }, delegate { PutHostItem(COUNTRYCODE, intArrCountryCodes[cboLanguage.SelectedIndex]); });
+            AddChoice(pnlCommands, cboUserLevel, new object[] { "User", "Service", "OEM service", "Maintenance", "Operator", "Observer" },
+                delegate { PutHostItem(USERLEVEL, cboUserLevel.SelectedIndex); });
+            chkFdtLocked.Text = "FDT lock";
+            chkFdtLocked.AutoSize = true;
+            chkFdtLocked.CheckedChanged += delegate { PutHostItem(FDTLOCKED, chkFdtLocked.Checked); };
+            pnlCommands.Controls.Add(chkFdtLocked);
+            pnlCommands.Controls.Add(txtTag);
+            AddButton(pnlCommands, "Set tag", delegate { PutHostItem(TAGNAME, txtTag.Text); }, true);
 
             lstDeviceTypes.Dock = DockStyle.Fill;
             lstDeviceTypes.IntegralHeight = false;
@@ -157,13 +177,11 @@ namespace FrameStandIn
             enmResult = objDtm.SetCommunication(objChannel, objDevice.Tag, objDevice.Protocol == Device.HART ? objDevice.PollAddress : objDevice.BusAddress);
             objMessages = new FrameMessages(((IFDTManagerCallback)objDtm).FetchAppletItemmanager(), this);
             objMessages.ErrorMessage += delegate (string strText) { strLastMessage = strText; };
-            // the frame's language (FDT SetLanguage), English, in the country code item the views read
-            int intCountryCodeHdl;
-            IAppletItemManager objItems = ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
-            if (objItems.GetItemHandle("&&private&&CountryCode", out intCountryCodeHdl) == GeneralCodes.OK)
-            {
-                objItems.fncPutUIntValue(intCountryCodeHdl, 1033);
-            }
+            // the frame's language (FDT SetLanguage), user level and lock, in the items the views read
+            PutHostItem(COUNTRYCODE, intArrCountryCodes[cboLanguage.SelectedIndex]);
+            PutHostItem(USERLEVEL, cboUserLevel.SelectedIndex);
+            PutHostItem(FDTLOCKED, chkFdtLocked.Checked);
+            txtTag.Text = objDevice.Tag;
             objDtm.PrivateDialogEnabled(chkPrivateDialogs.Checked);
             Text = "FDT frame (stand-in) - " + strName + " - " + Path.GetFileName(strDeviceFileUsed);
             lstFunctions.Items.Clear();
@@ -202,6 +220,17 @@ namespace FrameStandIn
             objArrSingleDataset = null;
             prgSequence.Value = 0;
             EnableDtmButtons();
+        }
+
+        /// <summary>The host's part: the value into the DTM's item of that name, which the views watch.</summary>
+        private void PutHostItem(string sItemName, object objValue)
+        {
+            int intHandle;
+            IAppletItemManager objItems = objDtm == null ? null : ((IFDTManagerCallback)objDtm).FetchAppletItemmanager();
+            if (objItems != null && objItems.GetItemHandle(sItemName, out intHandle) == GeneralCodes.OK)
+            {
+                Report(sItemName.Substring(sItemName.LastIndexOf('&') + 1), objItems.fncPutValueAsString(intHandle, Convert.ToString(objValue, CultureInfo.InvariantCulture)));
+            }
         }
 
         /// <summary>The DTM reports a sequence's percent from its communication thread.</summary>
@@ -460,6 +489,15 @@ namespace FrameStandIn
             {
                 lstDtmButtons.Add(btnCommand);
             }
+        }
+
+        private static void AddChoice(Control objParent, ComboBox cboChoice, object[] objArrEntries, EventHandler objChanged)
+        {
+            cboChoice.DropDownStyle = ComboBoxStyle.DropDownList;
+            cboChoice.Items.AddRange(objArrEntries);
+            cboChoice.SelectedIndex = 0;
+            cboChoice.SelectedIndexChanged += objChanged;
+            objParent.Controls.Add(cboChoice);
         }
 
         private void EnableDtmButtons()
