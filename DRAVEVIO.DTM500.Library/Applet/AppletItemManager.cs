@@ -168,9 +168,17 @@ namespace DRAVEVIO.DTM500.Library
             return true;
         }
 
+        /// <summary>Whether the running sequence adjusts or waits on a read (a cyclic read may still answer while it writes).</summary>
+        private bool SequenceReads()
+        {
+            SequenceManager objSequences = objAppletRef.SequenceManagerInstance;
+            int intActive = (objSequences == null) ? -1 : objSequences.SearchActiveSequenceHandle(false);
+            return intActive > 0 && ((SequenceC)objSequences[intActive]).IsReading;
+        }
+
         /// <summary>
         /// Stores a value converted to the item's type and notifies the item's views. A device value
-        /// (bShadow) becomes shadow and value, but a cyclic read (no sequence runs) leaves a value the
+        /// (bShadow) becomes shadow and value, but a cyclic read (no sequence reads) leaves a value the
         /// user has changed since the last device value; a user value keeps the previous one as old
         /// value and, unless bKeepState, marks the value as no longer equal to the device's.
         /// </summary>
@@ -181,7 +189,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.E_INVALIDARG;
             }
-            bool blnCyclic = bShadow && objAppletRef != null && !((IApplet)objAppletRef).IsAnyActiveSequnce;
+            bool blnCyclic = bShadow && objAppletRef != null && !SequenceReads();
             try
             {
                 object objNew = ConvertToItemType(objItem, objValue);

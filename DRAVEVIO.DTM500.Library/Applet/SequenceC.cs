@@ -30,6 +30,8 @@ namespace DRAVEVIO.DTM500.Library
         private int intCurrentRecordIdx = -1;
         private int intCurrentRecordStateHandle = AppletHelper.INVALID_HANDLE;
         private bool blnForce;
+        private bool blnReading;
+        private bool blnWaitRecord;
         #endregion
 
         #region Constructor
@@ -50,6 +52,12 @@ namespace DRAVEVIO.DTM500.Library
         internal int GetSequenceState()
         {
             return intState;
+        }
+
+        /// <summary>True while the sequence adjusts or waits on the read of a record: the device values it gets replace the user's.</summary>
+        internal bool IsReading
+        {
+            get { return intState == SEQUENCE_STATE_ADJUST || (intState != AppletHelper.SEQUENCE_STATE_READY && blnReading); }
         }
 
         internal GeneralCodes StartSequence(Applet objApplet, bool bAdjust, bool bForce)
@@ -108,6 +116,12 @@ namespace DRAVEVIO.DTM500.Library
             switch ((RecordState)intRecordState)
             {
                 case RecordState.record_ready:
+                    if (blnWaitRecord)
+                    {
+                        // the record's cyclic read is answered: now the sequence's own request
+                        blnWaitRecord = false;
+                        return RunNext(objApplet);
+                    }
                     intCurrentIdx++;
                     SetProgress((intCurrentIdx * 100) / strArrRecordNames.Length);
                     return RunNext(objApplet);
@@ -166,9 +180,16 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     objRecord.SetState(RecordState.record_ready, GeneralCodes.OK);
                 }
+                blnWaitRecord = (intRecordState & (int)(RecordState.READ_REQUEST_SENT | RecordState.WRITE_REQUEST_SENT)) != 0;
+                if (blnWaitRecord)
+                {
+                    // a cyclic read of the record is still out; its answer (Notify) makes the request
+                    return GeneralCodes.OK;
+                }
                 AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Debug, "Sequence " + strSequenceName + " requests record " + strArrRecordNames[intCurrentIdx]);
                 // -1 asks the record for a read, -2 for a write; the answer comes back as a change
                 // of the record state item (Notify above).
+                blnReading = !blnWrite;
                 ((IView)objRecordManager).NotifyChanged(blnWrite ? -2 : -1, true, 0, intRecordIdx);
                 return GeneralCodes.OK;
             }
@@ -178,6 +199,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private void Finish(Applet objApplet, GeneralCodes enmResult)
         {
+            blnWaitRecord = false;
             intCurrentRecordStateHandle = AppletHelper.INVALID_HANDLE;
             if (enmResult == GeneralCodes.OK)
             {
