@@ -125,6 +125,36 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
+        public void TheDeviceButtonUploadsWhatThePagesShow()
+        {
+            FrameAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers);
+            objChannel.Device.Write(1, 23, new byte[] { 0x42, 0xAA, 0, 0 }); // upper alarm limit 85
+            PressHeaderButton(objWindow, "Device");
+            Settle();
+            Click(objWindow, "Differential pressure", "Output");
+            Until(() => double.Parse(Find<DTGLabelTextUnit>(Page(objWindow), "txtUpperAlarmLimit_Limits").Text, System.Globalization.CultureInfo.CurrentCulture) == 85);
+            Assert.Equal(12.5f, Float("AI1__FSAFE_VALUE"));
+            // the display's software revision: its settings show
+            Click(objWindow, "Display");
+            Until(() => Find<Control>(Page(objWindow), "grpDispSetting").Visible);
+        }
+
+        [Fact]
+        public void ApplyAfterFromDeviceTakesTheShippedDevicesValues()
+        {
+            FrameAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers);
+            PressHeaderButton(objWindow, "From device");
+            Settle();
+            EditDamping(objWindow, 1, 3);
+            PressWindowButton(objWindow, "Apply");
+            Settle();
+            Assert.DoesNotContain(objAnswers.Prompts, p => p.StartsWith("Some values are invalid", StringComparison.Ordinal));
+            Assert.Equal(3f, Float("AI1__PV_FTIME"));
+        }
+
+        [Fact]
         public void ApplyOnTheDeviceWritesOnlyTheChangedParameters()
         {
             FrameAnswers objAnswers;

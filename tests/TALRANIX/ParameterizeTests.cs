@@ -261,9 +261,12 @@ namespace Tests.TALRANIX
             Until(() => Float("AI3__PV_SCALE_1") == 120f);
             Assert.Equal(new[] { -50f, -50f, 120f }, new[] { Float("AI3__PV_SCALE_0"), Float("AI3__OUT_SCALE__EU_at_0"), Float("AI3__OUT_SCALE__EU_at_100") });
             Assert.Equal(UInt("PT__TEMPERATURE_UNIT"), UInt("AI3__OUT_SCALE__Units_Index"));
+            Until(() => Find<Control>(Page(objWindow), "txtAuxiliaryVariable").Controls.OfType<Label>().Last().Text == "degC");
             Press(Page(objWindow), "btnExecute");
             Until(() => objChannel.Device.Read(3, 14).SequenceEqual(new byte[] { 1, 27 }));
             Assert.Equal(new[] { -50f, 120f }, new[] { DeviceFloat(3, 11), DeviceFloat(3, 11, 4) });
+            // the limits go with the range: high and high-high at its top, low and low-low at its bottom
+            Assert.Equal(new[] { 120f, 120f, -50f, -50f }, new[] { DeviceFloat(3, 23), DeviceFloat(3, 25), DeviceFloat(3, 27), DeviceFloat(3, 29) });
         }
 
         [Fact]
