@@ -42,6 +42,8 @@ namespace DRAVEVIO.DTM500.Library
         internal SV4USER enmUserLevels = SV4USER.SV4USER_USER;
         internal bool blnReadInProgress;
         internal bool blnWriteInProgress;
+        private bool blnEnableReadCmdItem;
+        private bool blnEnableWriteCmdItem;
         #endregion
 
         public event EventHandler ReadUserCurve;
@@ -62,8 +64,18 @@ namespace DRAVEVIO.DTM500.Library
         public EnumFreeCurveStartupMode FreeCurveStartupMode { get; set; }
         public EnumCurveBehaviour Y_CurveBehaviour { get; set; }
         public bool CurveReadyForDownload { get; set; }
-        public bool EnableReadCmdItem { get; set; }
-        public bool EnableWriteCmdItem { get; set; }
+        /// <summary>Whether the page allows the read / write command (in force at once, with the connect state).</summary>
+        public bool EnableReadCmdItem
+        {
+            get { return blnEnableReadCmdItem; }
+            set { blnEnableReadCmdItem = value; UpdateItemsOnUserLevelAndConnectStatus(); }
+        }
+
+        public bool EnableWriteCmdItem
+        {
+            get { return blnEnableWriteCmdItem; }
+            set { blnEnableWriteCmdItem = value; UpdateItemsOnUserLevelAndConnectStatus(); }
+        }
         public int HelpContextID { get; set; }
         public bool MaxNoOfRowsNeeded { get; set; }
         public string ObjectNameFixedCurves { get; set; }
@@ -124,6 +136,17 @@ namespace DRAVEVIO.DTM500.Library
             objParent = objResource;
             objView = new ClsDTGUserCurveNew { objUserCurve = this };
             GeneralCodes enmResult = objView.RegisterControlItem(objManager);
+            // the present connect state and user level: the view learns only their changes
+            int intHandle, intValue = 0;
+            if (objManager.GetItemHandle("&&private&&Connect", out intHandle) == GeneralCodes.OK && objManager.GetUIntValue(intHandle, ref intValue) == GeneralCodes.OK)
+            {
+                enmConnectStatus = (ConnectStates)intValue;
+            }
+            if (objManager.GetItemHandle("&&private&&UserLevel", out intHandle) == GeneralCodes.OK && objManager.GetUIntValue(intHandle, ref intValue) == GeneralCodes.OK)
+            {
+                enmUserLevels = (SV4USER)intValue;
+            }
+            UpdateItemsOnUserLevelAndConnectStatus();
             if (!string.IsNullOrEmpty(ObjectNameFixedCurves))
             {
                 objFixedCurveView = new DTGItemView(this, delegate { Refresh(); });
@@ -182,9 +205,11 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         #region Points
-        /// <summary>Shows the points (X in [0], Y in [1]) in the table and the chart.</summary>
+        /// <summary>Shows the points (X in [0], Y in [1]) in the table and the chart; a read that shows them is over.</summary>
         public void DisplayUserCurve(double[][] arrPoints)
         {
+            blnReadInProgress = false;
+            UpdateItemsOnUserLevelAndConnectStatus();
             blnLoading = true;
             dgvPoints.Rows.Clear();
             for (int i = 0; i < arrPoints[0].Length && i < intMaxNoOfRows; i++)

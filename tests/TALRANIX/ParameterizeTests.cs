@@ -92,9 +92,16 @@ namespace Tests.TALRANIX
         [Fact]
         public void TheUserCurveIsReadPointByPointFromTheDeviceTableAndWrittenBack()
         {
-            Control objWindow = Open();
+            // the device linearises by the user table; the window, opened connected, switches to the device
+            objChannel.Device.Write(4, 33, new byte[] { 0, 1 });
+            FrameAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers);
+            PressHeaderButton(objWindow, "Device");
+            Settle();
             Click(objWindow, "Differential pressure", "Transfer function");
             DTGUserCurveNew objCurve = Find<DTGUserCurveNew>(objWindow, "userCurve");
+            Until(() => objCurve.Controls.OfType<ToolStrip>().Single().Visible);
+            Assert.True(objCurve.ReadCommandEnabled && objCurve.WriteCommandEnabled);
             Command(objCurve, "Read").PerformClick();
             Until(() => objCurve.Controls.OfType<DataGridView>().Single().Rows.Count == 21 && !objDtm.IsSequenceRunning, 30000);
             double[] dblX = Column(objCurve, 0), dblY = Column(objCurve, 1);
@@ -103,6 +110,7 @@ namespace Tests.TALRANIX
 
             // a changed point goes to its table element; the table is opened (code 1) and closed (code 3)
             objCurve.Controls.OfType<DataGridView>().Single().Rows[4].Cells[1].Value = "50";
+            Assert.True(objCurve.WriteCommandEnabled);
             Command(objCurve, "Write").PerformClick();
             Until(() => objChannel.Device.Read(4, 42)[0] == 3 && !objDtm.IsSequenceRunning, 60000);
             objChannel.Device.Write(4, 40, new byte[] { 5 });
