@@ -289,7 +289,7 @@ namespace Tests.TALRANIX
             Until(() => objCombo.Text == "Disabled");
             Assert.Equal(new[] { "Disabled", "Enabled" }, objCombo.Items.Cast<object>().Select(o => o.ToString()));
             objCombo.SelectedIndex = 1;
-            Assert.True(((IRegUnregister)objLocal).CommitParameterChange());
+            PressWindowButton(objWindow, "Apply");
             Assert.Equal(1, UInt("PB__LOCAL_OP_ENA"));
         }
     }
