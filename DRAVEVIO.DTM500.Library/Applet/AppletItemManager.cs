@@ -189,7 +189,6 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.E_INVALIDARG;
             }
-            bool blnCyclic = bShadow && objAppletRef != null && !SequenceReads();
             try
             {
                 object objNew = ConvertToItemType(objItem, objValue);
@@ -199,8 +198,10 @@ namespace DRAVEVIO.DTM500.Library
                     // (views that derive two items from each other would tell each other for ever).
                     bNotify &= bShadow || ((IItem)objItem).ItemName.StartsWith("&&", StringComparison.Ordinal)
                         || !Equals(objItem.objArrValues[(int)AccessIdx.VALUE_IDX], objNew);
-                    if (!blnCyclic || (objItem.bytState & AppletHelper.APPLETITEM_STATE_SHADOW_2DEVICE_OK) == 0
-                        || ValueToString(objItem, objItem.objArrValues[(int)AccessIdx.VALUE_IDX]) == ValueToString(objItem, objItem.objArrValues[(int)AccessIdx.SHADOW_IDX]))
+                    // a device value over one the user changed: asked of the sequences only then (every read comes here)
+                    bool blnUserValue = bShadow && (objItem.bytState & AppletHelper.APPLETITEM_STATE_SHADOW_2DEVICE_OK) != 0
+                        && ValueToString(objItem, objItem.objArrValues[(int)AccessIdx.VALUE_IDX]) != ValueToString(objItem, objItem.objArrValues[(int)AccessIdx.SHADOW_IDX]);
+                    if (!blnUserValue || objAppletRef == null || SequenceReads())
                     {
                         objItem.objArrValues[(int)AccessIdx.OLD_VALUE_IDX] = objItem.objArrValues[(int)AccessIdx.VALUE_IDX];
                         objItem.objArrValues[(int)AccessIdx.VALUE_IDX] = objNew;
