@@ -2,7 +2,8 @@
  * The view-side records: a view registers the applet records it follows (their &&Record_State&&
  * items, and their &&Record_Response_Control&& items, so that a record the device answers with an
  * error waits for the view's decision), reads a record's state and response, and decides with
- * DoAction: go on (ClearToSend), read again (Retry) or drop the answer (Corrupt).
+ * DoAction: go on (ClearToSend, or the record reported valid), read again (Retry) or drop the
+ * answer (Corrupt).
  */
 using System;
 using System.Collections.Generic;
@@ -132,14 +133,18 @@ namespace DRAVEVIO.DTM500.Library
             return iArrCode;
         }
 
-        /// <summary>Decides for a record that waits: go on (ClearToSend), request again (Retry, Resend) or drop the answer (Corrupt).</summary>
+        /// <summary>
+        /// Decides for a record that waits: go on (ClearToSend; the record reported valid, record_ready,
+        /// goes on too), request again (Retry, Resend) or drop the answer (Corrupt).
+        /// </summary>
         public GeneralCodes DoAction(RecordState enmAction)
         {
             if ((((RecordState)State()) & WAITING) == 0 || objResponseControl == null)
             {
                 return GeneralCodes.OK;
             }
-            return objItems.PutItemValue(objResponseControl.ItemName, (int)((enmAction == RecordState.Resend) ? RecordState.Retry : enmAction));
+            RecordState enmControl = (enmAction == RecordState.Resend) ? RecordState.Retry : ((enmAction == RecordState.record_ready) ? RecordState.ClearToSend : enmAction);
+            return objItems.PutItemValue(objResponseControl.ItemName, (int)enmControl);
         }
 
         internal void UnRegister()

@@ -81,17 +81,18 @@ namespace Tests.TALRANIX
         }
     }
 
-    /// <summary>The calibration window on a device that refuses writes to the lower balance points (slot 4 index 12 and 78).</summary>
+    /// <summary>The calibration window on a device that refuses writes to the lower balance points (slot 4 index 12 and 78) and the integration time (109).</summary>
     public class CalibrationRefusalTests : CalibrationWindowTests
     {
         protected override string DeviceData(string strData)
         {
             return strData.Replace("<Slot slot=\"4\" index=\"12\" ", "<Slot slot=\"4\" index=\"12\" readOnly=\"true\" ")
-                          .Replace("<Slot slot=\"4\" index=\"78\" ", "<Slot slot=\"4\" index=\"78\" readOnly=\"true\" ");
+                          .Replace("<Slot slot=\"4\" index=\"78\" ", "<Slot slot=\"4\" index=\"78\" readOnly=\"true\" ")
+                          .Replace("<Slot slot=\"4\" index=\"109\" ", "<Slot slot=\"4\" index=\"109\" readOnly=\"true\" ");
         }
 
         /// <summary>Adjusts with the refused value, answers the window's message box and returns its texts.</summary>
-        private string Refused(string strPage, string strValue)
+        private string Refused(string strPage, string strValue, string strField = "txtLowerBalancePoint", string strButton = "btnAdjustLowerBP")
         {
             string strMessage = null;
             using (Timer objTimer = new Timer { Interval = 50 })
@@ -106,7 +107,7 @@ namespace Tests.TALRANIX
                     }
                 };
                 objTimer.Start();
-                Adjust(strPage, "txtLowerBalancePoint", strValue, "btnAdjustLowerBP");
+                Adjust(strPage, strField, strValue, strButton);
                 Until(() => strMessage != null && !objDtm.IsSequenceRunning);
             }
             return strMessage;
@@ -128,6 +129,16 @@ namespace Tests.TALRANIX
             Refused("StaticPressure", "3");
             Until(() => Convert.ToDouble(CurrentValue("PT__STATIC_P_CAL_POINT_LO")) == 0.0);
             Assert.Equal(0f, Float(objChannel.Device.Read(4, 78)));
+        }
+
+        [Fact]
+        public void AnAdjustAfterARefusedWriteIsSentAndRefusedAgain()
+        {
+            OpenCalibration();
+            // the second Adjust is written, and refused with its message again
+            Refused("PressureSensor", (2.5).ToString(), "txtIntegrationTime", "btnAdjustIntegrationTime");
+            Refused("PressureSensor", (7.5).ToString(), "txtIntegrationTime", "btnAdjustIntegrationTime");
+            Assert.Equal(new byte[] { 0x01, 0x90 }, objChannel.Device.Read(4, 109));
         }
     }
 }

@@ -117,6 +117,12 @@ namespace Tests.TALRANIX
             byte[] bytElement = objChannel.Device.Read(4, 41);
             Assert.Equal(0.5f, BitConverter.ToSingle(bytElement.Skip(4).Take(4).Reverse().ToArray(), 0));
             Assert.Equal(3, UInt("PT__TAB_OP_CODE"));
+
+            // the write has ended (its table status read adjusted once): Read and Write work again
+            Until(() => UInt("&&private&&CommunicationActive") == 0 && objCurve.ReadCommandEnabled && objCurve.WriteCommandEnabled, 30000);
+            objChannel.Device.Write(4, 41, bytElement.Take(4).Concat(BitConverter.GetBytes(0.3f).Reverse()).ToArray());
+            Command(objCurve, "Read").PerformClick();
+            Until(() => Math.Round(Column(objCurve, 1)[4], 2) == 30 && UInt("&&private&&CommunicationActive") == 0, 30000);
         }
 
         private string Text(string strName)
