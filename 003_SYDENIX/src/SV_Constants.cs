@@ -28,7 +28,7 @@ namespace SYDENIX
         GAUGE_DIFFERENTIAL_PRESSURE = 4,
         DIFFERENTIAL_LENNO = 5,
         DIFFERENTIAL_MINDEN = 6,
-        DifferentialPressure = DIFFERENTIAL_MINDEN, Differential = DIFFERENTIAL_MINDEN, DifferentialHighStatic = DIFFERENTIAL_LENNO, GagePressure = GAUGE_DIFFERENTIAL_PRESSURE, AbsolutePressure = ABSOLUTE_DIFFERENTIAL_PRESSURE, Absolute = ABSOLUT_PRESSURE, LRV_GT_Zero = GAUGE_PRESSURE, DTM266CU = 10, DTM266PL = 11, DTM266TA = 12, DTM266FX = 13, PRESSURE_ILC = 14, FLOW_TDC = 15, FLOW_POS_ILC = 16, FLOW_ILC = 17, // TALRANIX Parameterize
+        DifferentialPressure = DIFFERENTIAL_MINDEN, Differential = DIFFERENTIAL_MINDEN, DifferentialHighStatic = DIFFERENTIAL_LENNO, GagePressure = DIFFERENTIAL_MINDEN, AbsolutePressure = DIFFERENTIAL_LENNO, Absolute = ABSOLUT_PRESSURE, LRV_GT_Zero = GAUGE_PRESSURE, DTM266CU = 10, DTM266PL = 11, DTM266TA = 12, DTM266FX = 13, PRESSURE_ILC = 14, FLOW_TDC = 15, FLOW_POS_ILC = 16, FLOW_ILC = 17, // TALRANIX Parameterize (GagePressure and AbsolutePressure: the differential modules, which measure the static pressure; it registers their static pressure pages)
         eAPGPMode = GAUGE_PRESSURE, eAPMode = ABSOLUT_PRESSURE, StaticPressure = DIFFERENTIAL_MINDEN, ExtendedStaticPressure = DIFFERENTIAL_LENNO, // TALRANIX 17
         Flow = DIFFERENTIAL_MINDEN, Gas_Flow = DIFFERENTIAL_LENNO, // TALRANIX 18 easy setup (the differential modules measure flow)
     }

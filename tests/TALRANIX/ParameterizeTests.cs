@@ -154,6 +154,18 @@ namespace Tests.TALRANIX
             Until(() => Find<Control>(objPage, "txtCustomUnit").Text == "kg/h");
         }
 
+        [Fact]
+        public void TheStaticPressurePagesShowTheDeviceValueAndTheOutputUnit()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Static pressure", "Process variable");
+            Until(() => Find<DTGLabelTextUnit>(Page(objWindow), "txtPV").Text == (10.0).ToString("F4"), 20000);
+            Click(objWindow, "Static pressure", "Output");
+            Control objPage = Page(objWindow);
+            Until(() => Find<DTGLabelTextUnit>(objPage, "txtFailSafeValue").Controls.OfType<Label>().Any(l => l.Text == "bar"));
+            Assert.False(Find<Control>(objPage, "txtCustomUnit").Enabled);
+        }
+
         private float DeviceFloat(int intSlot, int intIndex, int intOffset = 0)
         {
             return BitConverter.ToSingle(objChannel.Device.Read(intSlot, intIndex).Skip(intOffset).Take(4).Reverse().ToArray(), 0);
@@ -189,7 +201,6 @@ namespace Tests.TALRANIX
         [Fact]
         public void TheProcessVariablePagesTakeTheRangeFromThePressureZeroTheBiasAndShiftInParallel()
         {
-            Module(162); // a gauge module has the static pressure pages
             DeviceFloat(4, 103, 3f);
             DeviceFloat(4, 105, 3f);
             DeviceFloat(4, 92, 0.5f);
