@@ -214,6 +214,29 @@ namespace Tests.TALRANIX
             Assert.StartsWith("PT-266", dicLoaded["TAG"]);
         }
 
+        [Fact]
+        public void AnUploadAbortedAfterADataSetSavedInBarLeavesTheDevicesValuesInMbar()
+        {
+            Choose("cboPressureUnit", "bar");
+            Choose("cboMeasuringTask", "Flow");
+            Next();
+            Until(() => Step("txtUpperRangeValue") != null && !objDtm.IsSequenceRunning);
+            Next();
+            Until(() => blnClosed && !objDtm.IsSequenceRunning);
+            Assert.Equal(GeneralCodes.OK, objDtm.SaveDataset());
+            objDtm.Release();
+            // created again on the saved data set (bar), connected to the shipped device (mbar); Abort at the refused record
+            Create(Path.Combine(strBase, "DRAVEVIO DTM 266-PA.svd"));
+            ((IDlg)DRAVEVIO.DTM500.Library.Dlg.GetInstance).AppletItemMngRef = M;
+            FrameAnswers objAbort = new FrameAnswers(M) { Answer = "Abort" };
+            Attach("PaPressure.xml");
+            Connect();
+            Until(() => !objDtm.IsSequenceRunning);
+            Run(objDtm.Upload);
+            Assert.Contains(objAbort.Prompts, p => p.Contains("(6/13)"));
+            Assert.Equal(new double[] { 1138, 4, 400, 400, -400 }, new[] { "PT__SECONDARY_VALUE_1_UNIT", "PT__CAL_MIN_SPAN", "PT__CAL_POINT_HI", "PT__SENSOR_HI_LIM", "PT__SENSOR_LO_LIM" }.Select(Value));
+        }
+
         /// <summary>The values of the items a data set holds (the device's and the &&private_PM&& ones).</summary>
         private Dictionary<string, string> Items()
         {

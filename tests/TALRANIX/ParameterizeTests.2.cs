@@ -210,6 +210,21 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
+        public void AHysteresisSetOnTheDatabaseGoesToTheDeviceWithTheFramesDownload()
+        {
+            FrameAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers, "No");
+            Click(objWindow, "Differential pressure", "Output");
+            Settle();
+            Find<DTGLabelTextUnit>(Page(objWindow), "txtAlarmHysteresis_Limits").Text = 2.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            PressWindowButton(objWindow, "OK");
+            Until(() => CloseRequested() && !objDtm.IsSequenceRunning);
+            Assert.Equal(0.5f, DeviceFloat(1, 21));
+            Run(objDtm.Download);
+            Assert.Equal(2f, DeviceFloat(1, 21));
+        }
+
+        [Fact]
         public void ClosingWithChangesAndNoDiscardsThem()
         {
             FrameAnswers objAnswers;

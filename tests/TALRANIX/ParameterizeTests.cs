@@ -279,6 +279,16 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
+        public void TheAuxiliaryVariableShowsTheDevicesAI3OutputAndAIViewCopiesTheAI2Output()
+        {
+            Control objWindow = Open();
+            Click(objWindow, "Auxiliary variable");
+            DTGLabelTextUnit txtOutput = Find<DTGLabelTextUnit>(Page(objWindow), "txtAuxiliaryVariable");
+            Until(() => txtOutput.Text == 23.5.ToString("0.000", System.Globalization.CultureInfo.CurrentCulture) && Float("AI2__OUT__value_temp") == 10.2f);
+            Assert.Equal(128, UInt("AI2__OUT__status_temp"));
+        }
+
+        [Fact]
         public void TheGeneralPageShowsAndSetsTheLocalOperation()
         {
             Control objWindow = Open();
