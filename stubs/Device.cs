@@ -27,8 +27,9 @@
 // carries bytes stores them under its command (a write; the answer echoes them), unless the file
 // has an entry with exactly these request bytes or marks the command readOnly (a read whose bytes
 // select: the stored data is answered, nothing is stored). A command without data answers
-// response code 64 (not implemented). Writes do not reach other commands: a write command's bytes
-// are read back with the same command.
+// response code 64 (not implemented). A write reaches no other command, except HART's universal
+// writes: the bytes of 17 (message), 18 (tag, descriptor, date) and 19 (final assembly number) are
+// also what 12, 13 and 16 then answer (same layout), where the file has those commands.
 // PROFIBUS: a read returns the bytes stored under slot and index (unknown ones answer the DPV1
 // error 80 B0 00, invalid index); a write stores its bytes under slot and index (a readOnly one is
 // refused with 80 B6 00, access denied). For a table slot and
@@ -58,6 +59,8 @@ namespace FrameStandIn
         public const string HART = "HART";
         public const string PROFIBUS = "PROFIBUS";
         private const byte CMD_NOT_IMPLEMENTED = 64;
+        /// <summary>HART's universal write commands and the read commands that answer what they wrote.</summary>
+        private static readonly Dictionary<int, string> dictUniversalReads = new Dictionary<int, string> { { 17, "12" }, { 18, "13" }, { 19, "16" } };
 
         private readonly object objLock = new object();
         private readonly XmlDocument objDocument = new XmlDocument();
@@ -157,6 +160,11 @@ namespace FrameStandIn
                     else if (!setReadOnly.Contains(intCommand))
                     {
                         dictData[strKey] = (byte[])bytRequest.Clone();
+                        string strRead;
+                        if (dictUniversalReads.TryGetValue(intCommand, out strRead) && dictData.ContainsKey(strRead))
+                        {
+                            dictData[strRead] = (byte[])bytRequest.Clone();
+                        }
                     }
                 }
                 if (!dictData.ContainsKey(strKey))

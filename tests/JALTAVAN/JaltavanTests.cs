@@ -159,6 +159,18 @@ namespace Tests.JALTAVAN
         }
 
         [Fact]
+        public void ATagDownloadedWithCommand18IsWhatTheUploadReadsWithCommand13()
+        {
+            Create();
+            Connect();
+            Upload();
+            Put("&&private_PM&&TagName", "TV-777");
+            Run(objDtm.Download);
+            Run(objDtm.Upload);
+            Assert.Equal("TV-777", Value("TAG").TrimEnd());
+        }
+
+        [Fact]
         public void TheHostsCallsReachTheViewThroughTheFrame()
         {
             Create();
