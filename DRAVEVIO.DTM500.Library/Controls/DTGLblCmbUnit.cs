@@ -67,7 +67,8 @@ namespace DRAVEVIO.DTM500.Library
         public IFormatProvider FormatInfo { get { return cboValue.FormatInfo; } set { cboValue.FormatInfo = value; } }
         public bool FormattingEnabled { get { return cboValue.FormattingEnabled; } set { cboValue.FormattingEnabled = value; } }
         public bool IntegralHeight { get { return cboValue.IntegralHeight; } set { cboValue.IntegralHeight = value; } }
-        public int ItemHeight { get { return cboValue.ItemHeight; } set { cboValue.ItemHeight = value; } }
+        /// <summary>The entries' height; in the normal draw mode the font's (as .NET has it: under Mono a smaller one draws no entry text).</summary>
+        public int ItemHeight { get { return cboValue.ItemHeight; } set { if (cboValue.DrawMode != DrawMode.Normal) { cboValue.ItemHeight = value; } } }
         public int MaxDropDownItems { get { return cboValue.MaxDropDownItems; } set { cboValue.MaxDropDownItems = value; } }
         public int MaxLength { get { return cboValue.MaxLength; } set { cboValue.MaxLength = value; } }
         public int SelectedIndex { get { return cboValue.SelectedIndex; } set { cboValue.SelectedIndex = value; } }

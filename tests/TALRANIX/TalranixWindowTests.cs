@@ -73,6 +73,15 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
+        public void TheWriteProtectionListHasRoomForTheTextOfItsEntries()
+        {
+            Control objWindow = Open<global::TALRANIX.WriteProtection>();
+            ComboBox cboList = Find<DTGLblCmbUnit>(objWindow, "cboWriteLock").Controls.OfType<ComboBox>().Single();
+            Until(() => cboList.Items.Count > 0);
+            Assert.True(cboList.ItemHeight >= TextRenderer.MeasureText(cboList.Items[0].ToString(), cboList.Font).Height);
+        }
+
+        [Fact]
         public void AnInvalidLockAsksToDiscardAndOkThenClosesTheWindow()
         {
             Control objWindow = Open<global::TALRANIX.WriteProtection>();
