@@ -19,6 +19,7 @@ namespace DRAVEVIO.DTM500.Library
         #region Variables
         private const string strComponentName = "DTGSVApplet - AppletItemManager";
         private const string DATABASEKEY = "DTM500Dataset";
+        private const string PARAMETERSMODIFIED = "&&private&&ParametersModified";
         private AppletItemCollection objItems = new AppletItemCollection();
         private Dictionary<string, int> objDictHandleNameCol = new Dictionary<string, int>(StringComparer.Ordinal);
         private List<ViewHelpData> lstViews = new List<ViewHelpData>();
@@ -180,11 +181,13 @@ namespace DRAVEVIO.DTM500.Library
         /// Stores a value converted to the item's type and notifies the item's views. A device value
         /// (bShadow) becomes shadow and value, but a cyclic read (no sequence reads) leaves a value the
         /// user has changed since the last device value; a user value keeps the previous one as old
-        /// value and, unless bKeepState, marks the value as no longer equal to the device's.
+        /// value and, unless bKeepState, marks the value as no longer equal to the device's. A parameter's
+        /// changed value, but for a device value that no sequence reads (a cyclic read), modifies the data set.
         /// </summary>
         internal GeneralCodes PutValueIntern(int iItemHandle, object objValue, bool bShadow, bool bNotify, bool bKeepState)
         {
             AppletItem objItem = GetItem(iItemHandle);
+            bool blnParameterChanged = false;
             if (objItem == null)
             {
                 return GeneralCodes.E_INVALIDARG;
@@ -203,6 +206,8 @@ namespace DRAVEVIO.DTM500.Library
                         && ValueToString(objItem, objItem.objArrValues[(int)AccessIdx.VALUE_IDX]) != ValueToString(objItem, objItem.objArrValues[(int)AccessIdx.SHADOW_IDX]);
                     if (!blnUserValue || objAppletRef == null || SequenceReads())
                     {
+                        blnParameterChanged = !((IItem)objItem).ItemName.StartsWith(AppletHelper.DOUBLEAMPERSAND, StringComparison.Ordinal)
+                            && !System.Collections.StructuralComparisons.StructuralEqualityComparer.Equals(objItem.objArrValues[(int)AccessIdx.VALUE_IDX], objNew);
                         objItem.objArrValues[(int)AccessIdx.OLD_VALUE_IDX] = objItem.objArrValues[(int)AccessIdx.VALUE_IDX];
                         objItem.objArrValues[(int)AccessIdx.VALUE_IDX] = objNew;
                     }
@@ -233,7 +238,32 @@ namespace DRAVEVIO.DTM500.Library
             {
                 NotifyViews(iItemHandle, bShadow);
             }
+            if (blnParameterChanged && !IsParametersModified && (!bShadow || (objAppletRef != null && SequenceReads())))
+            {
+                PutParametersModified(true);
+            }
             return GeneralCodes.OK;
+        }
+
+        /// <summary>Whether the data set has changed since it was loaded or saved.</summary>
+        private bool IsParametersModified
+        {
+            get
+            {
+                int intHandle;
+                object objValue;
+                return GetItemHandle(PARAMETERSMODIFIED, out intHandle) == GeneralCodes.OK && GetValueIntern(intHandle, AccessIdx.VALUE_IDX, out objValue) && ToBool(objValue);
+            }
+        }
+
+        /// <summary>Sets or clears the data set's modified state (the status bar shows it).</summary>
+        private void PutParametersModified(bool bModified)
+        {
+            int intHandle;
+            if (IsParametersModified != bModified && GetItemHandle(PARAMETERSMODIFIED, out intHandle) == GeneralCodes.OK)
+            {
+                PutValueIntern(intHandle, bModified, false, true, false);
+            }
         }
 
         private void NotifyViews(int iItemHandle, bool bShadow)
@@ -701,7 +731,12 @@ namespace DRAVEVIO.DTM500.Library
                     }
                 }
             }
-            return objFbInstanceData.WriteData(DATABASEKEY, BuildDataset(objDict)) ? GeneralCodes.OK : GeneralCodes.E_FAIL;
+            if (!objFbInstanceData.WriteData(DATABASEKEY, BuildDataset(objDict)))
+            {
+                return GeneralCodes.E_FAIL;
+            }
+            PutParametersModified(false);
+            return GeneralCodes.OK;
         }
 
         internal GeneralCodes LoadFromDataBase(IFbInstanceData objFbInstanceData)
@@ -734,6 +769,7 @@ namespace DRAVEVIO.DTM500.Library
                     objItem.objArrValues[(int)AccessIdx.DB_IDX] = (objValue is byte[]) ? ((byte[])objValue).Clone() : objValue;
                 }
             }
+            PutParametersModified(false);
             return enmResult;
         }
 

@@ -185,7 +185,7 @@ namespace DRAVEVIO.DTM500.Library
             return enmResult;
         }
 
-        /// <summary>The view hears of changes only: connection, data source, FDT lock and user role as they are now.</summary>
+        /// <summary>The view hears of changes only: connection, data source, FDT lock, user role and modified data set as they are now.</summary>
         private void ReadStartValues(IAppletItemManager objManager)
         {
             int intHandle, intValue = 0;
@@ -205,6 +205,11 @@ namespace DRAVEVIO.DTM500.Library
             if (objManager.GetItemHandle("&&private&&UserLevel", out intHandle) == GeneralCodes.OK && objManager.GetUIntValue(intHandle, ref intValue) == GeneralCodes.OK)
             {
                 strUserRole = DTGConstants.strUserLevel + (GlobalConstants.IsObserver ? 0 : intValue).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            bool blnModified = false;
+            if (objManager.GetItemHandle("&&private&&ParametersModified", out intHandle) == GeneralCodes.OK && objManager.fncGetBooleanValue(intHandle, ref blnModified) == GeneralCodes.OK)
+            {
+                enmInstanceDataSet = blnModified ? InstanceDataSet.ValidModified : InstanceDataSet.InitialDataSet;
             }
         }
 

@@ -210,6 +210,21 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
+        public void ApplyOnTheDatabaseShowsTheDataSetModifiedUntilTheFramesSave()
+        {
+            FrameAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers);
+            ToolStripItem lblDataSet = All(Find<DTGStatusBar>(objWindow, "dtgStatusBar1")).OfType<StatusStrip>().Single().Items[4];
+            Assert.Equal(GeneralCodes.OK, objDtm.SaveDataset());
+            Until(() => lblDataSet.Text == "Not modified");
+            EditDamping(objWindow, 0, 3);
+            PressWindowButton(objWindow, "Apply");
+            Until(() => lblDataSet.Text == "Modified");
+            Assert.Equal(GeneralCodes.OK, objDtm.SaveDataset());
+            Until(() => lblDataSet.Text == "Not modified");
+        }
+
+        [Fact]
         public void ClosingWithChangesAndNoDiscardsThem()
         {
             FrameAnswers objAnswers;
