@@ -51,7 +51,7 @@ namespace Tests.TALRANIX
                 };
                 objTimer.Start();
                 blnInit = ((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), "TALRANIX.Oem", objDtm);
-                Until(() => !objDtm.IsSequenceRunning);
+                Settled();
             }
             Assert.True(blnLogin);
             blnMessage = blnBox;

@@ -29,7 +29,8 @@ namespace Tests.TALRANIX
             File.WriteAllText(strDevice, DeviceData(File.ReadAllText(Path.Combine(strBase, "devices", "PaPressure.xml"))));
             Attach(strDevice);
             Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected && !objDtm.IsSequenceRunning);
+            Until(() => objDtm.IsConnected);
+            Settled();
         }
 
         public override void Dispose()
@@ -57,7 +58,7 @@ namespace Tests.TALRANIX
             }
         }
 
-        /// <summary>Waits until no sequence has run for a moment (a page's write starts its read-back when it ends).</summary>
+        /// <summary>Waits until no sequence has run for a moment (a window's read starts its adjust, a page's write its read-back, when it ends).</summary>
         protected void Settled()
         {
             DateTime dtQuiet = DateTime.Now;
@@ -78,7 +79,7 @@ namespace Tests.TALRANIX
             frmWindow.Controls.Add(objWindow);
             frmWindow.Show();
             Assert.True(((IDtmActiveXControl)objWindow).Init(Guid.NewGuid().ToString(), typeof(T).FullName, objDtm));
-            Until(() => !objDtm.IsSequenceRunning);
+            Settled();
             return objWindow;
         }
 

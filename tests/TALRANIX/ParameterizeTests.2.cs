@@ -70,7 +70,7 @@ namespace Tests.TALRANIX
 
         private void Settle()
         {
-            Until(() => !objDtm.IsSequenceRunning);
+            Settled();
         }
 
         private bool CloseRequested()
