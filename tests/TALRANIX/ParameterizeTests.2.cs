@@ -70,7 +70,7 @@ namespace Tests.TALRANIX
 
         private void Settle()
         {
-            Until(() => !objDtm.IsSequenceRunning);
+            Settled();
         }
 
         private bool CloseRequested()
@@ -222,6 +222,21 @@ namespace Tests.TALRANIX
             Assert.Equal(0.5f, DeviceFloat(1, 21));
             Run(objDtm.Download);
             Assert.Equal(2f, DeviceFloat(1, 21));
+        }
+
+        [Fact]
+        public void ApplyOnTheDatabaseShowsTheDataSetModifiedUntilTheFramesSave()
+        {
+            FrameAnswers objAnswers;
+            Control objWindow = OpenAnswered(out objAnswers);
+            ToolStripItem lblDataSet = All(Find<DTGStatusBar>(objWindow, "dtgStatusBar1")).OfType<StatusStrip>().Single().Items[4];
+            Assert.Equal(GeneralCodes.OK, objDtm.SaveDataset());
+            Until(() => lblDataSet.Text == "Not modified");
+            EditDamping(objWindow, 0, 3);
+            PressWindowButton(objWindow, "Apply");
+            Until(() => lblDataSet.Text == "Modified");
+            Assert.Equal(GeneralCodes.OK, objDtm.SaveDataset());
+            Until(() => lblDataSet.Text == "Not modified");
         }
 
         [Fact]
