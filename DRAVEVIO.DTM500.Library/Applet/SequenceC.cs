@@ -2,7 +2,8 @@
  * One sequence of the device description: an ordered list of records that are read (upload) or
  * written (download) one after the other. Each record is requested through the record manager and
  * the next one follows when the record's state item returns to record_ready; an adjust takes each
- * record's last read values at once, without requests. The sequence shows
+ * record's last read values at once, without requests, and an adjust asked for while it reports its
+ * end (from a view's handler of that end) does nothing. The sequence shows
  * its state and progress in its &&Sequence_State&& and &&Sequence_Progress&& items (SEQ_CANCELED
  * after a cancel or a failure); a write to its &&Sequence_Control&& item while it runs cancels it.
  */
@@ -32,6 +33,7 @@ namespace DRAVEVIO.DTM500.Library
         private bool blnForce;
         private bool blnReading;
         private bool blnWaitRecord;
+        private bool blnAdjustEnding;
         #endregion
 
         #region Constructor
@@ -62,6 +64,11 @@ namespace DRAVEVIO.DTM500.Library
 
         internal GeneralCodes StartSequence(Applet objApplet, bool bAdjust, bool bForce)
         {
+            if (bAdjust && blnAdjustEnding)
+            {
+                AppletHelper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "Adjust of " + strSequenceName + " asked for while its adjust ends: nothing to do");
+                return GeneralCodes.OK;
+            }
             blnForce = bForce;
             intCurrentIdx = 0;
             SetState(bAdjust ? SEQUENCE_STATE_ADJUST : ((enmDirection == DirectionTypeId.Download) ? SEQUENCE_STATE_WRITE : SEQUENCE_STATE_READ));
@@ -87,7 +94,15 @@ namespace DRAVEVIO.DTM500.Library
                     objRecord.Adjust();
                 }
             }
-            Finish(objApplet, GeneralCodes.OK);
+            blnAdjustEnding = true;
+            try
+            {
+                Finish(objApplet, GeneralCodes.OK);
+            }
+            finally
+            {
+                blnAdjustEnding = false;
+            }
             return GeneralCodes.OK;
         }
 

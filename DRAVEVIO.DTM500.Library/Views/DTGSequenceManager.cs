@@ -4,13 +4,11 @@
  * SequenceStateChanged. The state item holds the applet's running state: 0 ready, 1 reading,
  * 2 writing, 4 adjusting, 8 cancelled or failed. An adjust takes the values last read at once and
  * reports only its end (ready), so a view that adjusts when a read is ready sees: reading, ready,
- * then ready again. A state change that comes while the view's handler of that sequence runs on the
- * same thread (the adjust's ready) is passed on after that handler has returned, not into it.
+ * then ready again from within its Adjust call; an Adjust called while that end is reported does nothing.
  */
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Threading;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -39,9 +37,6 @@ namespace DRAVEVIO.DTM500.Library
         private const string SEQUENCE_CONTROL = "&&Sequence_Control&&";
         private readonly DTGSVItems objItems;
         private readonly string strIdentifier;
-        // per thread: the sequences whose handler runs, with the state changes that came meanwhile
-        [ThreadStatic]
-        private static Dictionary<DTGSequence, Queue<Sequence>> dicHandling;
         #endregion
 
         #region Constructor
@@ -77,30 +72,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return;
             }
-            if (dicHandling == null)
-            {
-                dicHandling = new Dictionary<DTGSequence, Queue<Sequence>>();
-            }
-            Queue<Sequence> quePending;
-            if (dicHandling.TryGetValue(this, out quePending))
-            {
-                quePending.Enqueue((Sequence)intState);
-                return;
-            }
-            quePending = new Queue<Sequence>();
-            quePending.Enqueue((Sequence)intState);
-            dicHandling[this] = quePending;
-            try
-            {
-                while (quePending.Count > 0)
-                {
-                    objHandler(this, new SequenceStateEventArgs(quePending.Dequeue()));
-                }
-            }
-            finally
-            {
-                dicHandling.Remove(this);
-            }
+            objHandler(this, new SequenceStateEventArgs((Sequence)intState));
         }
         #endregion
 

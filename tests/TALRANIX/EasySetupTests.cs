@@ -231,7 +231,7 @@ namespace Tests.TALRANIX
             FrameAnswers objAbort = new FrameAnswers(M) { Answer = "Abort" };
             Attach("PaPressure.xml");
             Connect();
-            Until(() => !objDtm.IsSequenceRunning);
+            Settled();
             Run(objDtm.Upload);
             Assert.Contains(objAbort.Prompts, p => p.Contains("(6/13)"));
             Assert.Equal(new double[] { 1138, 4, 400, 400, -400 }, new[] { "PT__SECONDARY_VALUE_1_UNIT", "PT__CAL_MIN_SPAN", "PT__CAL_POINT_HI", "PT__SENSOR_HI_LIM", "PT__SENSOR_LO_LIM" }.Select(Value));

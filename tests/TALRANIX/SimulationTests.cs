@@ -149,6 +149,17 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
+        public void OpenedOnADeviceThatSimulatesAnInputTheWindowShowsItOn()
+        {
+            ((IDtmActiveXControl)objWindow).PrepareToRelease();
+            objWindow.Dispose();
+            objChannel.Device.Write(4, 95, new byte[] { 1, 0x41, 0x48, 0, 0 });
+            global::TALRANIX.Simulation objReopened = Open<global::TALRANIX.Simulation>();
+            Until(() => Find<DTGCheckBox>(objReopened, "chkInputSimulationModeOnOff").Checked && Find<DTGCheckBox>(objReopened, "chkPressureValue_Input").Enabled);
+            Settled();
+        }
+
+        [Fact]
         public void OpenedOfflineTheWindowStaysDisabledUntilConnected()
         {
             ((IDtmActiveXControl)objWindow).PrepareToRelease();
