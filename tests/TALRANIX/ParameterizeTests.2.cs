@@ -68,11 +68,6 @@ namespace Tests.TALRANIX
             return BitConverter.ToSingle(new[] { bytData[3], bytData[2], bytData[1], bytData[0] }, 0);
         }
 
-        private void Settle()
-        {
-            Settled();
-        }
-
         private bool CloseRequested()
         {
             return lstRequests.Any(r => r.StartsWith("CloseActiveXControlRequest", StringComparison.Ordinal));
@@ -85,7 +80,7 @@ namespace Tests.TALRANIX
             Control objWindow = OpenAnswered(out objAnswers);
             objChannel.Device.Write(1, 16, new byte[] { 0x40, 0xA0, 0, 0 });
             PressHeaderButton(objWindow, "From device");
-            Settle();
+            Settled();
             Click(objWindow, "Differential pressure", "Output");
             Until(() => Find<DTGLabelTextUnit>(Page(objWindow), "txtDamping").Text == 5.ToString("0", System.Globalization.CultureInfo.CurrentCulture));
             Assert.Contains(objAnswers.Prompts, p => p.Contains("(6/13)"));
@@ -98,11 +93,11 @@ namespace Tests.TALRANIX
             Control objWindow = OpenAnswered(out objAnswers);
             EditDamping(objWindow, 0, 3);
             PressWindowButton(objWindow, "Apply");
-            Settle();
+            Settled();
             Assert.Equal(1f, DeviceDamping());
             PressHeaderButton(objWindow, "To device");
             Until(() => DeviceDamping() == 3f);
-            Settle();
+            Settled();
             Assert.False(CloseRequested());
         }
 
@@ -115,7 +110,7 @@ namespace Tests.TALRANIX
             Assert.EndsWith("Overview - Database", lblTitle.Text);
             objChannel.Device.Write(1, 16, new byte[] { 0x40, 0xA0, 0, 0 });
             PressHeaderButton(objWindow, "Device");
-            Settle();
+            Settled();
             Assert.EndsWith("Overview - Device", lblTitle.Text);
             Assert.Equal(DataSource.Device, Find<DTGStatusBar>(objWindow, "dtgStatusBar1").DataSetSource);
             Click(objWindow, "Differential pressure", "Output");
@@ -131,7 +126,7 @@ namespace Tests.TALRANIX
             Control objWindow = OpenAnswered(out objAnswers);
             objChannel.Device.Write(1, 23, new byte[] { 0x42, 0xAA, 0, 0 }); // upper alarm limit 85
             PressHeaderButton(objWindow, "Device");
-            Settle();
+            Settled();
             Click(objWindow, "Differential pressure", "Output");
             Until(() => double.Parse(Find<DTGLabelTextUnit>(Page(objWindow), "txtUpperAlarmLimit_Limits").Text, System.Globalization.CultureInfo.CurrentCulture) == 85);
             Assert.Equal(12.5f, Float("AI1__FSAFE_VALUE"));
@@ -146,10 +141,10 @@ namespace Tests.TALRANIX
             FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers);
             PressHeaderButton(objWindow, "From device");
-            Settle();
+            Settled();
             EditDamping(objWindow, 1, 3);
             PressWindowButton(objWindow, "Apply");
-            Settle();
+            Settled();
             Assert.DoesNotContain(objAnswers.Prompts, p => p.StartsWith("Some values are invalid", StringComparison.Ordinal));
             Assert.Equal(3f, Float("AI1__PV_FTIME"));
         }
@@ -160,13 +155,13 @@ namespace Tests.TALRANIX
             FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers);
             PressHeaderButton(objWindow, "Device");
-            Settle();
+            Settled();
             byte[] bytHysteresis = { 0x3F, 0x80, 0, 0 };
             objChannel.Device.Write(1, 12, bytHysteresis);
             EditDamping(objWindow, 1, 3);
             PressWindowButton(objWindow, "Apply");
             Until(() => DeviceDamping() == 3f);
-            Settle();
+            Settled();
             Assert.Equal(bytHysteresis, objChannel.Device.Read(1, 12));
             Assert.False(CloseRequested());
         }
@@ -178,7 +173,7 @@ namespace Tests.TALRANIX
             Control objWindow = OpenAnswered(out objAnswers, "Cancel");
             EditDamping(objWindow, 0, 3);
             PressWindowButton(objWindow, "OK");
-            Settle();
+            Settled();
             Assert.Equal(new[] { SYNC }, objAnswers.Prompts);
             Assert.False(CloseRequested());
             Assert.Equal(1f, DeviceDamping());
@@ -200,7 +195,7 @@ namespace Tests.TALRANIX
             FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers, "Yes");
             PressHeaderButton(objWindow, "Device");
-            Settle();
+            Settled();
             EditDamping(objWindow, 1, 3);
             PressWindowButton(objWindow, "OK");
             Until(() => DeviceDamping() == 3f && CloseRequested());
@@ -215,7 +210,7 @@ namespace Tests.TALRANIX
             FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers, "No");
             Click(objWindow, "Differential pressure", "Output");
-            Settle();
+            Settled();
             Find<DTGLabelTextUnit>(Page(objWindow), "txtAlarmHysteresis_Limits").Text = 2.ToString(System.Globalization.CultureInfo.CurrentCulture);
             PressWindowButton(objWindow, "OK");
             Until(() => CloseRequested() && !objDtm.IsSequenceRunning);

@@ -97,7 +97,7 @@ namespace Tests.TALRANIX
             FrameAnswers objAnswers;
             Control objWindow = OpenAnswered(out objAnswers);
             PressHeaderButton(objWindow, "Device");
-            Settle();
+            Settled();
             Click(objWindow, "Differential pressure", "Transfer function");
             DTGUserCurveNew objCurve = Find<DTGUserCurveNew>(objWindow, "userCurve");
             Until(() => objCurve.Controls.OfType<ToolStrip>().Single().Visible);
