@@ -592,6 +592,7 @@ namespace SYDENIX
                 objDtgItems = new DRAVEVIO.DTM500.Library.DTGSVItems(clsAppletItemManager, lViewHandle);
 
                 this.objAppletItemManager = clsAppletItemManager;
+                objDlg.AppletItemMngRef = clsAppletItemManager;
 
                 if (objDtgItems == null)
                 {

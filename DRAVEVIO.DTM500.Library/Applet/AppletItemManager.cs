@@ -181,8 +181,8 @@ namespace DRAVEVIO.DTM500.Library
         /// Stores a value converted to the item's type and notifies the item's views. A device value
         /// (bShadow) becomes shadow and value, but a cyclic read (no sequence reads) leaves a value the
         /// user has changed since the last device value; a user value keeps the previous one as old
-        /// value and, unless bKeepState, marks the value as no longer equal to the device's. A parameter's
-        /// changed value, but for a device value that no sequence reads (a cyclic read), modifies the data set.
+        /// value and, unless bKeepState, marks the value as no longer equal to the device's. A saveable
+        /// parameter's changed value, but for a device value that no sequence reads (a cyclic read), modifies the data set.
         /// </summary>
         internal GeneralCodes PutValueIntern(int iItemHandle, object objValue, bool bShadow, bool bNotify, bool bKeepState)
         {
@@ -207,6 +207,7 @@ namespace DRAVEVIO.DTM500.Library
                     if (!blnUserValue || objAppletRef == null || SequenceReads())
                     {
                         blnParameterChanged = !((IItem)objItem).ItemName.StartsWith(AppletHelper.DOUBLEAMPERSAND, StringComparison.Ordinal)
+                            && (objItem.enmFlags & Flags.Saveable) != 0
                             && !System.Collections.StructuralComparisons.StructuralEqualityComparer.Equals(objItem.objArrValues[(int)AccessIdx.VALUE_IDX], objNew);
                         objItem.objArrValues[(int)AccessIdx.OLD_VALUE_IDX] = objItem.objArrValues[(int)AccessIdx.VALUE_IDX];
                         objItem.objArrValues[(int)AccessIdx.VALUE_IDX] = objNew;

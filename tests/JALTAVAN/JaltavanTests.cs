@@ -164,10 +164,12 @@ namespace Tests.JALTAVAN
             Create();
             Connect();
             Upload();
-            Put("&&private_PM&&TagName", "TV-777");
+            Put("&&private_PM&&TagName", "FV-12345");
             Run(objDtm.Download);
             Run(objDtm.Upload);
-            Assert.Equal("TV-777", Value("TAG").TrimEnd());
+            // a full-length tag ends where the descriptor begins
+            Assert.Equal("FV-12345", Value("TAG"));
+            Assert.Equal("POSITIONER", Value("DESCRIPTOR"));
         }
 
         [Fact]

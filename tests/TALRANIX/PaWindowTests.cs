@@ -18,7 +18,12 @@ namespace Tests.TALRANIX
         protected readonly List<string> lstRequests = new List<string>();
         protected readonly Form frmWindow = new Form { Size = new System.Drawing.Size(800, 700) };
 
-        protected PaWindowTests()
+        protected PaWindowTests() : this(true)
+        {
+        }
+
+        /// <summary>The DTM given the device's channel, and connected unless blnConnect is false.</summary>
+        protected PaWindowTests(bool blnConnect)
         {
             // the always view the SVD names is looked for among the loaded assemblies (the test run copies the library alone)
             GC.KeepAlive(typeof(global::SYDENIX.AlwaysView));
@@ -28,9 +33,12 @@ namespace Tests.TALRANIX
             string strDevice = Path.Combine(strTemp, "PaPressure.xml");
             File.WriteAllText(strDevice, DeviceData(File.ReadAllText(Path.Combine(strBase, "devices", "PaPressure.xml"))));
             Attach(strDevice);
-            Assert.Equal(GeneralCodes.OK, objDtm.Connect());
-            Until(() => objDtm.IsConnected);
-            Settled();
+            if (blnConnect)
+            {
+                Assert.Equal(GeneralCodes.OK, objDtm.Connect());
+                Until(() => objDtm.IsConnected);
+                Settled();
+            }
         }
 
         public override void Dispose()

@@ -77,6 +77,10 @@ namespace Tests.TALRANIX
         [Fact]
         public void InputSimulationGoesOnWithValuesAndOff()
         {
+            // the output fields show the device's AI outputs, which an input simulation leaves as they are
+            byte[][] bytOutputs = new[] { 1, 2, 3 }.Select(s => objChannel.Device.Read(s, 10)).ToArray();
+            Assert.Equal(new[] { 125f, 10.2f, 23.5f }, new[] { "txtPressureValue_Output", "txtStaticPressure_Output", "txtSnsrTemperature_Output" }
+                .Select(s => float.Parse(Find<DTGLabelTextUnit>(objWindow, s).Text, System.Globalization.CultureInfo.CurrentCulture)));
             Click("chkInputSimulationModeOnOff");
             Assert.Equal(new[] { "The device will deliver simulated values. Start the simulation?" }, objAnswers.Prompts);
             Click("chkPressureValue_Input");
@@ -89,6 +93,7 @@ namespace Tests.TALRANIX
             Until(() => new[] { 95, 96, 97 }.All(i => objChannel.Device.Read(4, i)[0] == 1));
             Settled();
             Assert.Equal(new[] { 12.5f, 40f, 3f }, new[] { 95, 96, 97 }.Select(i => Float(objChannel.Device.Read(4, i), 1)).ToArray());
+            Assert.Equal(bytOutputs, new[] { 1, 2, 3 }.Select(s => objChannel.Device.Read(s, 10)).ToArray());
             Click("chkInputSimulationModeOnOff");
             Assert.Equal("Terminate the simulation?", objAnswers.Prompts.Last());
             Until(() => new[] { 95, 96, 97 }.All(i => objChannel.Device.Read(4, i)[0] == 0));
