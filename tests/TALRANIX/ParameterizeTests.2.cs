@@ -21,13 +21,8 @@ namespace Tests.TALRANIX
         /// <summary>Opens the window with the frame answering the messages: the record the device refuses is ignored, the others as given.</summary>
         private Control OpenAnswered(out FrameAnswers objAnswers, params string[] strArrAnswers)
         {
-            // the DTM's message files go to TEMP, as in the frame
-            if (!Directory.Exists(Environment.GetEnvironmentVariable("TEMP") ?? string.Empty))
-            {
-                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            }
             // Dlg answers for this DTM (as in a frame process of its own), through the frame
-            DRAVEVIO.DTM500.Library.Dlg.GetInstance.CleanUp();
+            OnANewDataSet.StartAsAFrameProcess();
             ((IDlg)DRAVEVIO.DTM500.Library.Dlg.GetInstance).AppletItemMngRef = M;
             objDtm.PrivateDialogEnabled(false);
             FrameAnswers objFrame = new FrameAnswers(M);

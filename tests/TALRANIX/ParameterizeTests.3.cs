@@ -24,7 +24,7 @@ namespace Tests.TALRANIX
             }
 
             /// <summary>The DTM's message files go to TEMP; Dlg answers for the DTM created next (set before the base creates it).</summary>
-            private static bool StartAsAFrameProcess()
+            internal static bool StartAsAFrameProcess()
             {
                 if (!Directory.Exists(Environment.GetEnvironmentVariable("TEMP") ?? string.Empty))
                 {
