@@ -185,7 +185,7 @@ namespace HART264
         /// <returns>The value in new output unit</returns>
         public static double ChangeUnitValueHart(double value, int oldDim, int newDim)
         {
-            if (value == 0)
+            if (value == 0 && (oldDim < 32 || oldDim > 35) && (newDim < 32 || newDim > 35))
             {
                 return value;
             }
