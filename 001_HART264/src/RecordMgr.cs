@@ -228,6 +228,7 @@ namespace HART264
                         case 0: //successful
                             rState = RecordState.HandleResponse;
                             currentRecord.DoAction(rState);
+                            bCheck = false;
 
                             return string.Empty;
 
@@ -364,7 +365,7 @@ namespace HART264
                     strResult = "Response code " + responseCode
                                     + "\nCommand:" + command +
                                     "\nCommunication Error, Response: ";
-                    switch (responseCode & 0x40)
+                    switch (responseCode & 0x7F)
                     {
                         case 0:
                             strResult += "Error not identified";
