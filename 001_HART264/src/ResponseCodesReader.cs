@@ -17,6 +17,8 @@ namespace HART264
         public ResponseCodesReader(string fileName, IAlwaysView objectAlwaysView)
         {
             string xmlFile = string.Empty;
+            objAlwaysView = objectAlwaysView;
+            htResponseCodes = new Hashtable();
             if (string.IsNullOrEmpty(fileName))
                 return;
 
@@ -24,9 +26,6 @@ namespace HART264
             objXmlDocument = new XmlDocument();
             objXmlDocument.XmlResolver = null;
             objXmlDocument.Load(xmlFile);
-            htResponseCodes = new Hashtable();
-
-            objAlwaysView = objectAlwaysView;
 
             LoadXML();
         }
@@ -40,9 +39,9 @@ namespace HART264
                 foreach (XmlNode nodeResCode in nodesResCode)
                 {
                     string commandVal = nodeResCode.Attributes["command"].Value;
+                    htResCodValDesc = new Hashtable();
                     if (nodeResCode.ChildNodes.Count > 0)
                     {
-                        htResCodValDesc = new Hashtable();
                         foreach (XmlNode nodeValDesc in nodeResCode.ChildNodes)
                         {
                             htResCodValDesc.Add(nodeValDesc.Attributes["value"].Value, nodeValDesc.Attributes["Description"].Value);
