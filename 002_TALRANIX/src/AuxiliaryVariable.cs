@@ -47,7 +47,7 @@ namespace TALRANIX
         private bool blnRegistered;
         /// <summary>
         /// Set when the write sequence reports NotExecutableAck or NotPossible; a later Done
-        /// unregisters the sequence only while it is set, then clears it.
+        /// clears it and unregisters the sequence.
         /// </summary>
         private bool blnReadLRVURV;
 
@@ -111,17 +111,17 @@ namespace TALRANIX
                 // example, low -40 and high 120 put -40 into AI3__LO_LO_LIM and AI3__LO_LIM and
                 // 120 into AI3__HI_HI_LIM and AI3__HI_LIM.
                 GeneralCodes result = GeneralCodes.Success;
-                result = this.objSVItems.PutItemValue( "AI3__PV_SCALE_0", dblLowRange );
-                result = this.objSVItems.PutItemValue( "AI3__OUT_SCALE__EU_at_0", dblLowRange );
-                result = this.objSVItems.PutItemValue( "AI3__LO_LO_LIM", dblLowRange );
-                result = this.objSVItems.PutItemValue( "AI3__LO_LIM", dblLowRange );
+                result = KeepFailure( result, this.objSVItems.PutItemValue( "AI3__PV_SCALE_0", dblLowRange ) );
+                result = KeepFailure( result, this.objSVItems.PutItemValue( "AI3__OUT_SCALE__EU_at_0", dblLowRange ) );
+                result = KeepFailure( result, this.objSVItems.PutItemValue( "AI3__LO_LO_LIM", dblLowRange ) );
+                result = KeepFailure( result, this.objSVItems.PutItemValue( "AI3__LO_LIM", dblLowRange ) );
                 
-                result = this.objSVItems.PutItemValue( "AI3__PV_SCALE_1", dblHighRange );
-                result = this.objSVItems.PutItemValue( "AI3__OUT_SCALE__EU_at_100", dblHighRange );
-                result = this.objSVItems.PutItemValue( "AI3__HI_HI_LIM", dblHighRange );
-                result = this.objSVItems.PutItemValue( "AI3__HI_LIM", dblHighRange );
+                result = KeepFailure( result, this.objSVItems.PutItemValue( "AI3__PV_SCALE_1", dblHighRange ) );
+                result = KeepFailure( result, this.objSVItems.PutItemValue( "AI3__OUT_SCALE__EU_at_100", dblHighRange ) );
+                result = KeepFailure( result, this.objSVItems.PutItemValue( "AI3__HI_HI_LIM", dblHighRange ) );
+                result = KeepFailure( result, this.objSVItems.PutItemValue( "AI3__HI_LIM", dblHighRange ) );
                 
-                result = this.objSVItems.PutItemValue( "AI3__OUT_SCALE__Units_Index", intUnitIndex );
+                result = KeepFailure( result, this.objSVItems.PutItemValue( "AI3__OUT_SCALE__Units_Index", intUnitIndex ) );
                 
                 // The channel counts as applied even when a write fails, so the same value is not
                 // copied again on the next report.
@@ -132,6 +132,14 @@ namespace TALRANIX
                     DebugTrace.LogError( strComponentName, "Error in assigning auxiliary variable - :" + result.ToString() );
                 }
             }
+        }
+
+        /// <summary>
+        /// Returns the earlier failure if there was one, else the latest result.
+        /// </summary>
+        private GeneralCodes KeepFailure( GeneralCodes previous, GeneralCodes current )
+        {
+            return previous != GeneralCodes.Success ? previous : current;
         }
         #region IView Members
 
@@ -279,6 +287,7 @@ namespace TALRANIX
         {
             ((IRegUnregister)this.cboChannel).CommitParameterChange();
             objWriteAuxVar = this.objSequenceManager.RegisterSequence( "WRITE_AUX_VAR", 0 );
+            objWriteAuxVar.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>( objWriteAuxVar_SequenceStateChanged );
             objWriteAuxVar.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>( objWriteAuxVar_SequenceStateChanged );
             objWriteAuxVar.Force();
         }
@@ -287,16 +296,12 @@ namespace TALRANIX
         {
             try
             {
-                // Done unregisters the sequence only after a NotExecutableAck or NotPossible
-                // state; Error and Aborted send Abort.
+                // Done unregisters the sequence; Error and Aborted send Abort.
                 switch( e.SeqState )
                 {
                     case Sequence.Done:
-                        if( this.blnReadLRVURV )
-                        {
-                            this.blnReadLRVURV = false;
-                            this.objSequenceManager.UnRegisterSequence( this.objWriteAuxVar.Identifier );
-                        }
+                        this.blnReadLRVURV = false;
+                        this.objSequenceManager.UnRegisterSequence( this.objWriteAuxVar.Identifier );
                         break;
                     case Sequence.Error:
                     case Sequence.Aborted:
