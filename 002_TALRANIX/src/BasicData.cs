@@ -116,28 +116,39 @@ namespace TALRANIX
                 // Runs during COM registration of the assembly and adds keys under this class's
                 // CLSID so that containers list it as an ActiveX control. A SecurityException ends
                 // the step quietly, leaving only the keys written so far.
-                RegistryKey key =
-                Registry.ClassesRoot.OpenSubKey("CLSID\\" + type.GUID.ToString("B"), true);
+                using (RegistryKey key =
+                Registry.ClassesRoot.OpenSubKey("CLSID\\" + type.GUID.ToString("B"), true))
+                {
 
                 // [HKEY_CLASSES_ROOT\ClassID\Implemented Categories] - Implemented Categories. Category ID of 
                 // .NET Control Category GUID is as {40FC6ED4-2438-11CF-A3DB-080036F12502}
-                key.CreateSubKey("Control");
-                key.CreateSubKey("Implemented Categories\\{40FC6ED4-2438-11CF-A3DB-080036F12502}");
+                key.CreateSubKey("Control").Close();
+                key.CreateSubKey("Implemented Categories\\{40FC6ED4-2438-11CF-A3DB-080036F12502}").Close();
 
                 // [HKEY_CLASSES_ROOT\CLSID\{Control CLSID}\MiscStatus] - Setting Status bitflag.
-                key.CreateSubKey("MiscStatus").SetValue("", "131457");
+                using (RegistryKey subKey = key.CreateSubKey("MiscStatus"))
+                {
+                    subKey.SetValue("", "131457");
+                }
 
                 // [HKEY_CLASSES_ROOT\CLSID\{Control CLSID}\TypeLib] - Type Library ID
-                key.CreateSubKey("TypeLib").SetValue("",
-                    Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
+                using (RegistryKey subKey = key.CreateSubKey("TypeLib"))
+                {
+                    subKey.SetValue("",
+                        Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
+                }
 
                 // [HKEY_CLASSES_ROOT\CLSID\{Control CLSID}\Version] - Version of ControlAssembly
                 System.Globalization.CultureInfo info = System.Globalization.CultureInfo.InvariantCulture;
                 Version version = type.Assembly.GetName().Version;
-                key.CreateSubKey("Version").SetValue("", version.Major.ToString(info) + "." +
-                    version.Minor.ToString(info));
+                using (RegistryKey subKey = key.CreateSubKey("Version"))
+                {
+                    subKey.SetValue("", version.Major.ToString(info) + "." +
+                        version.Minor.ToString(info));
+                }
 
                 key.Close();
+                }
             }
             catch (System.Security.SecurityException)
             {
@@ -385,7 +396,10 @@ namespace TALRANIX
         private void CloseOnError(Exception ex)
         {
             // Modal Message Box with "Attention" and the specified Text
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Serious_Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            if (objDlg == null)
+                objDlg = Dlg.GetInstance;
+            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Serious_Error,
+                objAlwaysView != null ? objAlwaysView.LoadResString("DTM_FATAL_ERROR") : ex.Message);
             // The user sees only the localized fatal-error text; the exception message and stack
             // trace go to the debug log.
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
@@ -822,6 +836,8 @@ namespace TALRANIX
             catch (Exception ex)
             {
                 CloseOnError(ex);
+                if (ex.InnerException == null)
+                    throw;
                 throw ex.InnerException;
             }
         }
