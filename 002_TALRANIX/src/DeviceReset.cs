@@ -201,7 +201,8 @@ namespace TALRANIX
                     // Defect#741: Although the save operation is saving default config & user trimming values.
                     // Set resetting user trimming flag.
                     blnResetUserTrimming = true;
-                    DownloadToDevice("Seq_Write_FactoryReset");
+                    if (DownloadToDevice("Seq_Write_FactoryReset") != GeneralCodes.OK)
+                        blnResetUserTrimming = false;
                 }
             }
         }
@@ -299,6 +300,9 @@ namespace TALRANIX
                 if (eResult != GeneralCodes.OK)
                 {
                     objAlwaysView.CommunicationActive = false;
+                    objSeqReadCalibration.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(this.objSeqReadCalibration_SequenceStateChanged);
+                    objSeqManager.UnRegisterSequence(objSeqReadCalibration.Identifier);
+                    objSeqReadCalibration = null;
 
                     //Trace an error
                     DebugTrace.LogError(Name, "Unable to start sequence " +
@@ -425,6 +429,9 @@ namespace TALRANIX
                 if (eResult != GeneralCodes.OK)
                 {
                     objAlwaysView.CommunicationActive = false;
+                    objSeqDownload.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(this.objDownload_SequenceStateChanged);
+                    objSeqManager.UnRegisterSequence(objSeqDownload.Identifier);
+                    objSeqDownload = null;
 
                     //Trace an error
                     DebugTrace.LogError(Name, "Unable to start sequence " +
@@ -432,7 +439,8 @@ namespace TALRANIX
                 }
             }
 
-            objAlwaysView.CommunicationActive = false;
+            if (eResult != GeneralCodes.OK)
+                objAlwaysView.CommunicationActive = false;
             return eResult;
         }
 
