@@ -713,8 +713,9 @@ namespace TALRANIX
                 }
                 if (objSvItemConfigEnable != null)
                 {
-                    returnValue = objSvItems.Register(objSvItemConfigEnable);
-                    if (returnValue)
+                    bool configRegistered = objSvItems.Register(objSvItemConfigEnable);
+                    returnValue = returnValue && configRegistered;
+                    if (configRegistered)
                     {
                         object returnObject = objSvItems.GetItemCurrentValue(objSvItemConfigEnable);
                         blnEnableValue = Convert.ToBoolean(returnObject, alwaysView.CurrentFrameCulture);
@@ -722,7 +723,7 @@ namespace TALRANIX
                 }
                 if (objSvItemSimlnEnable != null)
                 {
-                    returnValue = objSvItems.Register(objSvItemSimlnEnable);
+                    returnValue = objSvItems.Register(objSvItemSimlnEnable) && returnValue;
                 }
                 blnRegister = true;
 
@@ -774,7 +775,7 @@ namespace TALRANIX
 
         private void objSvItemValue_ValueChanged(object sender, ValueChangedEventArgs e)
         {
-            if (e.Value != objDiagValue)
+            if (!Equals(e.Value, objDiagValue))
             {
                 objDiagValue = e.Value;
                 blnValueChanged = true;
