@@ -58,7 +58,9 @@ namespace TALRANIX
             {
                 //somehow we were unable to initialize our view..
                 //let everybody know by throwing exception
-                throw Ex.InnerException;
+                if (Ex.InnerException != null)
+                    throw Ex.InnerException;
+                throw;
             }
         }
 
@@ -160,7 +162,7 @@ namespace TALRANIX
             {
                 diagConfigTree.Enabled = false;
             }
-            dtgAlarmBellOn.Enabled = (!fdtLocked);
+            dtgAlarmBellOn.Enabled = diagConfigTree.Enabled;
         }
 
 
@@ -199,7 +201,7 @@ namespace TALRANIX
 
         private void CallSetCheckState(string strVal, bool check)
         {
-            this.diagConfigTree.SetCheckState(this.objAlwaysView.LoadResString(strVal), check);
+            this.diagConfigTree.SetCheckState(strVal, check);
         }
         /// <summary>
         /// Sets application item manager.
@@ -240,7 +242,9 @@ namespace TALRANIX
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Occured in IView.SetAppletItemManagRef :" + Ex.Message);
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Stack Trace :" + Ex.StackTrace);
-                throw Ex.InnerException;
+                if (Ex.InnerException != null)
+                    throw Ex.InnerException;
+                throw;
             }
         }
 
