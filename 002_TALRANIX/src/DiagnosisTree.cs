@@ -312,7 +312,10 @@ namespace TALRANIX
                         newNode.Name = diagProperties.Name;
                         if (diagProperties.Availability == Availability.All)
                         {
-                            parentNode.Nodes.Add(newNode);
+                            if (this.objControlType != DiagnosisControlType.Overview)
+                            {
+                                parentNode.Nodes.Add(newNode);
+                            }
 
                             if (this.objControlType == DiagnosisControlType.Overview)
                             {
@@ -549,7 +552,10 @@ namespace TALRANIX
                     DiagNodeProperties diagProperties = (DiagNodeProperties)node.Tag;
                     if (diagProperties != null)
                     {
-                        if (!discard)
+                        if (discard)
+                        {
+                            node.Checked = diagProperties.InitialCheckState;
+                        }
                         {
                             if (this.objControlType == DiagnosisControlType.Configure)
                             {
@@ -737,9 +743,9 @@ namespace TALRANIX
 
                 }
             }
-            catch (NullReferenceException)
+            catch (NullReferenceException ex)
             {
-
+                DebugTrace.LogError(COMPONENT_NAME, ex.Message);
             }
         }
 
@@ -973,7 +979,7 @@ namespace TALRANIX
 
         private void tmrDiagTree_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            if (tvwDiagnosisSettings.Nodes[0] != null)
+            if (tvwDiagnosisSettings.Nodes.Count > 0 && tvwDiagnosisSettings.Nodes[0] != null)
             {
                 RefreshIndividualNodes(tvwDiagnosisSettings.Nodes[0]);
             }
