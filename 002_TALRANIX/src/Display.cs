@@ -214,7 +214,8 @@ namespace TALRANIX
                       }
                       break;
                   case "HT__HMI_VARIABLE_CUSTOM_UNIT":
-                      PutObjectValue("HT__HMI_VARIABLE_RANGE__Units_Index_Display", objValue, DataTypeId.String);
+                      if (objHT__HMI_VARIABLE_RANGE__Units_Index != null && Convert.ToInt32(objAppItems.GetItemCurrentValue(objHT__HMI_VARIABLE_RANGE__Units_Index.ItemName), this.objAlwaysView.CurrentFrameCulture) == 1995)
+                          PutObjectValue("HT__HMI_VARIABLE_RANGE__Units_Index_Display", objValue, DataTypeId.String);
                       break;
                   case "HT__HMI_SEQUENCE":
                       if (this.InvokeRequired)
@@ -398,9 +399,10 @@ namespace TALRANIX
       /// </summary>
 	  protected override void Dispose( bool disposing )
 	  {
-          if (disposing && (components != null))
+          if (disposing)
 		  {
-              components.Dispose();
+              if (components != null)
+                  components.Dispose();
               // Finally free any Custom objects created in the UserControl
               if (objAppItems != null)
               {
