@@ -303,7 +303,12 @@ namespace TALRANIX
         /// <param name="ex">Exception</param>
         private void CloseOnError(Exception ex)
         {
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Fatal, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            if (objDlg == null)
+            {
+                objDlg = Dlg.GetInstance;
+            }
+            string strFatalMsg = (objAlwaysView != null) ? objAlwaysView.LoadResString("DTM_FATAL_ERROR") : ex.Message;
+            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Fatal, strFatalMsg);
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
         }
@@ -600,7 +605,11 @@ namespace TALRANIX
             catch (Exception ex)
             {
                 CloseOnError(ex);
-                throw ex.InnerException;
+                if (ex.InnerException != null)
+                {
+                    throw ex.InnerException;
+                }
+                throw;
             }
         }
 
@@ -630,9 +639,12 @@ namespace TALRANIX
         /// <param name="disposing">bool</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
-                components.Dispose();
+                if (components != null)
+                {
+                    components.Dispose();
+                }
                 if (objSvItems != null)
                 {
                     objSvItems.Dispose();
