@@ -143,6 +143,9 @@ namespace TALRANIX
                 if (rcode != GeneralCodes.DgSuccess)
                 {
                     DebugTrace.LogError(this.Name,"Unable to start sequence " + sequence + " return code is "+rcode);
+                    objSeqDownload.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(objDownload_SequenceStateChanged);
+                    objSeqManager.UnRegisterSequence(objSeqDownload.Identifier);
+                    objSeqDownload = null;
                 }
             }
             return rcode;
@@ -162,8 +165,9 @@ namespace TALRANIX
                     blnWriteActive = true;
                     return;
                 }
-                if (e.SeqState == Sequence.SEQ_IDLE && blnWriteActive)
+                if (e.SeqState == Sequence.SEQ_IDLE && objSeqDownload != null)
                 {
+                    objSeqDownload.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(objDownload_SequenceStateChanged);
                     objSeqManager.UnRegisterSequence(objSeqDownload.Identifier);
                     objSeqDownload = null;
                     blnWriteActive = false;
@@ -370,6 +374,8 @@ namespace TALRANIX
             this.txtMaxTempValue.SetIcon = ParameterIcon.PARAMETER;
             this.txtMaxTempValue.Register(objAppletItemManager, this);
 
+            if (objAlwaysView == null || objAlwaysView.ModuleType == ModuleSensorType.StaticPressure || objAlwaysView.ModuleType == ModuleSensorType.ExtendedStaticPressure)
+            {
             this.txtMinStaticPV.CycleTimeText = 10;
             this.txtMinStaticPV.CycleTimeUnit = 10;
             this.txtMinStaticPV.SetIcon = ParameterIcon.PARAMETER;
@@ -378,6 +384,7 @@ namespace TALRANIX
             this.txtMaxStaticPV.CycleTimeUnit = 10;
             this.txtMaxStaticPV.SetIcon = ParameterIcon.PARAMETER;
             this.txtMaxStaticPV.Register(objAppletItemManager, this);
+            }
 
             blnRegistered = true;
         }
