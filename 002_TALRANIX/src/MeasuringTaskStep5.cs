@@ -695,7 +695,7 @@ namespace TALRANIX
             catch (NullReferenceException ex)
             {
                 CloseOnError(ex);
-                throw ex.InnerException;
+                throw;
             }
         }
 
@@ -941,11 +941,11 @@ namespace TALRANIX
             if (disposing && (components != null))
             {
                 components.Dispose();
-                if (objSvItems != null)
-                {
-                    objSvItems.Dispose();
-                    objSvItems = null;
-                }
+            }
+            if (disposing && objSvItems != null)
+            {
+                objSvItems.Dispose();
+                objSvItems = null;
             }
             base.Dispose(disposing);
         }
