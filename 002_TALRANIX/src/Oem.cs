@@ -497,13 +497,13 @@ namespace TALRANIX
             if (dtgHeaderBar1.NavigationToolStripMenuItem.Checked == true)
             {
                 dtgHeaderBar1.CheckNavigationButton = true;
-                splitContainer1.Panel1Collapsed = true;
+                splitContainer1.Panel1Collapsed = false;
 
             }
             else
             {
                 dtgHeaderBar1.CheckNavigationButton = false;
-                splitContainer1.Panel1Collapsed = false;
+                splitContainer1.Panel1Collapsed = true;
             }
 
 
@@ -596,7 +596,7 @@ namespace TALRANIX
             }
             catch (NullReferenceException ex)
             {
-                CloseOnError(ex);
+                DebugTrace.LogError(strComponentName, "Error occured in dtgButtonControl1_CancelButtonClick:" + ex.Message);
             }
         }
 
@@ -957,7 +957,7 @@ namespace TALRANIX
                 dtgButtonControl1.ShowButton4 = false;
                 dtgButtonControl1.Button2Text = objAlwaysView.LoadResString("DTGBUTTONCONTROL_CLOSE");
             }
-            else
+            else if (!blnFdtLocked && objAlwaysView.UserLevel != SV4USER.ABBSERVICE && objAlwaysView.UserLevel != SV4USER.ENDUSER)
             {
                 dtgButtonControl1.ShowButton1 = true;
                 dtgButtonControl1.ShowButton2 = true;
