@@ -132,11 +132,11 @@ namespace TALRANIX
 				}
 
 				DTGSVItem objAppItem = objAppItems.GetItemByHandle(lAppletItemHandle);
-			    object data = objAppItems.GetItemCurrentValue(objAppItem);
 				if (objAppItem == null)
 				{
 					return ViewResult.Success;
 				}
+			    object data = objAppItems.GetItemCurrentValue(objAppItem);
 
 				switch (objAppItem.ItemName)
 				{
@@ -206,8 +206,9 @@ namespace TALRANIX
 
 				return ViewResult.Success;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				DebugTrace.LogError("Parameterize - Output", ex.Message);
 				return ViewResult.Success;
 			}
 		}
