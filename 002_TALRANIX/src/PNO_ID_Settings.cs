@@ -419,6 +419,10 @@ namespace TALRANIX
                     this.objSVItems = null;
                 }
                 this.objFDTManagerRef = null;
+                if (this.objAlwaysView != null)
+                {
+                    this.objAlwaysView.CultureChanged -= new EventHandler<CustomEventArgs>(objAlwaysView_CultureChanged);
+                }
                 this.objAlwaysView = null;
                 this.dtgCtrlItemHandler1 = null;
                 this.blnDisposed = true;
