@@ -475,11 +475,13 @@ namespace TALRANIX
                 if (!String.IsNullOrEmpty(sequenceName))
                 {
                     strCurrentSequence = sequenceName;
+                    ReleaseSequence();
                     objDPAdjustLowerBal = objSequenceManager.RegisterSequence(sequenceName, 0);
                     objDPAdjustLowerBal.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(dpAdjustLowerBal_SequenceStateChanged);
                     GeneralCodes ret = objDPAdjustLowerBal.Force();
                     if (ret != GeneralCodes.OK)
                     {
+                        ReleaseSequence();
                         objAlwaysView.CommunicationActive = false;
                         DebugTrace.LogError(strComponentName, "Error in starting the sequence-" + strCurrentSequence);
                         //set Cursor for this window to default
@@ -491,6 +493,21 @@ namespace TALRANIX
             {
                 DebugTrace.LogError(strComponentName, ex.Message.ToString());
             }
+        }
+
+        /// <summary>
+        /// Detaches and unregisters the sequence started last, if it is still registered
+        /// </summary>
+        private void ReleaseSequence()
+        {
+            if (objDPAdjustLowerBal == null)
+            {
+                return;
+            }
+            objDPAdjustLowerBal.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(dpAdjustLowerBal_SequenceStateChanged);
+            objSequenceManager.UnRegisterSequence(objDPAdjustLowerBal.Identifier);
+            objDPAdjustLowerBal = null;
+            blnDPAdjustLowerBalWriteActive = false;
         }
 
         /// <summary>
@@ -562,6 +579,7 @@ namespace TALRANIX
                         {
                             objDPAdjustLowerBal.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(dpAdjustLowerBal_SequenceStateChanged);
                             objSequenceManager.UnRegisterSequence(objDPAdjustLowerBal.Identifier);
+                            objDPAdjustLowerBal = null;
                             objAlwaysView.CommunicationActive = false;
                             blnDPAdjustLowerBalWriteActive = false;
                         }
