@@ -235,7 +235,7 @@ namespace TALRANIX
 						{
 							generalCodes = DownloadToDevice(strDownloadSequences[0], false);
 						}
-						if (generalCodes != 0)
+						if (strDownloadSequences.Count > 0 && generalCodes != 0)
 						{
 							DebugTrace.LogError(strComponentName, " Error in Starting Sequence " + strWriteOutputSimulationSeq + "  return Code " + generalCodes);
 							objAlwaysView.CommunicationActive = false;
@@ -347,7 +347,7 @@ namespace TALRANIX
 						{
 							generalCodes = DownloadToDevice(strDownloadSequences[0], false);
 						}
-						if (generalCodes != 0)
+						if (strDownloadSequences.Count > 0 && generalCodes != 0)
 						{
 							DebugTrace.LogError(strComponentName, " Error in Starting Sequence " + strWriteInputSimulationSeq + "  return Code " + generalCodes);
 							objAlwaysView.CommunicationActive = false;
