@@ -455,9 +455,10 @@ namespace TALRANIX
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return ViewResult.vrOK;
+                DebugTrace.LogError(strComponentName, ex.Message);
+                return ViewResult.vrFail;
             }
             return ViewResult.vrOK;
         }
