@@ -25,6 +25,7 @@ namespace TALRANIX
 		private bool blnAdjustUpperBPClick;
 		private bool blnDisposed;
 		private double dblLowerValue;
+		private double dblUpperValue;
 		private bool blnRegistered;
 		private IAppletItemManager objAppletItemManager;
 		private IContainer components;
@@ -93,7 +94,7 @@ namespace TALRANIX
 						txtLowerBalancePoint.CommitParameterChange();
 					} else if (blnAdjustUpperBPClick) {
 						blnAdjustUpperBPClick = false;
-						PutObjectValue("PT__STATIC_P_CAL_POINT_HI", 0.0, DataTypeId.FloatingPoint, true);
+						PutObjectValue("PT__STATIC_P_CAL_POINT_HI", dblUpperValue, DataTypeId.FloatingPoint, true);
 						txtUpperBalancePoint.CommitParameterChange();
 					}
 					//Abort the Sequence and Finish the Record
@@ -301,6 +302,7 @@ namespace TALRANIX
 		{
 			//this Check not to attempt to write and handle the response simulatenously
 			txtUpperBalancePoint.CommitParameterChange();
+			dblUpperValue = Convert.ToDouble(GetObjectValue("PT__STATIC_P_CAL_POINT_HI", DataTypeId.FloatingPoint, true), objAlwaysView.CurrentFrameCulture);
 			//Allow the Value to be downloaded to the device
 			if (PutObjectValue("PT__STATIC_P_CAL_POINT_HI", Convert.ToDouble(txtUpperBalancePoint.Text, objAlwaysView.CurrentFrameCulture), DataTypeId.FloatingPoint, true) == GeneralCodes.NoErr) {
 				blnAdjustLowerBPClick = false;
