@@ -267,8 +267,9 @@ namespace TALRANIX
 
 				return ViewResult.Success;
 			}
-			catch (Exception)
+			catch (Exception exception)
 			{
+				DebugTrace.LogError("StaticPressure_Output - NotifyChanged", exception.Message);
 				return ViewResult.Success;
 			}
 		}
