@@ -887,8 +887,10 @@ namespace TALRANIX
 						}
 				}
 			}
-			catch (System.Exception)
+			catch (System.Exception exp)
 			{
+				DebugTrace.LogError(this.strComponentName,
+						"Error occured in NotifyChanged:" + exp.Message);
 			}
 
 			return 0;
@@ -911,8 +913,11 @@ namespace TALRANIX
 					}
 				case ConnectState.DT_ONLINE:
 					{
-						this.userCurve.EnableReadCmdItem = !(ParamCommonObjects.FDTLock);
-						this.userCurve.EnableWriteCmdItem = !(ParamCommonObjects.FDTLock);
+						bool blnEnable = !(ParamCommonObjects.FDTLock)
+							&& this.objAlwaysView.UserLevel != SV4USER.SV_USER_OPERATOR
+							&& this.objAlwaysView.UserLevel != SV4USER.SV_USER_MAINTAINER;
+						this.userCurve.EnableReadCmdItem = blnEnable;
+						this.userCurve.EnableWriteCmdItem = blnEnable;
 						break;
 					}
 				default:
@@ -1102,9 +1107,12 @@ namespace TALRANIX
 		/// <param name="disposing"></param>
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && components != null)
+			if (disposing)
 			{
-				components.Dispose();
+				if (components != null)
+				{
+					components.Dispose();
+				}
 				if (this.objAppItems != null)
 				{
 					this.objAppItems.Dispose();
