@@ -41,6 +41,10 @@ namespace TALRANIX
                 {
                     sFunc = sFunc.Substring(sFunc.LastIndexOf('.') + 1);
                 }
+                if (objTnode.Tag == null)
+                {
+                    objTnode.Tag = sFunc;
+                }
                 for (int iCount = 0; iCount < strMenuArray.GetLength(0); iCount++)
                 {
                     string strSectionId = strMenuArray[iCount].ToString();
