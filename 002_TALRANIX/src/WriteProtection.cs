@@ -268,6 +268,10 @@ namespace TALRANIX
                     objSVItems.Dispose();
                     objSVItems = null;
                 }
+                if (objAlwaysView != null)
+                {
+                    objAlwaysView.CultureChanged -= new EventHandler<CustomEventArgs>(this.objAlwaysView_CultureChanged);
+                }
                 objFDTManagerRef = null;
                 objAlwaysView = null;
                 dtgCtrlItemHandler1 = null;
@@ -305,8 +309,12 @@ namespace TALRANIX
         /// <param name="e">event object</param>
         private void dtgButtonControl1_OkButtonClick(object sender, System.EventArgs e)
         {
+            DataState stateData = dtgCtrlItemHandler1.ControlDataModifiedStatus();
             SaveChanges();
-            objSVItems.CloseActivex(strInvokeID);
+            if (stateData != DataState.VALIDATIONFAIL)
+            {
+                objSVItems.CloseActivex(strInvokeID);
+            }
         }
         /// <summary>
         /// To save settings in case apply button is being clicked
@@ -538,7 +546,15 @@ namespace TALRANIX
                     case "&&private_Fdt&&Locked":
                         {
                             blnFdtLocked  =  Convert.ToBoolean(objSVItems.GetItemCurrentValue("&&private_Fdt&&Locked"), objAlwaysView.CurrentFrameCulture.NumberFormat);
-                            ApplyUserAccess();
+                            if (this.InvokeRequired)
+                            {
+                                MethodInvoker accessInvk = () => { if (!blnDisposed) ApplyUserAccess(); };
+                                this.BeginInvoke(accessInvk, null);
+                            }
+                            else
+                            {
+                                ApplyUserAccess();
+                            }
                             break;
                         }
                     case "&&private&&PreparetoReleaseComm":
