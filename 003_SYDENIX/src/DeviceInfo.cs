@@ -128,6 +128,7 @@ namespace SYDENIX
 
             // assign the sensor group for use in the USB interface.
             // we do this here because this is where we convert from code to resource.
+            objSensorGroup = SensorGroup.None;
             if (dblSensorType >= 160 && dblSensorType <= 169)
             {
                 objSensorGroup = SensorGroup.Inductive;
