@@ -271,15 +271,15 @@ namespace SYDENIX
                     break;
 
                     case PROFIBUSUnitValue.TON_PER_METER3:
-                    valueTemp = 10000 * value;
+                    valueTemp = 1000 * value;
                     break;
                 //Densidad
                 //Masa por volumen     
                 case PROFIBUSUnitValue.MEGAGRAM_PER_METER3:
-                    valueTemp = 10000 * value;
+                    valueTemp = 1000 * value;
                     break;
                 case PROFIBUSUnitValue.KG_PER_DM3:
-                    valueTemp = 10000 * value;
+                    valueTemp = 1000 * value;
                     break;
                 // Temperatures are offset as well as scaled, so the 32-degree offset is removed
                 // before dividing: 32 FARENHEIGHT becomes 0, and 212 becomes 100.
@@ -843,6 +843,12 @@ namespace SYDENIX
 
                 case PROFIBUSUnitValue.SHORT_TONS_PER_YARD3:
                     newValueTemp = valueTemp / 1186.553;
+                    break;
+
+                case PROFIBUSUnitValue.TON_PER_METER3:
+                case PROFIBUSUnitValue.MEGAGRAM_PER_METER3:
+                case PROFIBUSUnitValue.KG_PER_DM3:
+                    newValueTemp = valueTemp / 1000;
                     break;
                 #endregion Other Units
                 // An unlisted newDim returns the step-one base value as the result.
