@@ -12,7 +12,7 @@ namespace SYDENIX
 
         private XmlDocument objXmlDocument;
 
-        private Hashtable htResCodValDesc;
+        private Hashtable htResCodValDesc = new Hashtable();
         private Hashtable htResponseCodes;
         private IAlwaysView objAlwaysView;
         private DTGDebuggerHelper objDTGDebuggerHelper;
