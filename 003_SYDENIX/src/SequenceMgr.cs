@@ -381,8 +381,15 @@ namespace SYDENIX
                         }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DebugTrace.LogError(strComponentName, ex.Message);
+
+                if (e.SeqState == Sequence.ReadyForNext)
+                {
+                    Helper.AlwaysView.CommunicationActive = false;
+                }
+
                 if (e.SeqState != Sequence.ReadyForNext)
                 {
                     // DO SOME OPERATION AFTER ANY ERROR IN THE SEQUENCE
@@ -518,8 +525,16 @@ namespace SYDENIX
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DebugTrace.LogError(strComponentName, ex.Message);
+
+                if (e.SeqState == Sequence.ReadyForNext && blnAdjustActive)
+                {
+                    Helper.CurrentSequenceName = string.Empty;
+                    blnAdjustActive = false;
+                }
+
                 if (e.SeqState != Sequence.ReadyForNext)
                 {
                     // DO SOME OPERATION AFTER ANY ERROR IN THE SEQUENCE
