@@ -363,6 +363,10 @@ namespace FEX100
                     break;
 
                 case "descriptor":
+                    if ((lStateInfo & (int)StateInfo.STATE_INFO_UPLOAD_OP) != 0)
+                    {
+                        break;
+                    }
 
                     CopyStringsBetweenAppletItems(
                         objdtgItems.GetItemByName("descriptor").ItemHandle,
@@ -428,10 +432,10 @@ namespace FEX100
                         if(dblOldFScaleFreq != dblFScaleFreq)
                         {
                             rc = objdtgItems.PutItemValue("fScaleFreq.value", dblFScaleFreq);
-                        }
 
-                        if (rc != GeneralCodes.GEN_OK)
-                            DebugTrace.LogError(COMPONENT_NAME, "fScaleFreq.value write failed");
+                            if (rc != GeneralCodes.GEN_OK)
+                                DebugTrace.LogError(COMPONENT_NAME, "fScaleFreq.value write failed");
+                        }
                     }
                     else if(dblPulseMode == 1)
                     {
