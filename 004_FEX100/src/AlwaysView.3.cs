@@ -574,10 +574,6 @@ namespace FEX100
                 case DataTypeId.Alarm:
                     // falls through
                 case DataTypeId.FloatData:
-                    // falls through
-                case DataTypeId.AsciiString:
-                    // falls through
-                case DataTypeId.PackedAscii:
                     {
                         dblcurrentval = System.Convert.ToDouble(objdtgItems.GetItemCurrentValue(svdObject), objCurrentFrameCulture);
                         dbldefaultval = System.Convert.ToDouble(objdtgItems.GetItemCurrentValue(svdObject, true), objCurrentFrameCulture);
@@ -596,6 +592,8 @@ namespace FEX100
                     }
                     break;
 
+                case DataTypeId.AsciiString:
+                case DataTypeId.PackedAscii:
                 case DataTypeId.OctetString:
                     {
                         string strcurrentVal = System.Convert.ToString(objdtgItems.GetItemCurrentValue(svdObject), objCurrentFrameCulture);
@@ -676,6 +674,10 @@ namespace FEX100
         {
             if ((arrBase == null) && (arrCmp == null))
             {
+                return true;
+            }
+            if ((arrBase == null) || (arrCmp == null))
+            {
                 return false;
             }
             if (arrCmp.Length != arrBase.Length)
@@ -754,11 +756,11 @@ namespace FEX100
             {
                 if (enmDataTypeId == DataTypeId.String)
                 {
-                    objAppItmMgr.fncGetAsString(objdtgItems.GetItemByName(svdObject).ItemHandle, ref strCurrVal, false);
+                    objAppItmMgr.fncGetAsString(objdtgItems.GetItemByName(svdObject).ItemHandle, ref strCurrVal, shadow);
                 }
                 else if (enmDataTypeId == DataTypeId.Enumerated)
                 {
-                    int[] arrDate = (int[])objdtgItems.GetItemCurrentValue(svdObject, false);
+                    int[] arrDate = (int[])objdtgItems.GetItemCurrentValue(svdObject, shadow);
                     strCurrVal = ConvertToString(arrDate);
                 }
                 else
