@@ -15,7 +15,7 @@ namespace FEX100
                 if (objdtgItems == null)
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(COMPONENT_NAME, "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforDiagnosisComparison");
-                    return true;
+                    return false;
                 }
                 Dataset = new DRAVEVIO.DTM500.Library.DatasetItem[84];
                 int counter = 0;                
