@@ -1475,7 +1475,7 @@ namespace FEX300
 						}
 						continue;
 					case "txLastCalDateStringForm":
-						dtgStatus = SingleDataAccessCheckValidity(DataTypeId.DATA_INT, ds.Parameter, Index, ref StatusInfo);
+						dtgStatus = SingleDataAccessCheckValidity(DataTypeId.DATA_STRING, ds.Parameter, Index, ref StatusInfo);
 						if (!dtgStatus)
 						{
 							successFlag = false;
