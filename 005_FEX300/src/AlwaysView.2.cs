@@ -20,7 +20,7 @@ namespace FEX300
             object objResult = LoadResIcon(ResourceId);
             if (objResult == null)
             {
-                return LoadResIcon(ResourceId);
+                return objResourseServer.GetIcon(ResourceId);
             }
             return (Icon)objResult;
         }
@@ -35,7 +35,7 @@ namespace FEX300
             object objResult = LoadResImage(ResourceId);
             if (objResult == null)
             {
-                return LoadResImage(ResourceId);
+                return objResourseServer.GetImage(ResourceId);
             }
             return (Image)objResult;
         }
