@@ -35,7 +35,7 @@ namespace FEX300
                 // The message text names the interface method in full, so the log entry can be
                 // told apart from the same kind of failure in other callbacks of this component.
                 DebugTrace.LogError(COMPONENT_NAME, "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforDiagnosisComparison");
-                return true;
+                return false;
             }
 
             // The try block catches only NullReferenceException. Any other exception thrown by
