@@ -11,7 +11,7 @@ namespace FEX300
             if (objDtgItems == null)
             {
                 DebugTrace.LogError(COMPONENT_NAME, "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforSingleDataAccess");
-                return true;
+                return false;
             }
 
 
