@@ -578,24 +578,24 @@ namespace JALTAVAN
                         //Release Items
                         dtgItems.UnRegister(dtgItems.GetItemByName("Weg_Integral"));
 					}
-                    //Hub_Count_LimitGet Item from CTF and Device  
-                    if (dtgItems.Register(DataTypeId.Integer, "Hub_Count_Limit", false, DTGSVItemType.RangeCheck) != null)
+                    //Hub_CountGet Item from CTF and Device  
+                    if (dtgItems.Register(DataTypeId.Integer, "Hub_Count", false, DTGSVItemType.RangeCheck) != null)
 					{
 						//Read the Inframe and Device values
-                        nFrameValue = Convert.ToInt32(dtgItems.GetItemCurrentValue("Hub_Count_Limit"), objCurrentFrameCulture);
-                        nDeviceValue = Convert.ToInt32(dtgItems.GetItemCurrentValue("Hub_Count_Limit", true), objCurrentFrameCulture);
+                        nFrameValue = Convert.ToInt32(dtgItems.GetItemCurrentValue("Hub_Count"), objCurrentFrameCulture);
+                        nDeviceValue = Convert.ToInt32(dtgItems.GetItemCurrentValue("Hub_Count", true), objCurrentFrameCulture);
 						//Compare the Frame and Device values
 						if (nDeviceValue != nFrameValue)
 						{
 							//Update the StatusInfo object if values mismatch
 							bDatasetStatus = false;
 							StatusInfo[nStatusIndex].description = "values mismatch for 'Movement Counter' in 'Diagnosis->Configuration'";
-							StatusInfo[nStatusIndex].name = "Hub_Count_Limit";
+							StatusInfo[nStatusIndex].name = "Hub_Count";
 							StatusInfo[nStatusIndex].index = nStatusIndex;
 							nStatusIndex++;
 						}
                         //Release Items
-                        dtgItems.UnRegister(dtgItems.GetItemByName("Hub_Count_Limit"));
+                        dtgItems.UnRegister(dtgItems.GetItemByName("Hub_Count"));
 					}
                     //DEVICE_IDGet Item from CTF and Device  
                     if (dtgItems.Register(DataTypeId.Integer, "DEVICE_ID", false, DTGSVItemType.RangeCheck) != null)
