@@ -17,7 +17,7 @@ namespace JALTAVAN
             if(dtgItems == null)
             {
                 DebugTrace.LogError("Fabrikam DTM TZIDC-HART StartAlways View", "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforDiagnosisComparison");
-                return true;
+                return false;
 
             }
             Dataset = new DatasetItem[55];
