@@ -24,7 +24,7 @@ namespace JALTAVAN
             if( dtgItems == null)
             {
                 DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforSingleDataAccess");
-                return true;
+                return false;
             }
                 
             bool isParameterReadOnly = false;
@@ -146,7 +146,7 @@ namespace JALTAVAN
             if (dtgItems == null)
             {
                 DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "dtgItems is null in                                   IDTMStartAlwaysCallback.GetOnlineDeviceStatus");
-                return true;
+                return false;
             }
 
             bool NoAlarmExists = true;
