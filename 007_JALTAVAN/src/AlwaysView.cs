@@ -207,6 +207,9 @@ namespace JALTAVAN
                         break;
 
                     case "DESCRIPTOR":
+                        if ((lStateInfo & 8) != 0)
+                            break;
+
                         CopyStringsBetweenAppletItems(dtgItems.GetItemByName("DESCRIPTOR").ItemHandle,
                             dtgItems.GetItemByName("&&private_PM&&Descriptor").ItemHandle, false, false);
                         break;
