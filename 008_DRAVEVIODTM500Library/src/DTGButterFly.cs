@@ -131,7 +131,7 @@ namespace DRAVEVIO.DTM500.Library
             DoubleBuffered = true;
 
             //Pen for drawing butterfly lines
-            pen = new Pen(new SolidBrush(Color.Black), 0.1f);
+            pen = new Pen(Color.Black, 0.1f);
         }
         #endregion
 
@@ -591,7 +591,18 @@ namespace DRAVEVIO.DTM500.Library
                 brush = new SolidBrush(colorBelowMidLine);
             }
 
-            graphics.FillPolygon(brush, intersectionTriangle);
+            if (IsFinitePoint(ptIntSectionMidlineandLine1) && IsFinitePoint(ptInterSectionofBtrflyLines)
+                && IsFinitePoint(ptIntSectionMidlineandLine2))
+            {
+                graphics.FillPolygon(brush, intersectionTriangle);
+            }
+            brush.Dispose();
+        }
+
+        private static bool IsFinitePoint(PointF point)
+        {
+            return !float.IsNaN(point.X) && !float.IsInfinity(point.X)
+                && !float.IsNaN(point.Y) && !float.IsInfinity(point.Y);
         }
 
         // code for finding point of interSection
@@ -643,8 +654,11 @@ namespace DRAVEVIO.DTM500.Library
             buttrflypts[1] = pointBtrFly_ArchiveLeftDown;
             buttrflypts[2] = pointBtrFlyRightUp;
             buttrflypts[3] = pointBtrFly_ArchiveRightDown;
-            graphics.FillPolygon(new SolidBrush(ColorButterflyArea),
-                   buttrflypts);
+            using (SolidBrush areaBrush = new SolidBrush(ColorButterflyArea))
+            {
+                graphics.FillPolygon(areaBrush,
+                       buttrflypts);
+            }
         }
 
         /// <summary>
@@ -756,8 +770,12 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception ex)
             {
-                // Callers see the inner exception of whatever was thrown, not the exception
-                // itself.
+                // Callers see the inner exception of whatever was thrown when there is one,
+                // otherwise the exception itself.
+                if (ex.InnerException == null)
+                {
+                    throw;
+                }
                 throw ex.InnerException;
             }
         }
@@ -846,8 +864,12 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (NullReferenceException ex)
             {
-                // A null reference anywhere along this path is logged and reported as false.
-                objDlg.DTGErrorMsg(Name, SeverityLevel.Main, ex.Message);
+                // A null reference anywhere along this path is logged when a Dlg exists and
+                // reported as false.
+                if (objDlg != null)
+                {
+                    objDlg.DTGErrorMsg(Name, SeverityLevel.Main, ex.Message);
+                }
                 return false;
             }
         }
@@ -896,6 +918,10 @@ namespace DRAVEVIO.DTM500.Library
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && pen != null)
+            {
+                pen.Dispose();
             }
             base.Dispose(disposing);
         }
