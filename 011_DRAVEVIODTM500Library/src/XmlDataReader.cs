@@ -18,7 +18,7 @@ namespace DRAVEVIO.DTM500.Library
         private void ParseXML()
         {
             objCollection = new Dictionary<string, string>();
-            foreach (XmlNode node in objDataReader.ChildNodes[0].ChildNodes)
+            foreach (XmlNode node in objDataReader.DocumentElement.ChildNodes)
             {
                 if (node.NodeType == XmlNodeType.Element)
                 {
