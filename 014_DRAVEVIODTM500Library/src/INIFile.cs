@@ -223,7 +223,7 @@ namespace DRAVEVIO.DTM500.Library
                             // Determines the type of the line.
                             string strFirstChar = strTemp.Substring(0, 1);
 
-                            switch (strFirstChar)
+                            switch (strFirstChar == this.SectionOpenChar ? "[" : string.Empty)
                             {
                                 // Section header
 
@@ -318,7 +318,7 @@ namespace DRAVEVIO.DTM500.Library
             while (objEnum.MoveNext())
             {
                 INIFileSection strName = (INIFileSection)objEnum.Current;
-                if (strName.Name.ToLower() == SectionName.ToLower())
+                if (string.Equals(strName.Name, SectionName, StringComparison.CurrentCultureIgnoreCase))
                 {
                     return (INIFileSection)objEnum.Current;
                 }
