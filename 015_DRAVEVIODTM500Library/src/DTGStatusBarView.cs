@@ -136,8 +136,9 @@ namespace DRAVEVIO.DTM500.Library
                     if (!string.IsNullOrEmpty(strSvdFilepath))
                     {
                         XmlDataReader objXmlReader = new XmlDataReader(strSvdFilepath);
-                        short shtTagtime = short.Parse(objXmlReader.GetValue("Poll_TAGInterval"));
-                        if (objAppletItemManager.fncRegisterViewAtAppletItem("tag", true, intViewHdl, ref intItemHdl, USR_TAG, shtTagtime) != 0)
+                        short shtTagtime;
+                        if (short.TryParse(objXmlReader.GetValue("Poll_TAGInterval"), out shtTagtime)
+                            && objAppletItemManager.fncRegisterViewAtAppletItem("tag", true, intViewHdl, ref intItemHdl, USR_TAG, shtTagtime) != 0)
                         {
                             objAppletItemManager.fncRegisterViewAtAppletItem("TAG", true, intViewHdl, ref intItemHdl, USR_TAG, shtTagtime);
                         }
@@ -648,6 +649,7 @@ namespace DRAVEVIO.DTM500.Library
                         if (eGeneralCodes != GeneralCodes.OK)
                         {
                             arrSequenceNames[intCounter] = string.Empty;
+                            intCounter--;
                             intSequenceCount--;
                             blnItemsRemoved = true;
                         }
@@ -661,11 +663,17 @@ namespace DRAVEVIO.DTM500.Library
                                 eGeneralCodes = objAppletItemManager.DDManagInst.GetEntryName(intSequenceProgressHdl, out arrSequenceNames[++intCounter]);
                                 if (eGeneralCodes != GeneralCodes.OK)
                                 {
-                                    intCounter--;
                                     arrSequenceNames[intCounter] = string.Empty;
+                                    intCounter--;
                                     intSequenceCount--;
                                     blnItemsRemoved = true;
                                 }
+                            }
+                            else
+                            {
+                                intSequenceCount = intCounter + 1;
+                                blnItemsRemoved = true;
+                                break;
                             }
                         }
                     }
