@@ -399,15 +399,24 @@ namespace DRAVEVIO.DTM500.Library
 
             set
             {
-                this.lstRecords.Insert(iIndex, (Record)value);
-
-                if (this.objDictHandleNameCol.ContainsKey(value.ItemName))
+                if (iIndex < this.lstRecords.Count)
                 {
-                    this.objDictHandleNameCol[value.ItemName] = iIndex;
+                    this.lstRecords[iIndex] = (Record)value;
                 }
                 else
                 {
-                    this.objDictHandleNameCol.Add(value.ItemName, iIndex);
+                    this.lstRecords.Insert(iIndex, (Record)value);
+                }
+
+                string itemName = value.ItemName.ToUpper(new CultureInfo(this.intCountryCode));
+
+                if (this.objDictHandleNameCol.ContainsKey(itemName))
+                {
+                    this.objDictHandleNameCol[itemName] = iIndex;
+                }
+                else
+                {
+                    this.objDictHandleNameCol.Add(itemName, iIndex);
                 }
             }
         }
@@ -488,6 +497,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 catch (NullReferenceException)
                 {
+                    gcRetCode = GeneralCodes.E_FAIL;
                 }
 
                 if (gcRetCode != GeneralCodes.S_OK)
@@ -818,50 +828,53 @@ namespace DRAVEVIO.DTM500.Library
                         bool found = false;
                         this.objAppItemManger.FindItemByName("&&Record_State&&" + objRec.ItemName, out objRequestType.iRecordStateHandle, ref found);
 
-                        for (int iIndex = this.lstTimedRequests.Count - 1; iIndex >= 0; iIndex--)
+                        lock (this.lstTimedRequests)
                         {
-                            if (lstTimedRequests[iIndex].iRecordControlHandle == objRequestType.iRecordControlHandle)
+                            for (int iIndex = this.lstTimedRequests.Count - 1; iIndex >= 0; iIndex--)
                             {
-                                lstTimedRequests.RemoveAt(iIndex);
-                                break;
-                            }
-                        }
-
-                        objRequestType.iCycleTime = this.lstRecords[recIndex].UpdateInterval;
-                        objRequestType.intPriority = this.lstRecords[recIndex].Priority;
-                        objRequestType.fltLastUpdateTime = -MAX_TIMER_VAL - 100;
-                        if (objRequestType.iCycleTime > 0)
-                        {
-                            if (this.lstTimedRequests.Count > 0)
-                            {
-                                int i = 0;
-                                while (i < this.lstTimedRequests.Count)
+                                if (lstTimedRequests[iIndex].iRecordControlHandle == objRequestType.iRecordControlHandle)
                                 {
-                                    if (this.lstTimedRequests[i].fltLastUpdateTime < -MAX_TIMER_VAL)
-                                    {
-                                        ++i;
-                                        continue;
-                                    }
-
-                                    this.lstTimedRequests.Insert(i, objRequestType);
+                                    lstTimedRequests.RemoveAt(iIndex);
                                     break;
                                 }
+                            }
 
-                                if (i == this.lstTimedRequests.Count)
+                            objRequestType.iCycleTime = this.lstRecords[recIndex].UpdateInterval;
+                            objRequestType.intPriority = this.lstRecords[recIndex].Priority;
+                            objRequestType.fltLastUpdateTime = -MAX_TIMER_VAL - 100;
+                            if (objRequestType.iCycleTime > 0)
+                            {
+                                if (this.lstTimedRequests.Count > 0)
                                 {
-                                    if (this.lstTimedRequests[i - 1].fltLastUpdateTime < -MAX_TIMER_VAL)
+                                    int i = 0;
+                                    while (i < this.lstTimedRequests.Count)
                                     {
-                                        this.lstTimedRequests.Add(objRequestType);
-                                    }
-                                    else
-                                    {
+                                        if (this.lstTimedRequests[i].fltLastUpdateTime < -MAX_TIMER_VAL)
+                                        {
+                                            ++i;
+                                            continue;
+                                        }
+
                                         this.lstTimedRequests.Insert(i, objRequestType);
+                                        break;
+                                    }
+
+                                    if (i == this.lstTimedRequests.Count)
+                                    {
+                                        if (this.lstTimedRequests[i - 1].fltLastUpdateTime < -MAX_TIMER_VAL)
+                                        {
+                                            this.lstTimedRequests.Add(objRequestType);
+                                        }
+                                        else
+                                        {
+                                            this.lstTimedRequests.Insert(i, objRequestType);
+                                        }
                                     }
                                 }
-                            }
-                            else
-                            {
-                                this.lstTimedRequests.Add(objRequestType);
+                                else
+                                {
+                                    this.lstTimedRequests.Add(objRequestType);
+                                }
                             }
                         }
 
@@ -1418,6 +1431,10 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception)
             {
+                if (null != this.objTimer)
+                {
+                    this.objTimer.Start();
+                }
             }
         }
 
@@ -1915,6 +1932,12 @@ namespace DRAVEVIO.DTM500.Library
                                 //// transition 2
                                 gcRetCode = this.lstRecords[iUserlong].WriteRequest(ref intArrActualData);
 
+                                if (gcRetCode != GeneralCodes.S_OK || null == intArrActualData)
+                                {
+                                    gcRetCode = this.lstRecords[iUserlong].SetState(RecordState.WRITE_ERROR, gcRetCode);
+                                    break;
+                                }
+
                                 if (null != this.objICServerRequest)
                                 {
                                     if (this.objAppItemManger.IsFdtLocked)
@@ -2060,7 +2083,7 @@ namespace DRAVEVIO.DTM500.Library
             }
 
             ////all records were not sutaible for read/write operation
-            if (!matchFoundInReadWriteValue)
+            if (0 == recordNames.Count)
             {
                 enmRecSeqStatus = RecSeqStatus.ALL_RECORDS_INVALID;
             }
