@@ -145,18 +145,26 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return (IItem)this.lstSequenceItems[iIndex];
             }
-            // Inserts at iIndex, which moves later items up one slot. The name is mapped to iIndex
-            // as given, while FindItem searches with the upper-cased name.
+            // Inserts at iIndex, which moves later items up one slot. The upper-cased name is
+            // mapped to iIndex, and the indices of moved items are shifted to match.
             set
             {
                 this.lstSequenceItems.Insert(iIndex, (SequenceC)value);
-                if (this.objDictHandleNameCol.ContainsKey(value.ItemName))
+                foreach (string key in new List<string>(this.objDictHandleNameCol.Keys))
                 {
-                    this.objDictHandleNameCol[value.ItemName] = iIndex;
+                    if (this.objDictHandleNameCol[key] >= iIndex)
+                    {
+                        this.objDictHandleNameCol[key]++;
+                    }
+                }
+                string upKey = value.ItemName.ToUpper(new CultureInfo(this.intCountryCode));
+                if (this.objDictHandleNameCol.ContainsKey(upKey))
+                {
+                    this.objDictHandleNameCol[upKey] = iIndex;
                 }
                 else
                 {
-                    this.objDictHandleNameCol.Add(value.ItemName, iIndex);
+                    this.objDictHandleNameCol.Add(upKey, iIndex);
                 }
             }
         }
@@ -500,7 +508,7 @@ namespace DRAVEVIO.DTM500.Library
                     {
                         return RecSeqStatus.TOTAL_INVALID_RECORD;
                     }
-                    if (this.FindItem(sequenceName, out sequenceHandle) != GeneralCodes.E_NOERROR)
+                    if (this.FindItem(sequenceName, out sequenceHandle) != GeneralCodes.E_NOERROR || sequenceHandle < 0)
                     {
                         return RecSeqStatus.SEQUENCE_NOT_FOUND;
                     }
@@ -555,7 +563,7 @@ namespace DRAVEVIO.DTM500.Library
                         return RecSeqStatus.INVALID_PARAMETER;
                     }
 
-                    if (this.FindItem(sequenceName, out sequenceHandle) != GeneralCodes.E_NOERROR)
+                    if (this.FindItem(sequenceName, out sequenceHandle) != GeneralCodes.E_NOERROR || sequenceHandle < 0)
                     {
                         return RecSeqStatus.SEQUENCE_NOT_FOUND;
                     }
@@ -611,7 +619,7 @@ namespace DRAVEVIO.DTM500.Library
                         return RecSeqStatus.INVALID_PARAMETER;
                     }
 
-                    if (this.FindItem(sequenceName, out sequenceHandle) != GeneralCodes.E_NOERROR)
+                    if (this.FindItem(sequenceName, out sequenceHandle) != GeneralCodes.E_NOERROR || sequenceHandle < 0)
                     {
                         return RecSeqStatus.SEQUENCE_NOT_FOUND;
                     }
