@@ -197,6 +197,8 @@ namespace DRAVEVIO.DTM500.Library
                     catch (IOException exceptn)
                     {
                         DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.ERROR, exceptn.Message + exceptn.StackTrace);
+                        blnIsFirstRecord = true;
+                        throw;
                     }
                     catch (ArgumentException exceptn)
                     {
@@ -219,10 +221,12 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                fsLogtoFile = new FileStream(strTrendLogFileName, FileMode.Append);
-                StreamWriter strmWrtSearchText = new StreamWriter(fsLogtoFile, Encoding.Unicode);
-                strmWrtSearchText.WriteLine(Content);
-                strmWrtSearchText.Close();
+                using (fsLogtoFile = new FileStream(strTrendLogFileName, FileMode.Append))
+                {
+                    StreamWriter strmWrtSearchText = new StreamWriter(fsLogtoFile, Encoding.Unicode);
+                    strmWrtSearchText.WriteLine(Content);
+                    strmWrtSearchText.Close();
+                }
             }
             catch (IOException)
             {
