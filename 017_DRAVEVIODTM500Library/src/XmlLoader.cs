@@ -278,16 +278,28 @@ namespace DRAVEVIO.DTM500.Library
             {
                 DTGTrend.objDebugger.DTGTraceMessage(Constants.COMPONENTNAME, Severity.Error,
                     XException.Message + XException.StackTrace);
+                objTrend.intConfigCurveCount = 0;
+                objTrend.objDlg.DTGErrorMsg(Constants.COMPONENTNAME, SeverityLevel.Error,
+                    objTrend.objHelper.GetTextFromResource("DTGTrend_ConfigPath") +
+                    Constants.NEW_LINE + strPath + Constants.NEW_LINE + XException.Message);
             }
             catch (IndexOutOfRangeException IndexException)
             {
                 DTGTrend.objDebugger.DTGTraceMessage(Constants.COMPONENTNAME, Severity.Error,
                     IndexException.Message + IndexException.StackTrace);
+                objTrend.intConfigCurveCount = 0;
+                objTrend.objDlg.DTGErrorMsg(Constants.COMPONENTNAME, SeverityLevel.Error,
+                    objTrend.objHelper.GetTextFromResource("DTGTrend_ConfigPath") +
+                    Constants.NEW_LINE + strPath);
             }
             catch (NullReferenceException Nullexception)
             {
                 DTGTrend.objDebugger.DTGTraceMessage(Constants.COMPONENTNAME, Severity.Error,
                     Nullexception.Message + Nullexception.StackTrace);
+                objTrend.intConfigCurveCount = 0;
+                objTrend.objDlg.DTGErrorMsg(Constants.COMPONENTNAME, SeverityLevel.Error,
+                    objTrend.objHelper.GetTextFromResource("DTGTrend_ConfigPath") +
+                    Constants.NEW_LINE + strPath);
             }
         }
         /// <summary>
