@@ -43,14 +43,15 @@ namespace DRAVEVIO.DTM500.Library
 
 				if (directory.Exists)
 				{
-					var fileOutput = new System.IO.FileStream(fileName, System.IO.FileMode.Create);
-					var streamWriter = new System.IO.StreamWriter(fileOutput);
+					using (var fileOutput = new System.IO.FileStream(fileName, System.IO.FileMode.Create))
+					using (var streamWriter = new System.IO.StreamWriter(fileOutput))
+					{
+						streamWriter.WriteLine(GetCaption(resource));
+						streamWriter.WriteLine(userActionLog.UserActionLogInfo.ListToString());			
 
-					streamWriter.WriteLine(GetCaption(resource));
-					streamWriter.WriteLine(userActionLog.UserActionLogInfo.ListToString());			
-
-					streamWriter.Close();
-					fileOutput.Close();
+						streamWriter.Close();
+						fileOutput.Close();
+					}
 				}
 			}
 			catch	(System.Exception	exception)
