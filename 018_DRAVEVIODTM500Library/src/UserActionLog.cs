@@ -185,9 +185,19 @@ namespace DRAVEVIO.DTM500.Library
 		{
 			logCount = maxLogCount;
 
-			if (userActionLogInfo.Count > maxLogCount)
+			bool trimmed = false;
+
+			lock (userActionLogInfo)
 			{
-				userActionLogInfo.RemoveRange(maxLogCount, userActionLogInfo.Count - maxLogCount, false);
+				if (userActionLogInfo.Count > maxLogCount)
+				{
+					userActionLogInfo.RemoveRange(maxLogCount, userActionLogInfo.Count - maxLogCount, false);
+					trimmed = true;
+				}
+			}
+
+			if (trimmed)
+			{
 				NotifyOnLogUpdate(ListChangedType.Reset, null);
 			}
 		}
