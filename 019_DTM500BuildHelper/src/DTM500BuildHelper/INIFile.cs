@@ -187,7 +187,10 @@ namespace DTM500BuildHelper
                         sb.AppendLine(SectionOpenChar + s.Name + SectionCloseChar);
                     foreach (Key k in s.Keys)
                     {
-                        sb.AppendLine(k.Name + NameValueDelimChar + k.Value);
+                        if (k.Value == null)
+                            sb.AppendLine(k.Name);
+                        else
+                            sb.AppendLine(k.Name + NameValueDelimChar + k.Value);
                     }
                     sb.AppendLine();
                 }
@@ -276,6 +279,11 @@ namespace DTM500BuildHelper
         {
             Section newSec = new Section(SectionName);
             newSec = GetSection(SectionName);
+            if (newSec == null)
+            {
+                newSec = new Section(SectionName);
+                Sections.Add(newSec);
+            }
             Key newKey = new Key(KeyName, KeyValue);
 
             newSec.Keys.Add(newKey);
@@ -294,7 +302,7 @@ namespace DTM500BuildHelper
                 Section eSection;
 
                 eSection = (Section)myEnumerator.Current;
-                if (eSection.Name.ToLower() == SectionName.ToLower())
+                if (string.Equals(eSection.Name, SectionName, StringComparison.CurrentCultureIgnoreCase))
                     return (Section)myEnumerator.Current;
             }
 
