@@ -98,6 +98,7 @@ namespace DRAVEVIO.DTM500.Library
                 else
                 {
                     UnRegisterItems();
+                    return GeneralCodes.DLLLoadFailed;
                 }
 
                 //Operation state
@@ -127,6 +128,9 @@ namespace DRAVEVIO.DTM500.Library
 
                     for (int i = arrintItemHandle.GetLowerBound(0); i <= arrintItemHandle.GetUpperBound(0); i++)
                     {
+                        if (arrintItemHandle[i] == null)
+                            continue;
+
                         rc = (GeneralCodes)objAppletManager.fncUnRegisterViewAtAppletItem(intViewHandle, arrintItemHandle[i][0], false);
 
                         rc = (GeneralCodes)objAppletManager.fncUnRegisterViewAtAppletItem(intViewHandle, arrintItemHandle[i][1], false);
@@ -374,7 +378,7 @@ namespace DRAVEVIO.DTM500.Library
                                 if (lUserlong >= 100000 && lUserlong < 200000)
                                 {
                                     index = lUserlong - 100000;
-                                    objAppletManager.GetItemName(index, out IevName);
+                                    objAppletManager.GetItemName(lAppletItemHandle, out IevName);
                                     DTGUserCurveNew.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.Err, "Notifcation for X object:" + IevName);
 
                                     rc = objAppletManager.fncGetAsString(arrintItemHandle[index][0], ref strValue, false);
@@ -392,7 +396,7 @@ namespace DRAVEVIO.DTM500.Library
                                 else if (lUserlong >= 200000)
                                 {
                                     index = lUserlong - 200000;
-                                    objAppletManager.GetItemName(index, out IevName);
+                                    objAppletManager.GetItemName(lAppletItemHandle, out IevName);
                                     DTGUserCurveNew.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.Err, "Notifcation for Y object:" + IevName);
                                     rc = objAppletManager.fncGetAsString(arrintItemHandle[index][1], ref strValue, false);
                                     if (rc == GeneralCodes.OK)
@@ -441,6 +445,8 @@ namespace DRAVEVIO.DTM500.Library
                 DTGUserCurveNew.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.Err, "Error at LoadPointsFromAppletItems " + ex.Message);
                 throw;
             }
+
+            intVal = Math.Min(intVal, arrintItemHandle.Length);
 
             pointsarray = new double[2][];
             pointsarray[0] = new double[intVal];
