@@ -38,7 +38,7 @@ namespace DRAVEVIO.DTM500.Library
 
             for (int i = 0; i < noOfEntries; i++)
             {
-                inputList.RemoveAt(inputList.Count - 1);
+                inputList.RemoveAt(index);
             }
         }
     }
