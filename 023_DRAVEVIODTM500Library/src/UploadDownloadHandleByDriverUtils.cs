@@ -19,7 +19,14 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// responsabilitites cached for saving the time to each call on parsing of the string
         /// </summary>
+        [ThreadStatic]
         private static IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> responsibilitieses;
+
+        /// <summary>
+        /// response string from which the cached responsibilities were parsed
+        /// </summary>
+        [ThreadStatic]
+        private static string responsibilitiesSource;
 
         /** \brief Convert the response string to a list of OnlineParameterizeRequest and OnlineParameterizeResponsibilities
          * 
@@ -30,13 +37,14 @@ namespace DRAVEVIO.DTM500.Library
         */
         public static IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> GetResponsibilitiesFromString(string responseString)
         {
-            // cached value reuse it if not null
-            if (null != responsibilitieses)
+            // cached value reuse it if not null and parsed from the same string
+            if (null != responsibilitieses && string.Equals(responsibilitiesSource, responseString))
             {
                 return responsibilitieses;
             }
 
             responsibilitieses = new Dictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities>();
+            responsibilitiesSource = responseString;
 
             // if the driver uploadDownload handling support null return empty list to leave LibraryModule handling
             if (string.IsNullOrEmpty(responseString))
