@@ -421,7 +421,7 @@ namespace DRAVEVIO.DTM500.Library
                         string sConnectReqXml =
                             "<?xml version=\"1.0\"?>" +
                             "<FDT xmlns=\"x-schema:FDTHARTCommunicationSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\">" +
-                                "<ConnectRequest fdt:tag=\"" + strTagName + "\" preambleCount=\"" + DataReaderInstance.GetValue("Driver_PreambleCount") + "\" primaryMaster=\"" + sMasterType + "\" longFrameRequired=\"" + sLongFrame + "\"> " +
+                                "<ConnectRequest fdt:tag=\"" + System.Security.SecurityElement.Escape(strTagName) + "\" preambleCount=\"" + DataReaderInstance.GetValue("Driver_PreambleCount") + "\" primaryMaster=\"" + sMasterType + "\" longFrameRequired=\"" + sLongFrame + "\"> " +
                                     "<ShortAddress shortAddress=\"" + strPollAddr + "\"  /> " +
                                 "</ConnectRequest> " +
                             "</FDT>";
@@ -965,6 +965,7 @@ namespace DRAVEVIO.DTM500.Library
 
                         if ((tDevInfo.VendorID == devInfo.VendorID && tDevInfo.DeviceID == devInfo.DeviceID) || (devInfo.VendorID == 0 && devInfo.DeviceID == 0))
                         {
+                            devInfo = tDevInfo;
                             CServerResponse.ConnectResponse(Address, (Object)vendID_deviceId, ref Data, iResult);
                             ConnectFired = false;
                             if (AbortRequestedReady == true)
