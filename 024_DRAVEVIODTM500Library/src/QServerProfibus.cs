@@ -892,7 +892,7 @@ namespace DRAVEVIO.DTM500.Library
                     
                 if (iRetCode == (int)GeneralCodes.cypSuccess)
                 {
-                    if (dataLength == 0x2)
+                    if (blnDevIdRead && dataLength == 0x2)
                     {
                         short sMfrIdVal = 0;
                         Array.Reverse(byteArray);
@@ -911,7 +911,7 @@ namespace DRAVEVIO.DTM500.Library
                         RemoveRequestItem(PendingReqonQueue);
 
                     }
-                    else if (dataLength == 0x10)
+                    else if (!blnDevIdRead)
                     {
                         string strIODevIdVal = Encoding.ASCII.GetString(byteArray);
                         string strIODevId = strIODevIdVal.Trim('\0');
