@@ -58,6 +58,7 @@ namespace DRAVEVIO.DTM500.Library
                     if (fncResult != GeneralCodes.fncOK)
                     {
                         arrSequenceNames[intIteram] = String.Empty;
+                        intIteram--;
                         intSequenceCount--;
                         blnAdjustUsed = true;
                     }
@@ -71,11 +72,16 @@ namespace DRAVEVIO.DTM500.Library
                                 out arrSequenceNames[++intIteram]);
                             if (fncResult != GeneralCodes.fncOK)
                             {
-                                intIteram--;
                                 arrSequenceNames[intIteram] = String.Empty;
+                                intIteram--;
                                 intSequenceCount--;
                                 blnAdjustUsed = true;
                             }
+                        }
+                        else
+                        {
+                            intSequenceCount = intIteram + 1;
+                            blnAdjustUsed = true;
                         }
                     }
                 }
@@ -210,6 +216,15 @@ namespace DRAVEVIO.DTM500.Library
                             itemName = "&&Sequence_State&&" + strCurSequence;
                             fncResult = _appletItemManager.fncRegisterViewAtAppletItem(itemName,
                                                             false, intViewHdl, ref testHdl, USR_SEQUENCE_STATE, 0);
+                        }
+                        else if (blnSeqStateRegistered && intCurrSeqProgress >= 100)
+                        {
+                            itemName = "&&Sequence_State&&" + strCurSequence;
+                            if (_appletItemManager.GetItemHandle(itemName, out testHdl) == GeneralCodes.fncOK)
+                            {
+                                _appletItemManager.fncUnRegisterViewAtAppletItem(intViewHdl, testHdl, false);
+                            }
+                            blnSeqStateRegistered = false;
                         }
                         if (_getFrameDialogsEnabledDelegate() == ViewResult.ViewResultOK && !ShowProgressByDriver)
                         {
