@@ -572,8 +572,15 @@ namespace DRAVEVIO.DTM500.Library
 
                         // These two calls fill the write before-field and after-field arrays, not
                         // intArrWriteRequest.
-                        this.GetWriteRequestBeforeFields(ref objRecordNode, sBeforeFields);
-                        this.GetWriteRequestAfterFields(ref objRecordNode, sAfterFields);
+                        if (!this.GetWriteRequestBeforeFields(ref objRecordNode, sBeforeFields))
+                        {
+                            return false;
+                        }
+
+                        if (!this.GetWriteRequestAfterFields(ref objRecordNode, sAfterFields))
+                        {
+                            return false;
+                        }
                     }
 
                     /*Note::Currently for records only Fields In(After and Before Fields is Considered)*/
