@@ -80,6 +80,11 @@ namespace DRAVEVIO.DTM500.Library
                 Helper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.FATAL, objexcep.Message + "\n" + objexcep.Source);
                 return false;
             }
+            catch (NullReferenceException objNullExcep)
+            {
+                Helper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.FATAL, objNullExcep.Message + "\n" + objNullExcep.Source);
+                return false;
+            }
             return true;
 
         }
