@@ -190,7 +190,7 @@ namespace DRAVEVIO.DTM500.Library
                     }
                     foreach (Key objKeyValue in objSection.Keys)
                     {
-                        objResult.AppendLine(objKeyValue.Name + this.NameValueDelimChar + objKeyValue.Value);
+                        objResult.AppendLine(objKeyValue.Value == null ? objKeyValue.Name : objKeyValue.Name + this.NameValueDelimChar + objKeyValue.Value);
                     }
                     objResult.AppendLine();
                 }
