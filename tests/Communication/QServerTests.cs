@@ -177,6 +177,26 @@ namespace Tests.Communication
             Assert.Equal(1, objChannel.SessionCount);
         }
 
+        [Fact]
+        public void ProfibusConnectAcceptsADeviceIdShorterThanItsSixteenBytes()
+        {
+            string strPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(strPath, File.ReadAllText(Path.Combine(strBase, "Data", "Communication", "ProfibusTransmitter.xml")).Replace("50412D50524553535552450000000000", "50412D5052455353555245"));
+            lstFiles.Add(strPath);
+            Start(Protocol.ProfiBus, strPath);
+            objServer.ConnectRequest("5", new[] { "0x001A", "PA-PRESSURE", "16", "1" });
+            Assert.Equal(0, (int)objClient.WaitFor("Connect")[4]);
+        }
+
+        [Fact]
+        public void HartConnectSendsATagWithAnAmpersand()
+        {
+            Start(Protocol.Hart, "HartTransmitter.xml");
+            objServer.SetAddressInfo("P&ID-1", "0");
+            objServer.ConnectRequest("0", new[] { "0x1A", "0x0A" });
+            Assert.Equal(0, (int)objClient.WaitFor("Connect")[4]);
+        }
+
         // ---- Job 2: read and write through the queue ----
 
         [Fact]
