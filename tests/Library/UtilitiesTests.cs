@@ -101,14 +101,14 @@ namespace Tests.Library
         [Fact]
         public void UploadDownloadResponsibilitiesParseFormatAndAnswer()
         {
-            // the first string parsed is kept for the whole process (the code caches it)
             var driver = new Driver { Responsibilities = "ReadData=DRIVER_DTM,WriteData=LIBRARY_MODULE" };
             Assert.True(UploadDownloadHandleByDriverUtils.IsUploadDownloadSupportedByDriver(OnlineParameterizeRequest.ReadData, driver));
             Assert.False(UploadDownloadHandleByDriverUtils.IsUploadDownloadSupportedByDriver(OnlineParameterizeRequest.WriteData, driver));
             driver.Handler = null;
             Assert.False(UploadDownloadHandleByDriverUtils.IsUploadDownloadSupportedByDriver(OnlineParameterizeRequest.ReadData, driver));
 
-            var map = UploadDownloadHandleByDriverUtils.GetResponsibilitiesFromString("anything");
+            Assert.Empty(UploadDownloadHandleByDriverUtils.GetResponsibilitiesFromString("anything"));
+            var map = UploadDownloadHandleByDriverUtils.GetResponsibilitiesFromString("ReadData=DRIVER_DTM,WriteData=LIBRARY_MODULE");
             Assert.Equal("ReadData=DRIVER_DTM,WriteData=LIBRARY_MODULE", UploadDownloadHandleByDriverUtils.ResponsibilitiesToString(map));
 
             var own = new Dictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities>(map);
