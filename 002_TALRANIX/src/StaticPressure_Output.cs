@@ -34,9 +34,12 @@ namespace TALRANIX
 		/// <param name="disposing">any managed resource to be relinquished here</param>
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && (components != null))
+			if (disposing)
 			{
-				components.Dispose();
+				if (components != null)
+				{
+					components.Dispose();
+				}
 
 				if (objAppItems != null)
 				{
