@@ -458,8 +458,12 @@ namespace TALRANIX
         /// </summary>
         private void dtgButtonControl1_OkButtonClick(object sender, EventArgs e)
         {
+            DataState objCtrlModifiedStatus = dtgCtrlItemHandler1.ControlDataModifiedStatus();
             this.SaveChanges();
-            objSVItems.CloseActivex(strInvokeID);
+            if (objCtrlModifiedStatus != DataState.Invalid)
+            {
+                objSVItems.CloseActivex(strInvokeID);
+            }
         }
 
         /// <summary>
