@@ -709,7 +709,14 @@ namespace TALRANIX
                          {
                              this.blnFdtLocked = Convert.ToBoolean(objSVItems.GetItemCurrentValue("&&private_Fdt&&Locked"),
                                                                                              objAlwaysView.CurrentFrameCulture.NumberFormat);
-                             ApplyUserAccess();
+                             if (this.InvokeRequired)
+                             {
+                                 this.BeginInvoke(new MethodInvoker(() => { if (!blnDisposed) ApplyUserAccess(); }));
+                             }
+                             else
+                             {
+                                 ApplyUserAccess();
+                             }
                          }
                          break;
                      case "&&private&&Connect":                        
