@@ -81,13 +81,14 @@ namespace Tests.TALRANIX
         }
     }
 
-    /// <summary>The calibration window on a device that refuses writes to the lower balance points (slot 4 index 12 and 78) and the integration time (109).</summary>
+    /// <summary>The calibration window on a device that refuses writes to the lower balance points (slot 4 index 12 and 78), the static pressure's upper one (77) and the integration time (109).</summary>
     public class CalibrationRefusalTests : CalibrationWindowTests
     {
         protected override string DeviceData(string strData)
         {
             return strData.Replace("<Slot slot=\"4\" index=\"12\" ", "<Slot slot=\"4\" index=\"12\" readOnly=\"true\" ")
                           .Replace("<Slot slot=\"4\" index=\"78\" ", "<Slot slot=\"4\" index=\"78\" readOnly=\"true\" ")
+                          .Replace("<Slot slot=\"4\" index=\"77\" ", "<Slot slot=\"4\" index=\"77\" readOnly=\"true\" ")
                           .Replace("<Slot slot=\"4\" index=\"109\" ", "<Slot slot=\"4\" index=\"109\" readOnly=\"true\" ");
         }
 
@@ -129,6 +130,15 @@ namespace Tests.TALRANIX
             Refused("StaticPressure", "3");
             Until(() => Convert.ToDouble(CurrentValue("PT__STATIC_P_CAL_POINT_LO")) == 0.0);
             Assert.Equal(0f, Float(objChannel.Device.Read(4, 78)));
+        }
+
+        [Fact]
+        public void ARefusedStaticPressureUpperPointGetsTheDevicesValueBack()
+        {
+            OpenCalibration();
+            Refused("StaticPressure", "170", "txtUpperBalancePoint", "btnAdjustUpperBP");
+            Until(() => Convert.ToDouble(CurrentValue("PT__STATIC_P_CAL_POINT_HI")) == 160.0);
+            Assert.Equal(160f, Float(objChannel.Device.Read(4, 77)));
         }
 
         [Fact]

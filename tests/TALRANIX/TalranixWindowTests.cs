@@ -95,6 +95,17 @@ namespace Tests.TALRANIX
         }
 
         [Fact]
+        public void AnInvalidLockAnsweredNoKeepsTheWindowOpen()
+        {
+            Control objWindow = Open<global::TALRANIX.WriteProtection>();
+            Until(() => Find<DTGLblCmbUnit>(objWindow, "cboWriteLock").ComboValue == 2457);
+            Put("PB__WRITE_LOCKING", 1);
+            Answered("Invalid data", "No", () => Press(objWindow, "OK"));
+            Settled();
+            Assert.DoesNotContain(lstRequests, r => r.StartsWith("CloseActiveXControlRequest"));
+        }
+
+        [Fact]
         public void PnoIdSettingsWritesTheChangedIdentNumberSelector()
         {
             Control objWindow = Open<global::TALRANIX.PNO_ID_Settings>();
