@@ -155,9 +155,9 @@ namespace SYDENIX
         /// </summary>
         public static double ChangeUnitValueProfibus(double value, PROFIBUSUnitValue oldDim, PROFIBUSUnitValue newDim)
         {
-            // A zero value returns unchanged before either switch is entered, whatever the two
-            // units are.
-            if (value == 0) return value;
+            // A zero value returns unchanged before either switch is entered, unless a unit is a
+            // temperature, whose zero is offset.
+            if (value == 0 && (oldDim < PROFIBUSUnitValue.KELVIN || oldDim > PROFIBUSUnitValue.RANKINE) && (newDim < PROFIBUSUnitValue.KELVIN || newDim > PROFIBUSUnitValue.RANKINE)) return value;
             double valueTemp;
             double newValueTemp;
 
