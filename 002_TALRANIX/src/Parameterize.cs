@@ -1602,6 +1602,8 @@ namespace TALRANIX
             }
             catch (Exception ex)
             {
+                if (ex.InnerException == null)
+                    throw;
                 throw ex.InnerException;
             }
         }
