@@ -558,7 +558,7 @@ namespace TALRANIX
         private void NavigationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             dtgHeaderBar1.CheckNavigationButton = dtgHeaderBar1.NavigationToolStripMenuItem.Checked;
-            splitContainer1.Panel1Collapsed = dtgHeaderBar1.NavigationToolStripMenuItem.Checked;
+            splitContainer1.Panel1Collapsed = !dtgHeaderBar1.NavigationToolStripMenuItem.Checked;
         }
 
         private void HelpDTMToolStripMenuItem_Click(object sender, EventArgs e)
