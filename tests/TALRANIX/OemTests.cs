@@ -68,6 +68,8 @@ namespace Tests.TALRANIX
         public void TheOemWindowUploadsWritesTheSensorMaterialAndResetsTheHistoricInfo()
         {
             bool blnInit, blnMessage;
+            // an end user (the frame's default level) or a service user may only look; the OEM service level writes
+            Put("&&private&&UserLevel", (int)SV4USER.SV4USER_OEM_USER);
             global::TALRANIX.Oem objWindow = Open(Password("oem"), out blnInit, out blnMessage);
             Assert.True(blnInit);
             Assert.False(blnMessage);
@@ -90,6 +92,16 @@ namespace Tests.TALRANIX
                 ((Button)objWindow.Controls.Find(t.Item1, true).Single()).PerformClick();
                 Until(() => objChannel.Device.Read(4, 123)[0] == t.Item2);
             }
+        }
+
+        [Fact]
+        public void AnEndUserMayOnlyCloseTheOemWindow()
+        {
+            bool blnInit, blnMessage;
+            global::TALRANIX.Oem objWindow = Open(Password("oem"), out blnInit, out blnMessage);
+            Assert.True(blnInit);
+            Button[] btnShown = objWindow.Controls.Find("dtgButtonControl1", true).Single().Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().Where(b => b.Visible).ToArray();
+            Assert.Equal(new[] { "Close" }, btnShown.Select(b => b.Text));
         }
 
         [Fact]
