@@ -47,6 +47,13 @@ namespace Tests.HART264Tests
         }
 
         [Fact]
+        public void AZeroTemperatureConvertsByItsOffset()
+        {
+            Assert.Equal(273.15, Helper.ChangeUnitValueHart(0, 32, 35), 6);
+            Assert.Equal(-17.777778, Helper.ChangeUnitValueHart(0, 33, 32), 6);
+        }
+
+        [Fact]
         public void AbortOfAResponseCodeAbortsTheDownloadAndRestartsTheUpload()
         {
             objMessages.Answer = "Abort";

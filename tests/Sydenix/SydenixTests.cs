@@ -173,6 +173,12 @@ namespace Tests.Sydenix
         }
 
         [Fact]
+        public void AZeroTemperatureConvertsByItsOffset()
+        {
+            Assert.Equal(273.15, SYDENIX.Helper.ChangeUnitValueProfibus(0, SYDENIX.PROFIBUSUnitValue.CELCIUS, SYDENIX.PROFIBUSUnitValue.KELVIN), 6);
+        }
+
+        [Fact]
         public void TagAndDescriptorFollowTheFramesTagAndTheCountryCodeSwitchesTheTexts()
         {
             CreateConnected();
