@@ -378,7 +378,7 @@ namespace TALRANIX
             }
             catch (NullReferenceException ex)
             {
-                CloseOnError(ex);
+                DebugTrace.LogError(strComponentName, "Error occured in dtgButtonControl1_CancelButtonClick:" + ex.Message);
             }
         }
 
