@@ -486,7 +486,7 @@ namespace TALRANIX
             }
             catch (System.NullReferenceException exp)
             {
-                this.CloseOnError(exp);
+                DebugTrace.LogError(this.strComponentName, "Error occured in dtgButtonControl1_CancelButtonClick:" + exp.Message);
             }
         }
 
