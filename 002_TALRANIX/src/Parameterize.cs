@@ -1974,7 +1974,7 @@ namespace TALRANIX
             }
             catch (NullReferenceException ex)
             {
-                CloseOnError(ex);
+                DebugTrace.LogError(strComponentName, "Error occured in dtgButtonControl1_CancelButtonClick:" + ex.Message);
             }
         }
 
