@@ -228,7 +228,7 @@ namespace FEX100
             System.Drawing.Icon objIcon = this.LoadResIcon(ResourceId);
             if (objIcon == null)
             {
-                return this.LoadResIcon(ResourceId);
+                return objResourseServer.GetIcon(ResourceId);
             }
             return objIcon;
         }
@@ -238,7 +238,7 @@ namespace FEX100
             System.Drawing.Image objImage = this.LoadResImage(ResourceId);
             if (objImage == null)
             {
-                return this.LoadResImage(ResourceId);
+                return objResourseServer.GetImage(ResourceId);
             }
             return objImage;
         }
