@@ -14,7 +14,7 @@ namespace FEX100
                 if (null == objdtgItems)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforSingleDataAccess");
-                    return true;
+                    return false;
                 }
 
                 bool isModified = false;
