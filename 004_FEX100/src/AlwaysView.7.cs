@@ -34,7 +34,7 @@ namespace FEX100
             if (objdtgItems == null)
             {
                 objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.ERROR, "dtgItems is null in IDTMStartAlwaysCallback.GetOnlineDeviceStatus");
-                return true; //Just return as nothing can be checked here.
+                return false; //Nothing can be checked here.
             }
 
             bool status = true;
