@@ -101,7 +101,7 @@ namespace FEX300
             {
                 // report programming error
                 objDlg.DTGErrorMsg(COMPONENT_NAME,SeverityLevel.CRITICAL,"dtgItems is null in IDTMStartAlwaysCallback.GetOnlineDeviceStatus");                 
-                return true;
+                return false;
             }
             bool blnResult = true;
             double dblvalue = 0;
