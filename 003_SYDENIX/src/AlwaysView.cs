@@ -1657,7 +1657,7 @@ namespace SYDENIX
             //check null
             if (arrBase == null || arrCmp == null)
             {
-                return false;
+                return arrBase == arrCmp;
             }
 
             //check length
