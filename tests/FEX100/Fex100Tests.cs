@@ -163,6 +163,17 @@ namespace Tests.Fex100
         }
 
         [Fact]
+        public void TheOnlineSingleDataAccessListsTheDeviceTagNotTheEditedOne()
+        {
+            Connect();
+            Upload();
+            objItems.PutItemValue("tag", "EDITED");
+            DatasetItem[] arrData = null;
+            Assert.True(objDtm.FetchDatasetforSingleDataAccess(ref arrData, SingleDataAccessType.SurveyOnline));
+            Assert.Contains(arrData, d => d.Parameter == "tag" && d.Value.Trim() == "FT-100");
+        }
+
+        [Fact]
         public void VerifyAndUpdateListsAValueOutsideItsRangeAndTheViewStillRescalesOnAUnitChange()
         {
             Connect();
