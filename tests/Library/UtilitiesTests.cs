@@ -76,6 +76,10 @@ namespace Tests.Library
             var again = new INIFile(file);
             Assert.Equal(new[] { "FEX100", "FEX300" }, again.Sections.Select(s => s.Name));
             Assert.Equal("FEX300", again.GetSection("FEX300").Keys.Single().Value);
+
+            File.WriteAllText(file, "[LIB]\r\n; kept as written\r\nDTMName=Library\r\n\r\n");
+            new INIFile(file).SaveFile();
+            Assert.Equal("[LIB]\r\n; kept as written\r\nDTMName=Library\r\n\r\n", File.ReadAllText(file).Replace(Environment.NewLine, "\r\n"));
         }
 
         [Fact]
@@ -86,6 +90,8 @@ namespace Tests.Library
             var reader = new XmlDataReader(file);
             Assert.Equal("500", reader.GetValue("Poll_TAGInterval"));
             Assert.Equal(string.Empty, reader.GetValue("Missing"));
+            File.WriteAllText(file, "<?xml version=\"1.0\"?><Data><Poll_TAGInterval>500</Poll_TAGInterval></Data>");
+            Assert.Equal("500", new XmlDataReader(file).GetValue("Poll_TAGInterval"));
         }
 
         class Driver : IExposed
