@@ -76,16 +76,19 @@ namespace TALRANIX
             try
             {
                 RegistryKey regKey = Registry.ClassesRoot.OpenSubKey("CLSID\\" + type.GUID.ToString("B"), true);
-                regKey.CreateSubKey("Control");
-                regKey.CreateSubKey("Implemented Categories\\{40FC6ED4-2438-11CF-A3DB-080036F12502}");
+                regKey.CreateSubKey("Control").Close();
+                regKey.CreateSubKey("Implemented Categories\\{40FC6ED4-2438-11CF-A3DB-080036F12502}").Close();
                 RegistryKey miscKey = regKey.CreateSubKey("MiscStatus");
                 miscKey.SetValue("", "131457");
+                miscKey.Close();
                 RegistryKey typeLibKey = regKey.CreateSubKey("TypeLib");
                 typeLibKey.SetValue("", System.Runtime.InteropServices.Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
+                typeLibKey.Close();
                 CultureInfo inv = CultureInfo.InvariantCulture;
                 Version ver = type.Assembly.GetName().Version;
                 RegistryKey versionKey = regKey.CreateSubKey("Version");
                 versionKey.SetValue("", ver.Major.ToString(inv) + "." + ver.Minor.ToString(inv));
+                versionKey.Close();
                 regKey.Close();
             }
             catch (System.Security.SecurityException)
