@@ -132,13 +132,22 @@ namespace TALRANIX
             {
                 //Reflection (C#) 
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("CLSID\\" + type.GUID.ToString("B"), true);
-                rk.CreateSubKey("Control");
-                rk.CreateSubKey("Implemented Categories\\{40FC6ED4-2438-11CF-A3DB-080036F12502}");
-                rk.CreateSubKey("MiscStatus").SetValue("", "131457");
-                rk.CreateSubKey("TypeLib").SetValue("", System.Runtime.InteropServices.Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
+                rk.CreateSubKey("Control").Close();
+                rk.CreateSubKey("Implemented Categories\\{40FC6ED4-2438-11CF-A3DB-080036F12502}").Close();
+                using (Microsoft.Win32.RegistryKey subKey = rk.CreateSubKey("MiscStatus"))
+                {
+                    subKey.SetValue("", "131457");
+                }
+                using (Microsoft.Win32.RegistryKey subKey = rk.CreateSubKey("TypeLib"))
+                {
+                    subKey.SetValue("", System.Runtime.InteropServices.Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
+                }
                 System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.InvariantCulture;
                 System.Version version = type.Assembly.GetName().Version;
-                rk.CreateSubKey("Version").SetValue("", version.Major.ToString(ci) + "." + version.Minor.ToString(ci));
+                using (Microsoft.Win32.RegistryKey subKey = rk.CreateSubKey("Version"))
+                {
+                    subKey.SetValue("", version.Major.ToString(ci) + "." + version.Minor.ToString(ci));
+                }
                 rk.Close();
 
             }
