@@ -569,7 +569,9 @@ namespace TALRANIX
         void CloseOnError(NullReferenceException ex)
         {
             //Call the message function DTGErrorMsg
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            if (objDlg == null)
+                objDlg = Dlg.GetInstance;
+            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, objAlwaysView != null ? objAlwaysView.LoadResString("DTM_FATAL_ERROR") : ex.Message);
             DebugTrace.LogError(strComponentName, "Exception:"+ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :"+ex.StackTrace);
         }
