@@ -447,7 +447,9 @@ namespace TALRANIX
         /// </summary>
         private void CloseOnError(System.NullReferenceException ex)
         {
-            objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_H1, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            if (objDlg == null)
+                objDlg = Dlg.GetInstance;
+            objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.DTG_H1, objAlwaysView != null ? objAlwaysView.LoadResString("DTM_FATAL_ERROR") : ex.Message);
             this.dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
             DebugTrace.LogError(this.strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(this.strComponentName, "Stack Trace :" + ex.StackTrace);
