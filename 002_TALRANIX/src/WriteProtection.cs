@@ -297,7 +297,9 @@ namespace TALRANIX
         /// <param name="ex">Object of NullReferenceException</param>
         private void CloseOnError(NullReferenceException ex)
         {
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.CRITICAL, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            if (objDlg == null)
+                objDlg = Dlg.GetInstance;
+            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.CRITICAL, objAlwaysView != null ? objAlwaysView.LoadResString("DTM_FATAL_ERROR") : ex.Message);
             dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
