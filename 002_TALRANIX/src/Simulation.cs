@@ -401,7 +401,14 @@ namespace TALRANIX
                 {
                     case "&&private_Fdt&&Locked":
                         blnFdtLocked = Convert.ToBoolean(objSvItems.GetItemCurrentValue("&&private_Fdt&&Locked"), objAlwaysView.CurrentFrameCulture.NumberFormat);
-                        this.ApplyUserAccess();
+                        if (this.InvokeRequired)
+                        {
+                            this.BeginInvoke(new MethodInvoker(() => { if (!this.IsDisposed) this.ApplyUserAccess(); }));
+                        }
+                        else
+                        {
+                            this.ApplyUserAccess();
+                        }
                         break;
                     case "&&private&&Connect":
                         ConnectState isapmconnected = (ConnectState)Convert.ToInt16(varAppItemValue, objCurrentFrameCulture);
