@@ -1293,7 +1293,14 @@ namespace TALRANIX
                     case "&&private_Fdt&&Locked":
                         blnFdtLocked = Convert.ToBoolean(objSvItems.GetItemCurrentValue("&&private_Fdt&&Locked"), objAlwaysView.CurrentFrameCulture.NumberFormat);
                         ParamCommonObjects.FDTLock = this.blnFdtLocked;
-                        this.ApplyUserAccess();
+                        if (this.InvokeRequired)
+                        {
+                            this.BeginInvoke(new MethodInvoker(() => { if (!this.IsDisposed) this.ApplyUserAccess(); }));
+                        }
+                        else
+                        {
+                            this.ApplyUserAccess();
+                        }
                         break;
                     case "&&private&&CurrentSource":
                         this.dblDataSet = Convert.ToDouble(value, objAlwaysView.CurrentFrameCulture);
