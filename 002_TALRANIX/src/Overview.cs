@@ -1,5 +1,5 @@
 /*
- * Parameterize page "Overview" (issue 16): the process values of the device with a button per value
+ * Parameterize page "Overview": the process values of the device with a button per value
  * that opens its process variable page (PV, and static pressure for the modules that measure it).
  * The buttons raise OnOverviewButtonClicked with the page name as sender and "PV" or "StaticPres"
  * as control name, which Parameterize turns into the page shown.
@@ -143,7 +143,7 @@ namespace TALRANIX
         #endregion
     }
 
-    /// <summary>The item-bound controls of the pages written for issue 16, laid out one per row.</summary>
+    /// <summary>The item-bound controls of the Parameterize pages, laid out one per row.</summary>
     internal static class PageControls
     {
         /// <summary>A label, value and unit bound to the items strValue and strUnit (unit item optional).</summary>

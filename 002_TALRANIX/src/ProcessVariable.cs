@@ -1,5 +1,5 @@
 /*
- * Parameterize page "Process variable" of the differential pressure (PDP; issue 16): the counterpart
+ * Parameterize page "Process variable" of the differential pressure (PDP): the counterpart
  * of StaticPressure_ProcessVariable for the primary value. Scaling by value input (LRV/URV typed in,
  * written with the window) or by process pressure transfer (Set LRV / Set URV take the present
  * pressure PT__SECONDARY_VALUE_1_Value, as the static pressure page takes its own: sequences

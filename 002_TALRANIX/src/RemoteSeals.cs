@@ -1,5 +1,5 @@
 /*
- * Parameterize page "Remote seals" (issue 16): the remote seals of the transmitter (number, type,
+ * Parameterize page "Remote seals": the remote seals of the transmitter (number, type,
  * material, filling fluid; the PT__REMOTE_SEALS_* items), bound by the window's DTGCtrlItemHandler.
  * The window shows the page's tree node only when the device has remote seals; ApplyRules shows the
  * seal details only then too.

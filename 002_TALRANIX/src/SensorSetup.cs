@@ -1,5 +1,5 @@
 /*
- * Parameterize page "Sensor setup" (issue 16): the sensor of the transmitter as the device reports it
+ * Parameterize page "Sensor setup": the sensor of the transmitter as the device reports it
  * (type, unit, sensor limits, maximum static pressure), bound to its items by the window's
  * DTGCtrlItemHandler. ApplyRules shows the maximum static pressure only for the modules that measure
  * static pressure and reports that row to the window's tree like the other pages' groups.

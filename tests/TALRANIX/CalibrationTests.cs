@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests.TALRANIX
 {
-    /// <summary>The calibration window (issue 17) opened as the frame opens it, on the DTM connected to the PA device.</summary>
+    /// <summary>The calibration window opened as the frame opens it, on the DTM connected to the PA device.</summary>
     public abstract class CalibrationWindowTests : PaWindowTests
     {
         protected Control objWindow;

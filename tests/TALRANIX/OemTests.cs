@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.TALRANIX
 {
-    /// <summary>The PA pressure DTM's OEM window (issue 17) opened on the frame's route: OEM login, upload, sensor material write, historic info resets.</summary>
+    /// <summary>The PA pressure DTM's OEM window opened on the frame's route: OEM login, upload, sensor material write, historic info resets.</summary>
     public class OemTests : PaWindowTests
     {
         /// <summary>The password Dlg accepts for a generic user: the first two bytes of the name's SHA-1, in decimal.</summary>

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.TALRANIX
 {
-    /// <summary>The PA pressure DTM's Simulation window (issue 17) opened on the frame's route: input and output simulation on and off, close while active.</summary>
+    /// <summary>The PA pressure DTM's Simulation window opened on the frame's route: input and output simulation on and off, close while active.</summary>
     [Collection("ProcessWide")]
     public class SimulationTests : PaWindowTests, IDisposable
     {
