@@ -1,6 +1,6 @@
 /*
  * The part of Helper that the device description parser uses: loading the SVD document and the
- * shared trace object. Other folders (017, 024) hold other parts of Helper.
+ * shared trace object. Helper.Trend.cs and Helper.Communication.cs hold its other parts.
  */
 using System;
 using System.IO;
