@@ -120,34 +120,32 @@ namespace TALRANIX
                 Registry.ClassesRoot.OpenSubKey("CLSID\\" + type.GUID.ToString("B"), true))
                 {
 
-                // [HKEY_CLASSES_ROOT\ClassID\Implemented Categories] - Implemented Categories. Category ID of 
-                // .NET Control Category GUID is as {40FC6ED4-2438-11CF-A3DB-080036F12502}
-                key.CreateSubKey("Control").Close();
-                key.CreateSubKey("Implemented Categories\\{40FC6ED4-2438-11CF-A3DB-080036F12502}").Close();
+                    // [HKEY_CLASSES_ROOT\ClassID\Implemented Categories] - Implemented Categories. Category ID of 
+                    // .NET Control Category GUID is as {40FC6ED4-2438-11CF-A3DB-080036F12502}
+                    key.CreateSubKey("Control").Close();
+                    key.CreateSubKey("Implemented Categories\\{40FC6ED4-2438-11CF-A3DB-080036F12502}").Close();
 
-                // [HKEY_CLASSES_ROOT\CLSID\{Control CLSID}\MiscStatus] - Setting Status bitflag.
-                using (RegistryKey subKey = key.CreateSubKey("MiscStatus"))
-                {
-                    subKey.SetValue("", "131457");
-                }
+                    // [HKEY_CLASSES_ROOT\CLSID\{Control CLSID}\MiscStatus] - Setting Status bitflag.
+                    using (RegistryKey subKey = key.CreateSubKey("MiscStatus"))
+                    {
+                        subKey.SetValue("", "131457");
+                    }
 
-                // [HKEY_CLASSES_ROOT\CLSID\{Control CLSID}\TypeLib] - Type Library ID
-                using (RegistryKey subKey = key.CreateSubKey("TypeLib"))
-                {
-                    subKey.SetValue("",
-                        Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
-                }
+                    // [HKEY_CLASSES_ROOT\CLSID\{Control CLSID}\TypeLib] - Type Library ID
+                    using (RegistryKey subKey = key.CreateSubKey("TypeLib"))
+                    {
+                        subKey.SetValue("",
+                            Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
+                    }
 
-                // [HKEY_CLASSES_ROOT\CLSID\{Control CLSID}\Version] - Version of ControlAssembly
-                System.Globalization.CultureInfo info = System.Globalization.CultureInfo.InvariantCulture;
-                Version version = type.Assembly.GetName().Version;
-                using (RegistryKey subKey = key.CreateSubKey("Version"))
-                {
-                    subKey.SetValue("", version.Major.ToString(info) + "." +
-                        version.Minor.ToString(info));
-                }
-
-                key.Close();
+                    // [HKEY_CLASSES_ROOT\CLSID\{Control CLSID}\Version] - Version of ControlAssembly
+                    System.Globalization.CultureInfo info = System.Globalization.CultureInfo.InvariantCulture;
+                    Version version = type.Assembly.GetName().Version;
+                    using (RegistryKey subKey = key.CreateSubKey("Version"))
+                    {
+                        subKey.SetValue("", version.Major.ToString(info) + "." +
+                            version.Minor.ToString(info));
+                    }
                 }
             }
             catch (System.Security.SecurityException)

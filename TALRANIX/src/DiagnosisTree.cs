@@ -556,47 +556,45 @@ namespace TALRANIX
                         {
                             node.Checked = diagProperties.InitialCheckState;
                         }
+                        if (this.objControlType == DiagnosisControlType.Configure)
                         {
-                            if (this.objControlType == DiagnosisControlType.Configure)
+                            if (node.ImageIndex == 1)
                             {
-                                if (node.ImageIndex == 1)
-                                {
-                                    node.ImageIndex = 0;
-                                    node.SelectedImageIndex = 0;
-                                }
-                                if (diagProperties.objSvItemConfigEnable != null)
-                                {
-                                    if (!discard)
-                                    {
-                                        objDtgItems.PutItemValue(diagProperties.objSvItemConfigEnable.ItemName, node.Checked);
-                                    }
-                                    else
-                                    {
-                                        objDtgItems.PutItemValue(diagProperties.objSvItemConfigEnable.ItemName,diagProperties.InitialCheckState);                                  
-                                    }
-                                }
-                            }                           
-                            else if (this.objControlType == DiagnosisControlType.OverviewSimulation)
+                                node.ImageIndex = 0;
+                                node.SelectedImageIndex = 0;
+                            }
+                            if (diagProperties.objSvItemConfigEnable != null)
                             {
-                                if (node.ImageIndex == 1)
+                                if (!discard)
                                 {
-                                    node.ImageIndex = 2;
-                                    node.SelectedImageIndex = 2;
+                                    objDtgItems.PutItemValue(diagProperties.objSvItemConfigEnable.ItemName, node.Checked);
                                 }
-                                if (diagProperties.objSvItemSimlnEnable != null)
+                                else
                                 {
-                                    if (!discard)
-                                    {
-                                        objDtgItems.PutItemValue(diagProperties.objSvItemSimlnEnable.ItemName, node.Checked);
-                                    }
-                                    else
-                                    {
-                                        objDtgItems.PutItemValue(diagProperties.objSvItemSimlnEnable.ItemName, diagProperties.InitialCheckState);                                    
-                                    }
+                                    objDtgItems.PutItemValue(diagProperties.objSvItemConfigEnable.ItemName,diagProperties.InitialCheckState);                                  
                                 }
                             }
-                            diagProperties.InitialCheckState = node.Checked;
+                        }                           
+                        else if (this.objControlType == DiagnosisControlType.OverviewSimulation)
+                        {
+                            if (node.ImageIndex == 1)
+                            {
+                                node.ImageIndex = 2;
+                                node.SelectedImageIndex = 2;
+                            }
+                            if (diagProperties.objSvItemSimlnEnable != null)
+                            {
+                                if (!discard)
+                                {
+                                    objDtgItems.PutItemValue(diagProperties.objSvItemSimlnEnable.ItemName, node.Checked);
+                                }
+                                else
+                                {
+                                    objDtgItems.PutItemValue(diagProperties.objSvItemSimlnEnable.ItemName, diagProperties.InitialCheckState);                                    
+                                }
+                            }
                         }
+                        diagProperties.InitialCheckState = node.Checked;
                         if (node.Nodes.Count > 0)
                         {
                             updateCheckState(node, discard);

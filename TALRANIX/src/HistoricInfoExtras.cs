@@ -376,14 +376,14 @@ namespace TALRANIX
 
             if (objAlwaysView == null || objAlwaysView.ModuleType == ModuleSensorType.StaticPressure || objAlwaysView.ModuleType == ModuleSensorType.ExtendedStaticPressure)
             {
-            this.txtMinStaticPV.CycleTimeText = 10;
-            this.txtMinStaticPV.CycleTimeUnit = 10;
-            this.txtMinStaticPV.SetIcon = ParameterIcon.PARAMETER;
-            this.txtMinStaticPV.Register(objAppletItemManager, this);
-            this.txtMaxStaticPV.CycleTimeText = 10;
-            this.txtMaxStaticPV.CycleTimeUnit = 10;
-            this.txtMaxStaticPV.SetIcon = ParameterIcon.PARAMETER;
-            this.txtMaxStaticPV.Register(objAppletItemManager, this);
+                this.txtMinStaticPV.CycleTimeText = 10;
+                this.txtMinStaticPV.CycleTimeUnit = 10;
+                this.txtMinStaticPV.SetIcon = ParameterIcon.PARAMETER;
+                this.txtMinStaticPV.Register(objAppletItemManager, this);
+                this.txtMaxStaticPV.CycleTimeText = 10;
+                this.txtMaxStaticPV.CycleTimeUnit = 10;
+                this.txtMaxStaticPV.SetIcon = ParameterIcon.PARAMETER;
+                this.txtMaxStaticPV.Register(objAppletItemManager, this);
             }
 
             blnRegistered = true;
