@@ -105,17 +105,17 @@ namespace TALRANIX
         #region IResource
         Icon IResource.GetIconFromResource(string ResourceId)
         {
-            return ((IResource)(object)objAlwaysView).GetIconFromResource(ResourceId);
+            return ((IResource)objAlwaysView).GetIconFromResource(ResourceId);
         }
 
         Image IResource.GetImageFromResource(string ResourceId)
         {
-            return ((IResource)(object)objAlwaysView).GetImageFromResource(ResourceId);
+            return ((IResource)objAlwaysView).GetImageFromResource(ResourceId);
         }
 
         string IResource.GetTextFromResource(string ResourceId)
         {
-            return ((IResource)(object)objAlwaysView).GetTextFromResource(ResourceId);
+            return ((IResource)objAlwaysView).GetTextFromResource(ResourceId);
         }
 
         void IResource.NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError)

@@ -74,7 +74,7 @@ namespace TALRANIX
         bool IDtmActiveXControl.Init(string invokeId, string functionCall, IDtm dtm)
         {
             IFDTManagerCallback objFDTManagerRef = dtm as IFDTManagerCallback;
-            objAlwaysView = (IAlwaysView)(object)objFDTManagerRef.FetchStartAlwaysView();
+            objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
             IView objIView = this;
             if (!objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall))
             {

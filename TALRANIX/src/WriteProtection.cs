@@ -721,7 +721,7 @@ namespace TALRANIX
                 bool bSuccess = false;
                 /* Fetch CallBack interface for ALWAYSVIEW and GeneralInterface */
                 IDTMStartAlwaysCallback iDTMAlways = objFDTManagerRef.FetchStartAlwaysView();
-                objAlwaysView = (IAlwaysView)(object)iDTMAlways;
+                objAlwaysView = (IAlwaysView)iDTMAlways;
                 objIView = this;
                 bSuccess = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
                 if (!bSuccess)
@@ -788,7 +788,7 @@ namespace TALRANIX
             {
                 return null;
             }
-            return ((IResource)(object)objAlwaysView).GetIconFromResource(ResourceId);
+            return ((IResource)objAlwaysView).GetIconFromResource(ResourceId);
         }
         /// <summary>
         /// The Event When FDT Calls GetImageFromResource.This method is used to get Image of a File.
@@ -801,7 +801,7 @@ namespace TALRANIX
             {
                 return null;
             }
-            return ((IResource)(object)objAlwaysView).GetImageFromResource(ResourceId);
+            return ((IResource)objAlwaysView).GetImageFromResource(ResourceId);
         }
         /// <summary>
         /// Method to get the Locale text resource handling.
@@ -814,7 +814,7 @@ namespace TALRANIX
             {
                 return null;
             }
-            return ((IResource)(object)objAlwaysView).GetTextFromResource(ResourceId);
+            return ((IResource)objAlwaysView).GetTextFromResource(ResourceId);
         }
         /// <summary>
         /// The Event When FDT Calls NextClickedinEasySetup.In This method to set NextControl index, if this control is last control and also 
