@@ -40,7 +40,7 @@ namespace Tests.Applet
         }
     }
 
-    /// <summary>The host's instance-data store (until the frame's stand-in comes).</summary>
+    /// <summary>The host's instance-data store.</summary>
     internal sealed class Store : IFbInstanceData
     {
         public readonly Dictionary<string, string> Data = new Dictionary<string, string>();
