@@ -1227,7 +1227,10 @@ namespace DRAVEVIO.DTM500.Library
                     xmlDocConfig = new XmlDocument();
                     xmlDocConfig.Load(DTM500Config.CONFIG_FILE_PATH);
                     nodePath = xmlDocConfig.SelectSingleNode(XPATH_POPUPMESSAGEWAITTIME);
-                    PopUpMessageWaitingTime = nodePath.InnerText;
+                    if (nodePath != null)
+                    {
+                        PopUpMessageWaitingTime = nodePath.InnerText;
+                    }
                 }
                 catch (XmlException xmlExc)
                 {

@@ -230,6 +230,18 @@ namespace Tests.Dlg
         {
             Assert.True(File.Exists(Path.Combine(D.GetInstallationRoot, "XML", "DTGCServerHART.xml")));
             Assert.Equal(25, D.GetPopUpMessageWaitTime);
+            // a configuration without the wait time gives the default
+            string strConfig = DTM500Config.CONFIG_FILE_PATH;
+            string strOriginal = File.ReadAllText(strConfig);
+            File.WriteAllText(strConfig, strOriginal.Replace("<PopUpMessageWaitTime>25</PopUpMessageWaitTime>", ""));
+            try
+            {
+                Assert.Equal(25, D.GetPopUpMessageWaitTime);
+            }
+            finally
+            {
+                File.WriteAllText(strConfig, strOriginal);
+            }
             // big-endian double 1.5
             int[] intBytes = { 0x3F, 0xF8, 0, 0, 0, 0, 0, 0 };
             Assert.Equal(1.5.ToString(D.GetOSCultureInfo), D.ByteToDouble(ref intBytes));
