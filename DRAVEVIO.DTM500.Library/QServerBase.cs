@@ -860,9 +860,9 @@ namespace DRAVEVIO.DTM500.Library
                             if (intIndex < objReqQueue.Count)
                             {
                                 // Checks against the current count before removing; when intIndex
-                                // is past the end, the entry one lower is removed instead. Every
-                                // removal also clears the in-progress flag, so after an empty the
-                                // next StartQueue can dispatch.
+                                // is past the end, the entry one lower is removed instead. Removing
+                                // the head, the entry in flight, clears the in-progress flag, so
+                                // after an empty the next StartQueue can dispatch.
                                 objReqQueue.RemoveAt(intIndex);
                             }
                             else
@@ -873,8 +873,11 @@ namespace DRAVEVIO.DTM500.Library
 
                             //Ref Source Corrective action
 
-                            blnRequestIsInProgress = false;
-                            objDebugger.DTGTraceMessage(strComponenetName, Severity.informational, "Queue State:In empty queue blnRequestIsInProgress set to false");
+                            if (intIndex == 0)
+                            {
+                                blnRequestIsInProgress = false;
+                                objDebugger.DTGTraceMessage(strComponenetName, Severity.informational, "Queue State:In empty queue blnRequestIsInProgress set to false");
+                            }
 
                         }
                         catch (IndexOutOfRangeException)//Target update to DRAVEVIO.DTM500.Library

@@ -312,6 +312,48 @@ namespace Tests.Communication
             Assert.Equal(new object[] { intOnB, 0 }, new[] { objOnB[1], objOnB[2] });
         }
 
+        [Fact]
+        public void AFlushKeepsTheRequestInFlightAndSendsItOnce()
+        {
+            ConnectHart();
+            objChannel.ResponseDelay = 500;
+            CountingChannel objCounting = new CountingChannel(objChannel);
+            objServer.SetCommunication(objCounting);
+            int[] intNumbers = new int[4];
+            int[] intCmd1 = { 1, 0 };
+            int[] intCmd12 = { 12, 0 };
+            objServer.ReadIORequest(ref intCmd1, ref intNumbers[0]);
+            objServer.ReadIORequest(ref intCmd12, ref intNumbers[1]);
+            objServer.ReadIORequest(ref intCmd1, ref intNumbers[2]);
+            Thread.Sleep(200);
+            Assert.Equal(GeneralCodes.S_OK, objServer.FlushCServerQueue());
+            objServer.ReadIORequest(ref intCmd12, ref intNumbers[3]);
+
+            objClient.WaitFor("Read", 4);
+            Thread.Sleep(1200);
+            Assert.Equal(new object[] { intNumbers[2], intNumbers[0], intNumbers[1], intNumbers[3] },
+                objClient.Calls.FindAll(c => (string)c[0] == "Read").ConvertAll(c => c[1]));
+            Assert.Equal(4, objClient.Count("Read"));
+            Assert.Equal(3, objCounting.Transactions);
+        }
+
+        /// <summary>The frame's channel, counting the transactions sent through it.</summary>
+        private sealed class CountingChannel : Jigfdt.Fdt100.IFdtCommunication
+        {
+            private readonly FrameChannel objInner;
+            public int Transactions;
+            public CountingChannel(FrameChannel objChannel) { objInner = objChannel; }
+            public bool ConnectRequest(Jigfdt.Fdt100.IFdtCommunicationEvents callback, string invokeId, string protocolId, string request)
+            { return objInner.ConnectRequest(callback, invokeId, protocolId, request); }
+            public bool DisconnectRequest(string invokeId, string request) { return objInner.DisconnectRequest(invokeId, request); }
+            public bool TransactionRequest(string invokeId, string request)
+            {
+                Interlocked.Increment(ref Transactions);
+                return objInner.TransactionRequest(invokeId, request);
+            }
+            public void Abort(string request) { objInner.Abort(request); }
+        }
+
         // ---- Faults on these paths ----
 
         [Fact]
