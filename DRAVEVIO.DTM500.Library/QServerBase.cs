@@ -1118,8 +1118,8 @@ namespace DRAVEVIO.DTM500.Library
                 try
                 {
                     // A missing node makes SelectSingleNode return null, so reading InnerText
-                    // throws NullReferenceException; that is caught and no delay is applied.
-                    // Values of 0 or below skip the sleep.
+                    // throws NullReferenceException; that, and a value that is no number, is
+                    // caught and no delay is applied. Values of 0 or below skip the sleep.
                     iRequestDelay = Int32.Parse(oRequestDelayNode.InnerText, CultureInfo.CurrentCulture);
                     if (iRequestDelay > 0)
                     {
@@ -1130,11 +1130,19 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     System.Diagnostics.Trace.WriteLine("Exception from QserverBase" + objNullRefExcep.Message + "\n" + objNullRefExcep.StackTrace);
                 }
+                catch (FormatException objFormatExcep)
+                {
+                    System.Diagnostics.Trace.WriteLine("Exception from QserverBase" + objFormatExcep.Message + "\n" + objFormatExcep.StackTrace);
+                }
 
             }
             catch (NullReferenceException objNullRefExcep)
             {
                 System.Diagnostics.Trace.WriteLine("Exception from QserverBase" + objNullRefExcep.Message + "\n" + objNullRefExcep.StackTrace);
+            }
+            catch (System.IO.IOException objIOExcep)
+            {
+                System.Diagnostics.Trace.WriteLine("Exception from QserverBase" + objIOExcep.Message + "\n" + objIOExcep.StackTrace);
             }
 
             // Checked again after the delay, because the queue can be emptied meanwhile by a
@@ -1458,8 +1466,8 @@ namespace DRAVEVIO.DTM500.Library
             int iResponseDelay;
             try
             {
-                // Same delay mechanism as requests, using Response_delay; a missing node means no
-                // delay.
+                // Same delay mechanism as requests, using Response_delay; a missing node or file,
+                // or a value that is no number, means no delay.
                 oConfigDoc.Load(DTM500Config.CONFIG_FILE_PATH);
                 oResponseDelayNode = oConfigDoc.SelectSingleNode(QServerBase.XPATH_RESPONSE_DELAY);
                 try
@@ -1474,11 +1482,19 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     System.Diagnostics.Trace.WriteLine("Exception from QserverBase" + objNullRefExcep.Message + "\n" + objNullRefExcep.StackTrace);
                 }
+                catch (FormatException objFormatExcep)
+                {
+                    System.Diagnostics.Trace.WriteLine("Exception from QserverBase" + objFormatExcep.Message + "\n" + objFormatExcep.StackTrace);
+                }
 
             }
             catch (NullReferenceException objNullRefExcep)
             {
                 System.Diagnostics.Trace.WriteLine("Exception from QserverBase" + objNullRefExcep.Message + "\n" + objNullRefExcep.StackTrace);
+            }
+            catch (System.IO.IOException objIOExcep)
+            {
+                System.Diagnostics.Trace.WriteLine("Exception from QserverBase" + objIOExcep.Message + "\n" + objIOExcep.StackTrace);
             }
 
 

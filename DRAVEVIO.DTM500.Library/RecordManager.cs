@@ -1410,10 +1410,18 @@ namespace DRAVEVIO.DTM500.Library
                             {
                                 Trace.WriteLine("Exception from QserverBase" + nullEx.Message + "\n" + nullEx.StackTrace);
                             }
+                            catch (FormatException formatEx)
+                            {
+                                Trace.WriteLine("Exception from QserverBase" + formatEx.Message + "\n" + formatEx.StackTrace);
+                            }
                         }
                         catch (NullReferenceException nullEx)
                         {
                             Trace.WriteLine("Exception from QserverBase" + nullEx.Message + "\n" + nullEx.StackTrace);
+                        }
+                        catch (System.IO.IOException ioEx)
+                        {
+                            Trace.WriteLine("Exception from QserverBase" + ioEx.Message + "\n" + ioEx.StackTrace);
                         }
 
                         ////end of the code for delay between 2 requests

@@ -274,6 +274,24 @@ namespace Tests.Applet
             Assert.Equal(intCount, objView.Values(intRecordState).Count);
         }
 
+        [Fact]
+        public void ItemsAreReadCyclicallyWithoutTheConfigurationFile()
+        {
+            string strConfig = DTM500Config.CONFIG_FILE_PATH;
+            string strOriginal = File.ReadAllText(strConfig);
+            try
+            {
+                Connect();
+                File.Delete(strConfig);
+                int intPv = Subscribe("PV", 5, 1);
+                Poll.Until(() => objView.Values(intPv).Count >= 2, 15000);
+            }
+            finally
+            {
+                File.WriteAllText(strConfig, strOriginal);
+            }
+        }
+
         // ---- Job 7: instance data store ----
 
         [Fact]

@@ -354,6 +354,27 @@ namespace Tests.Communication
             public void Abort(string request) { objInner.Abort(request); }
         }
 
+        [Fact]
+        public void RequestsGoOutWithoutADelayWhenTheConfigurationHasNoNumberOrIsMissing()
+        {
+            string strConfig = DTM500Config.CONFIG_FILE_PATH;
+            string strOriginal = File.ReadAllText(strConfig);
+            File.WriteAllText(strConfig, strOriginal.Replace("<Request_delay>0<", "<Request_delay>none<"));
+            try
+            {
+                ConnectHart();
+                File.Delete(strConfig);
+                int intRead = 0;
+                int[] intCmd1 = { 1, 0 };
+                objServer.ReadIORequest(ref intCmd1, ref intRead);
+                Assert.Equal(intRead, (int)objClient.WaitFor("Read")[1]);
+            }
+            finally
+            {
+                File.WriteAllText(strConfig, strOriginal);
+            }
+        }
+
         // ---- Faults on these paths ----
 
         [Fact]
