@@ -590,7 +590,7 @@ namespace DRAVEVIO.DTM500.Library
             
             for (int i = 0; i < 4000; i++)
             {
-                objTrend.chartControl1.Series[intCurveNo].Points.RemoveAt(i);
+                objTrend.chartControl1.Series[intCurveNo].Points.RemoveAt(0);
             }
 
             objTrend.chartControl1.Refresh();

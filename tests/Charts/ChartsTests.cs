@@ -128,6 +128,20 @@ namespace Tests.Charts
         }
 
         [Fact]
+        public void AFullTrendCurveDropsItsOldestPoints()
+        {
+            CreateConnected("ChartsExample.svd");
+            OpenPage();
+            ChartControl objChart = On(() => Find<ChartControl>(objPage.Trend));
+            List<ChartPoint> lstPoints = objChart.Series[0].Points;
+            // A curve holds 40000 points; the tick that adds the last drops the oldest 4000.
+            DateTime dtStart = DateTime.Now.AddDays(-1);
+            On(() => { lstPoints.Clear(); for (int i = 0; i < 39999; i++) lstPoints.Add(new ChartPoint(dtStart.AddSeconds(i).ToOADate(), i)); return 0; });
+            Slowly(() => lstPoints.Count < 39999);
+            Assert.Equal(new double[] { 4000, 4001, 4002 }, On(() => lstPoints.Take(3).Select(p => p.Y).ToArray()));
+        }
+
+        [Fact]
         public void TheButterflyShowsItsFourValuesAndFollowsAChange()
         {
             CreateConnected("ChartsExample.svd");
