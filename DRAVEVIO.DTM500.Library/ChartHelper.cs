@@ -610,7 +610,7 @@ namespace DRAVEVIO.DTM500.Library
 
             for (int i = 0; i < 40000; i++)
             {
-                objTrend.chartControl1.Series[intCurveNo].Points.RemoveAt(i);
+                objTrend.chartControl1.Series[intCurveNo].Points.RemoveAt(0);
             }
             objTrend.chartControl1.Refresh();
 

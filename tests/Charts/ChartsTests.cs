@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -139,6 +140,17 @@ namespace Tests.Charts
             On(() => { lstPoints.Clear(); for (int i = 0; i < 39999; i++) lstPoints.Add(new ChartPoint(dtStart.AddSeconds(i).ToOADate(), i)); return 0; });
             Slowly(() => lstPoints.Count < 39999);
             Assert.Equal(new double[] { 4000, 4001, 4002 }, On(() => lstPoints.Take(3).Select(p => p.Y).ToArray()));
+
+            // The fast trend (values with the device's time stamps) holds 160000 and drops the oldest 40000.
+            object objHelper = typeof(DTGTrend).GetField("objChartHelper", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objPage.Trend);
+            MethodInfo fncCleanUp = objHelper.GetType().GetMethod("CleanUpFastTrendPoints", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal(new double[] { 40000, 40001, 40002 }, On(() =>
+            {
+                lstPoints.Clear();
+                for (int i = 0; i < 160000; i++) lstPoints.Add(new ChartPoint(dtStart.AddSeconds(i).ToOADate(), i));
+                fncCleanUp.Invoke(objHelper, new object[] { 0 });
+                return lstPoints.Take(3).Select(p => p.Y).ToArray();
+            }));
         }
 
         [Fact]
