@@ -299,10 +299,12 @@ namespace DRAVEVIO.DTM500.Library
             objSection = GetSection(SectionName);
             Key objKeyValue = new Key(KeyName, KeyValue);
 
-            if ((objSection != null))
+            if ((objSection == null))
             {
-                objSection.Keys.Add(objKeyValue);
+                objSection = new INIFileSection(SectionName);
+                Sections.Add(objSection);
             }
+            objSection.Keys.Add(objKeyValue);
         }
 
         /// <summary>

@@ -76,6 +76,10 @@ namespace Tests.Library
             var again = new INIFile(file);
             Assert.Equal(new[] { "FEX100", "FEX300" }, again.Sections.Select(s => s.Name));
             Assert.Equal("FEX300", again.GetSection("FEX300").Keys.Single().Value);
+            // A key for a section not there yet adds the section with it.
+            again.Addkey("DTMName", "HART264", "HART264");
+            Assert.Equal(new[] { "FEX100", "FEX300", "HART264" }, again.Sections.Select(s => s.Name));
+            Assert.Equal("HART264", again.GetSection("HART264").Keys.Single().Value);
 
             File.WriteAllText(file, "[LIB]\r\n; kept as written\r\nDTMName=Library\r\n\r\n");
             new INIFile(file).SaveFile();
