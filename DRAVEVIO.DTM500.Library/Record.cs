@@ -1228,12 +1228,12 @@ namespace DRAVEVIO.DTM500.Library
                                 else
                                 {
                                     intArr = new int[3];
-                                }
-                                enmResult = DTGHelper.BitsCopy(iArrData, objItem.iBitLen, ref intArr, objItem.iBitOffsetFromDataStart, 0);
-                                Array.Reverse(intArr);
-                                if (enmResult == GeneralCodes.OK)
-                                {
-                                    enmResult = objAppletItemManager.PutHartDate(objItem.iApItmOrConst, DTGHelper.IntArrToByteArr(intArr), true, true);
+                                    enmResult = DTGHelper.BitsCopy(iArrData, objItem.iBitLen, ref intArr, objItem.iBitOffsetFromDataStart, 0);
+                                    Array.Reverse(intArr);
+                                    if (enmResult == GeneralCodes.OK)
+                                    {
+                                        enmResult = objAppletItemManager.PutHartDate(objItem.iApItmOrConst, DTGHelper.IntArrToByteArr(intArr), true, true);
+                                    }
                                 }
                                 break;
                             case DataTypeId.DTG_BOOL:

@@ -157,6 +157,28 @@ namespace Tests.Dtm
         }
 
         [Fact]
+        public void AReadThatFailsWithoutDataLeavesADateAsItWas()
+        {
+            // DtmHart.svd with a date read alone (command 140) at the upload's start; the device goes mute,
+            // so the server fails the read without data.
+            string strSvd = Path.Combine(strTemp, "Date.svd");
+            File.WriteAllText(strSvd, File.ReadAllText(Path.Combine(strBase, "Data", "DtmHart.svd"))
+                .Replace("</OBJECTS>", "<Object Identifier=\"DATE\"><DataType Name=\"HartDate\" Length=\"3\" /><Format Name=\"Date\" /><Flags>RS</Flags></Object></OBJECTS>")
+                .Replace("</RECORDS>", "<Record Identifier=\"REC_DATE\"><DataLength>3</DataLength><Fields><Field Identifier=\"DATE\" ByteOffset=\"0\" BitOffset=\"0\" Endian=\"HL\" /></Fields><ReadRequest>140 0</ReadRequest></Record></RECORDS>")
+                .Replace("REC_PV REC_RANGE REC_MSG", "REC_DATE REC_PV REC_RANGE REC_MSG"));
+            Assert.Equal(GeneralCodes.OK, Create(strSvd));
+            Attach("HartDevice.xml");
+            Connect();
+            Put("DATE", "24/12/2020");
+            objChannel.Device.Answers = false;
+            Assert.Equal(GeneralCodes.OK, objDtm.Upload());
+            // The server's time-out (5 s) ends the connection and fails the date's read.
+            Poll.Until(() => !objDtm.IsConnected, 10000);
+            Thread.Sleep(1000);
+            Assert.Equal("24/12/2020", Value("DATE"));
+        }
+
+        [Fact]
         public void AnAlwaysViewThatIsMissingFailsTheDtm()
         {
             Assert.NotEqual(GeneralCodes.OK, Create(SvdWithAlwaysView("Tests.Dtm.NoSuchView")));
