@@ -43,7 +43,7 @@ namespace FEX100
             int StatusIndex = 0;
             ConnectState connStatus = new ConnectState();
             connStatus = (ConnectState)Convert.ToInt16(objdtgItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCulture);
-            if (connStatus != ConnectState.Online)
+            if (connStatus == ConnectState.CONNECT_STATE_CONNECTING)
             {
                 System.Threading.Thread.Sleep(20000);
             }

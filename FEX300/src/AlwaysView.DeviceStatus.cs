@@ -109,7 +109,7 @@ namespace FEX300
             int alarmCount = 0;
             ConnectState eConnStatus = ConnectState.CONNECTED;
             eConnStatus = (ConnectState)(Convert.ToInt16(objDtgItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCulture.NumberFormat));
-            if (eConnStatus != ConnectState.CONNECTED)
+            if (eConnStatus == ConnectState.CONNECT_STATE_CONNECTING)
             {
                 System.Threading.Thread.Sleep(20000);
             }

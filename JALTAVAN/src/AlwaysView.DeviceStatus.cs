@@ -167,7 +167,7 @@ namespace JALTAVAN
                     _eConnectState = (ConnectState)Convert.ToInt16(dtgItems.GetItemCurrentValue("&&private&&Connect"), objCurrentFrameCulture);
 
 
-                    if (_eConnectState !=ConnectState.ConnectState_Ok)
+                    if (_eConnectState == ConnectState.CONNECT_STATE_CONNECTING)
                     {
                         Thread.Sleep(20000);
                     }

@@ -163,6 +163,18 @@ namespace Tests.Fex100
         }
 
         [Fact]
+        public void TheDeviceStatusOfADisconnectedDeviceIsAnsweredAtOnce()
+        {
+            DeviceStatusFlag enmStatus = DeviceStatusFlag.NONE;
+            StatusInformation[] arrInfo = null;
+            System.Diagnostics.Stopwatch objWatch = System.Diagnostics.Stopwatch.StartNew();
+            Assert.True(objDtm.GetOnlineDeviceStatus(ref enmStatus, ref arrInfo));
+            Assert.True(objWatch.ElapsedMilliseconds < 5000, objWatch.ElapsedMilliseconds + " ms");
+            Assert.Equal(DeviceStatusFlag.ERROR, enmStatus);
+            Assert.Equal("Connection", arrInfo[0].name);
+        }
+
+        [Fact]
         public void TheOnlineSingleDataAccessListsTheDeviceTagNotTheEditedOne()
         {
             Connect();

@@ -172,6 +172,19 @@ namespace Tests.FEX300
         }
 
         [Fact]
+        public void TheDeviceStatusOfADisconnectedDeviceIsAnsweredAtOnce()
+        {
+            Create(false);
+            DeviceStatusFlag enmStatus = DeviceStatusFlag.OK;
+            StatusInformation[] objArrStatus = null;
+            System.Diagnostics.Stopwatch objWatch = System.Diagnostics.Stopwatch.StartNew();
+            Assert.True(objDtm.GetOnlineDeviceStatus(ref enmStatus, ref objArrStatus));
+            Assert.True(objWatch.ElapsedMilliseconds < 5000, objWatch.ElapsedMilliseconds + " ms");
+            Assert.Equal(DeviceStatusFlag.ALARM, enmStatus);
+            Assert.Equal("Connection", objArrStatus[0].name);
+        }
+
+        [Fact]
         public void AfterTheDiagnosisDatasetThePulseModeAndDescriptorStillFollowTheirItems()
         {
             Create();

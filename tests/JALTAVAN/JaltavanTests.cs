@@ -196,6 +196,19 @@ namespace Tests.JALTAVAN
         }
 
         [Fact]
+        public void TheDeviceStatusOfADisconnectedDeviceIsAnsweredAtOnce()
+        {
+            Create();
+            DeviceStatusFlag enmStatus = DeviceStatusFlag.NONE;
+            StatusInformation[] objArrInfo = null;
+            System.Diagnostics.Stopwatch objWatch = System.Diagnostics.Stopwatch.StartNew();
+            Assert.True(objDtm.GetOnlineDeviceStatus(ref enmStatus, ref objArrInfo), "GetOnlineDeviceStatus");
+            Assert.True(objWatch.ElapsedMilliseconds < 5000, objWatch.ElapsedMilliseconds + " ms");
+            Assert.Equal(DeviceStatusFlag.DeviceOnlineResult_Error, enmStatus);
+            Assert.Equal("Connection", objArrInfo[0].name);
+        }
+
+        [Fact]
         public void SingleDataAccessGoesOnAfterAnItemItCannotFetch()
         {
             Create();
