@@ -365,7 +365,7 @@ namespace JALTAVAN
                     for (int intRes = 0; intRes < mueeResponseCode.Length; intRes++)
                     {
                         string strFrame = Convert.ToString(iFrame[1]);
-                        int intFrameToDecimal = Convert.ToInt32(strFrame, 16);
+                        int intFrameToDecimal = Convert.ToInt32(strFrame, 10);
 
                         // Changed as per CORR-012
                         if (intFrameToDecimal == mueeResponseCode[intRes].Value)

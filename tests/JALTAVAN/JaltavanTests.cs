@@ -124,14 +124,16 @@ namespace Tests.JALTAVAN
             Poll.Until(() => Value("&&Sequence_State&&UploadSoftwareVersion") == ((int)Sequence.SEQ_CANCELED).ToString() && !objDtm.IsSequenceRunning);
         }
 
-        [Fact]
-        public void AnErrorAnswerAsksTheUserWhenTheErrorHandlingSaysSo()
+        [Theory]
+        [InlineData(64, "Command not implemented")]
+        [InlineData(16, "Access restricted")]
+        public void AnErrorAnswerAsksTheUserWhenTheErrorHandlingSaysSo(int intResponse, string strText)
         {
             Create();
             FrameAnswers objAnswers = new FrameAnswers(M);
-            Connect(s => s.Replace("<Command number=\"207\" data", "<Command number=\"207\" response=\"64\" data"));
+            Connect(s => s.Replace("<Command number=\"207\" data", "<Command number=\"207\" response=\"" + intResponse + "\" data"));
             Poll.Until(() => objAnswers.Messages.Count == 1 && Value("&&Sequence_State&&UploadSoftwareVersion") == "0" && !objDtm.IsSequenceRunning);
-            Assert.StartsWith("Device error|AbortRetryIgnore|Device error: Command not implemented\n", objAnswers.Messages[0]);
+            Assert.StartsWith("Device error|AbortRetryIgnore|Device error: " + strText + "\n", objAnswers.Messages[0]);
         }
 
         [Fact]
