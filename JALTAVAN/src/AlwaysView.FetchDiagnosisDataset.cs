@@ -563,13 +563,13 @@ namespace JALTAVAN
             {
                 isExcute = false;
             }
-            objDynamicItem = dtgItems.Register(DataTypeId.Integer4, "Hub_Count_Limit", false, DTGSVItemType.Dynamic);
+            objDynamicItem = dtgItems.Register(DataTypeId.Integer4, "Hub_Count", false, DTGSVItemType.Dynamic);
             if (objDynamicItem != null)
             {
-                ItemName = System.Convert.ToString(dtgItems.GetItemCurrentValue("Hub_Count_Limit"), objCurrentFrameCulture);
-                Dataset[45].Parameter = "Hub_Count_Limit";
+                ItemName = System.Convert.ToString(dtgItems.GetItemCurrentValue("Hub_Count"), objCurrentFrameCulture);
+                Dataset[45].Parameter = "Hub_Count";
                 Dataset[45].Value = ItemName;
-                dtgItems.UnRegister(dtgItems.GetItemByName("Hub_Count_Limit"));
+                dtgItems.UnRegister(dtgItems.GetItemByName("Hub_Count"));
             }
             else
             {

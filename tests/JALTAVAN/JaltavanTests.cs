@@ -189,8 +189,12 @@ namespace Tests.JALTAVAN
             Assert.True(objDtm.CompareOnlineDiagnosisDataset(ref enmCompare, ref objArrInfo), "CompareOnlineDiagnosisDataset");
             Assert.Equal(DatasetComparisonStatusFlag.DTM_OFFLINE_PARAM_ONLINE, enmCompare);
             DatasetItem[] objArrDataset = null;
+            Put("Hub_Count", "1234");
             Assert.True(objDtm.FetchDatasetforDiagnosisComparison(ref objArrDataset), "FetchDatasetforDiagnosisComparison");
             Assert.Contains(objArrDataset, d => d.Parameter == "SV_Upper_Range" && d.Value == "20");
+            // the movement counter as well as its limit
+            Assert.Contains(objArrDataset, d => d.Parameter == "Hub_Count" && d.Value == "1234");
+            Assert.Single(objArrDataset, d => d.Parameter == "Hub_Count_Limit");
             Assert.True(objDtm.VerifyDataset(), "VerifyDataset");
             Assert.True(objDtm.FetchDatasetforSingleDataAccess(ref objArrDataset, SingleDataAccessType.SingleData_uploadFromDevice), "FetchDatasetforSingleDataAccess");
             Assert.Equal(105, objArrDataset.Count(d => d.Parameter != null && d.Value != null));
