@@ -239,7 +239,7 @@ namespace HART264
 
                         case 1: //config changed
                             strResult = string.Empty;
-                            rState = RecordState.Resend;
+                            rState = RecordState.HandleResponse;
                             break;
 
                         case 2: //Program Locked

@@ -66,6 +66,21 @@ namespace Tests.HART264Tests
         }
 
         [Fact]
+        public void ARecordAnsweredWithTheConfigurationChangedWarningGoesOnWithoutAsking()
+        {
+            // the device answers the damping's command 34 with response code 1 from now on
+            ((Dictionary<string, byte>)typeof(FrameStandIn.Device).GetField("dictResponse", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(objChannel.Device))["34"] = 1;
+            string strEnd = null;
+            objView.SeqComplete += (s, e) => strEnd = "complete " + e.Object;
+            objView.SeqAbort += (s, e) => strEnd = "abort " + e.Object;
+            objView.StartSequence("UPLOAD", string.Empty, GUI.None);
+            Poll.Until(() => strEnd != null);
+            Assert.Equal("complete UPLOAD", strEnd);
+            Assert.Empty(objMessages.Messages);
+        }
+
+        [Fact]
         public void ARecordOfTheOkListShowsOnlyOkAndGoesOnUnlessWriteProtected()
         {
             objMessages.Answer = "OK";
