@@ -1997,7 +1997,7 @@ namespace SYDENIX
 
                 connectStat = (DRAVEVIO.DTM500.Library.ConnectState)Convert.ToInt16(objDtgItems.GetItemCurrentValue("&&private&&Connect"), this.objCurrentFrameCulture.NumberFormat);
 
-                if (connectStat != ConnectState.CONNECT_STATE_CONNECTED)
+                if (connectStat == ConnectState.CONNECT_STATE_CONNECTING)
                 {
                     System.Threading.Thread.Sleep(20000);
                 }

@@ -234,6 +234,18 @@ namespace Tests.Sydenix
         }
 
         [Fact]
+        public void TheDeviceStatusOfADisconnectedDeviceIsAnsweredAtOnce()
+        {
+            Create();
+            DeviceStatusFlag enmStatus = DeviceStatusFlag.NONE;
+            StatusInformation[] objArrStatus = null;
+            System.Diagnostics.Stopwatch objWatch = System.Diagnostics.Stopwatch.StartNew();
+            Assert.True(objDtm.GetOnlineDeviceStatus(ref enmStatus, ref objArrStatus));
+            Assert.True(objWatch.ElapsedMilliseconds < 5000, objWatch.ElapsedMilliseconds + " ms");
+            Assert.Equal("Connection", objArrStatus[0].name);
+        }
+
+        [Fact]
         public void VerifyAndUpdateKeepsTheTextsAndTheAnswersListTheUnitTexts()
         {
             CreateConnected();
