@@ -404,9 +404,10 @@ namespace DRAVEVIO.DTM500.Library
                 Helper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Critical, objOverflowException.Message + "\n" + objOverflowException.Source);
                 return false;
             }
-            catch (Exception)
+            catch (Exception objException)
             {
-                Helper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Information, "  generic exception occurs more than once in SVD");
+                Helper.objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Critical, objException.Message + "\n" + objException.Source);
+                return false;
             }
             return true;
         }

@@ -21,6 +21,24 @@ namespace Tests.Library
             return dd;
         }
 
+        // Reads the test description with one text replaced, from a file of its own.
+        static GeneralCodes ReadChanged(IDDManager dd, string strOld, string strNew)
+        {
+            string text = File.ReadAllText(Data("TestDevice.svd"));
+            Assert.Contains(strOld, text);
+            string file = Path.Combine(Path.GetTempPath(), "SVDParserTests_" + Guid.NewGuid().ToString("N") + ".svd");
+            File.WriteAllText(file, text.Replace(strOld, strNew));
+            try
+            {
+                string err;
+                return dd.ReadSVDFile(ParseMethod.SvdFile, file, out err);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         static int Handle(IDDManager dd, string type, string name)
         {
             int h;
@@ -142,6 +160,16 @@ namespace Tests.Library
             Assert.Equal(GeneralCodes.OK, dd.GetEntryHandleByName("OBJECT", "&&private&&Void", out h));
             Flags flags; double ofs, fac; string help, unit; string[] reread;
             Assert.Equal(GeneralCodes.OK, dd.GetObjectDataRest(h, out flags, out ofs, out fac, out help, out reread, out unit));
+        }
+
+        [Fact]
+        public void AnObjectThatCannotBeReadFailsTheFile()
+        {
+            // PV's data type lacks its length: the file is refused, not taken without PV and UNIT
+            IDDManager dd = new SVDParser();
+            string s;
+            Assert.Equal(GeneralCodes.E_GENERAL_ERROR, ReadChanged(dd, "<DataType Name=\"Float\" Length=\"4\" />", "<DataType Name=\"Float\" />"));
+            Assert.Equal(GeneralCodes.E_NOT_INITIALIZED, dd.GetGeneralString("StartAlwaysView", out s));
         }
 
         [Fact]
