@@ -548,6 +548,7 @@ namespace DRAVEVIO.DTM500.Library
                             bool blnReadInCheck = false;
                             bool blnPreDefinedWriteBrowseRecord = false;
                             bool blnWriteOutCheck = false;
+                            bool blnSkipRecord = false;
                             foreach (XmlNode objPreDefBrowse in objTempNode.ChildNodes)
                             {
                                 if (objPreDefBrowse.Name.Equals("ReadRequest"))
@@ -569,10 +570,12 @@ namespace DRAVEVIO.DTM500.Library
                                     }
                                     else
                                     {
-                                        return true;
+                                        blnSkipRecord = true;
+                                        break;
                                     }
                                 }
                             }
+                            if (blnSkipRecord) continue;
                             if (!blnPreDefinedReadBrowseRecord)
                             {
                                 foreach (XmlNode objPreDefBrowse in objTempNode.ChildNodes)

@@ -173,6 +173,16 @@ namespace Tests.Library
         }
 
         [Fact]
+        public void RecordsAfterADynamicReadRecordWithoutOutputFieldsAreRead()
+        {
+            IDDManager dd = new SVDParser();
+            Assert.Equal(GeneralCodes.OK, ReadChanged(dd, "<RECORDS>", "<RECORDS>\n    <DynaRecord Identifier=\"DYN_READ\"><ReadRequest>9</ReadRequest></DynaRecord>"));
+            int h;
+            Assert.Equal(GeneralCodes.OK, dd.GetEntryHandleByName("RECORD", "REC_PV", out h));
+            Assert.Equal(GeneralCodes.OK, dd.GetEntryHandleByName("RECORD", "REC_TAG", out h));
+        }
+
+        [Fact]
         public void MalformedFileTakesTheErrorPath()
         {
             IDDManager dd = new SVDParser();
