@@ -94,7 +94,7 @@ namespace DRAVEVIO.DTM500.Library
                                 }
 
                                 if (!blnFound)
-                                    break;
+                                    continue;
 
                                 objEnumRefNode.objDictEnumeration.Add(objTempObjectNode.intArrOrderSet[intLoop2], string.Empty);
                                 int intIndexEnum;
@@ -205,7 +205,7 @@ namespace DRAVEVIO.DTM500.Library
                                   }
 
                                   if (!blnFound)
-                                      break;
+                                      continue;
 
                                   objEnumRefNode.objDictEnumeration.Add(objTempObjectNode.intArrOrderSet[intLoop2], string.Empty);
                                   int intIndexEnum;

@@ -563,11 +563,10 @@ namespace DRAVEVIO.DTM500.Library
                         }
                         else if (objObjectNode.enmLimit == Limit.Set)
                         {
-                            // With an order array, keys are added in that order, but only while
-                            // each ordered value is also in the limit set. The first ordered value
-                            // outside the set ends the loop, so later values are dropped even if
-                            // allowed. Example: order 3, 1, 7, 2 with set 1, 2, 3 yields keys 3
-                            // and 1.
+                            // With an order array, keys are added in that order, each ordered
+                            // value only if it is also in the limit set; an ordered value outside
+                            // the set is passed over. Example: order 3, 1, 7, 2 with set 1, 2, 3
+                            // yields keys 3, 1 and 2.
                             if (objObjectNode.blnOrder)
                             {
                                 Int32 iLenOrder = objObjectNode.intArrOrderSet.Length;
@@ -585,7 +584,7 @@ namespace DRAVEVIO.DTM500.Library
                                     }
                                     if (!blnInSet)
                                     {
-                                        break;
+                                        continue;
                                     }
 
                                     objEnumRefNode.objDictEnumeration.Add(objObjectNode.intArrOrderSet[j], String.Empty);

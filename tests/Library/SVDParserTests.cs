@@ -22,7 +22,7 @@ namespace Tests.Library
         }
 
         // Reads the test description with one text replaced, from a file of its own.
-        static GeneralCodes ReadChanged(IDDManager dd, string strOld, string strNew)
+        static GeneralCodes ReadChanged(IDDManager dd, string strOld, string strNew, ParseMethod method = ParseMethod.SvdFile)
         {
             string text = File.ReadAllText(Data("TestDevice.svd"));
             Assert.Contains(strOld, text);
@@ -31,7 +31,7 @@ namespace Tests.Library
             try
             {
                 string err;
-                return dd.ReadSVDFile(ParseMethod.SvdFile, file, out err);
+                return dd.ReadSVDFile(method, file, out err);
             }
             finally
             {
@@ -180,6 +180,27 @@ namespace Tests.Library
             int h;
             Assert.Equal(GeneralCodes.OK, dd.GetEntryHandleByName("RECORD", "REC_PV", out h));
             Assert.Equal(GeneralCodes.OK, dd.GetEntryHandleByName("RECORD", "REC_TAG", out h));
+        }
+
+        [Fact]
+        public void AnOrderedSetPassesOverOrderedValuesOutsideTheSet()
+        {
+            // UNIT allows 1, 2 and 3, shown in the order 3, 1, 2; the 0 in the order is not allowed
+            foreach (string type in new[] { "UInt", "Int" })
+            {
+                foreach (ParseMethod method in new[] { ParseMethod.SvdFile, ParseMethod.READ_ONLY_FOR_DEVICE_OBJECT })
+                {
+                    IDDManager dd = new SVDParser();
+                    Assert.Equal(GeneralCodes.OK, ReadChanged(dd, "<DataType Name=\"UInt\" Length=\"8\" />\n      <Format Name=\"Enum\" EnumRef=\"Units\" />\n      <Default>1</Default>\n      <Limit ValueMin=\"1\" ValueMax=\"2\" />",
+                        "<DataType Name=\"" + type + "\" Length=\"8\" />\n      <Format Name=\"Enum\" EnumRef=\"Units\" />\n      <Default>1</Default>\n      <Limit Set=\"1 2 3\" />\n      <Order>3 0 1 2</Order>", method));
+                    string id, fmt; DataTypeId dataType; int len; FormatId format;
+                    Assert.Equal(GeneralCodes.OK, dd.GetObjectDataTypeInfo("UNIT", out id, out dataType, out len, out format, out fmt));
+                    Dictionary<int, string> values;
+                    Assert.Equal(GeneralCodes.OK, dd.GetEnumerationData(fmt, out id, out values));
+                    Assert.Equal(new[] { 3, 1, 2 }, values.Keys);
+                    Assert.Equal(new[] { "mbar", "psi", "kPa" }, values.Values);
+                }
+            }
         }
 
         [Fact]
