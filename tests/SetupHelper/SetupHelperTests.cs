@@ -92,6 +92,33 @@ namespace Tests.SetupHelper
         }
 
         [Fact]
+        public void ASectionThatCannotBeReadEndsTheRowsAndNextWorksOnTheRowsShown()
+        {
+            string cd = Package(Section("Lib", "Library", "5.0.22.59", "-", "1,0,0")
+                + Section("DEV1", "Dev/One", "5.0.22.59", "-", "1,0,0", "Device a")
+                + Section("DEV2", "Dev/Two", "5.0.22.59", "-", "1,0,0", "Device b")
+                + Section("DEV3", "Dev/Three", "5.0.22.59", "-", "1,0,0", "Device c").Replace("InternalBuild=0", "InternalBuild="), "Lib", "DEV1", "DEV2", "DEV3");
+
+            Assert.Equal(1, Show(cd, "", page =>
+            {
+                Find<CheckBox>(page, "cbInstall1").Checked = false;
+                Find<Button>(page, "btnNext").PerformClick();
+            }));
+            Assert.Contains("Install=0", File.ReadAllText(Path.Combine(dir, "DTMInfo.ini")).Split(new[] { "[DEV1]" }, StringSplitOptions.None)[1]);
+
+            // with the first row unread there is nothing to go on with
+            cd = Package(Section("Lib", "Library", "5.0.22.59", "-", "1,0,0").Replace("InternalBuild=0", "InternalBuild=")
+                + Section("DEV1", "Dev/One", "5.0.22.59", "-", "1,0,0", "Device one"), "Lib", "DEV1");
+            bool nextEnabled = true;
+            Assert.Equal(0, Show(cd, "", page =>
+            {
+                nextEnabled = Find<Button>(page, "btnNext").Enabled;
+                Find<Button>(page, "btnBack").PerformClick();
+            }));
+            Assert.False(nextEnabled);
+        }
+
+        [Fact]
         public void SystemIniTurnsNewerPackagesIntoUpdatesAndEqualOnesIntoUninstalls()
         {
             string cd = Package(Section("Lib", "Library", "5.0.22.59", "-", "1,0,0")

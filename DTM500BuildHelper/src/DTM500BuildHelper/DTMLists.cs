@@ -64,7 +64,8 @@ namespace DTM500BuildHelper
 
         private PictureBox pictureBox1;
         /// <summary>
-        /// Section count fixed by LoadControls and reused by btnNext_Click as its loop bound.
+        /// Section count fixed by LoadControls (the rows built, where loading stopped early) and
+        /// reused by btnNext_Click as its loop bound.
         /// </summary>
         private int intCount;
 
@@ -427,7 +428,7 @@ namespace DTM500BuildHelper
         /// Keys read by position: 0 name, 1 package version, 2 installed version, 3/4/5
         /// install/uninstall/update flags, 6 a flag that chooses version shortening, 7 an optional
         /// display name. Any exception ends the loop and is only traced, so rows after the failing
-        /// section are not built and Next keeps its designer state.
+        /// section are not built; the count and Next then follow the rows that were built.
         /// </summary>
         private void LoadControls()
         {
@@ -638,6 +639,8 @@ namespace DTM500BuildHelper
             catch (Exception ex)
             {
                 System.Diagnostics.Trace.WriteLine(ex.Message, ex.StackTrace);
+                intCount = cbInstall.Count;
+                EnableDisableNextClick();
             }
         }
 
